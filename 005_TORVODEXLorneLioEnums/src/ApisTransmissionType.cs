@@ -1,0 +1,19 @@
+using TORVODEX.Shared.Enums;
+
+namespace TORVODEX.LorneLio.Enums
+{
+    /// <summary>
+    /// Interactive is 1 and batch is 2. NotSet is EnumIgnore.
+    /// </summary>
+    public enum ApisTransmissionType
+    {
+        [EnumIgnore()]
+        NotSet = 0,
+
+        [EnumDescription("Interactive (iAPI)")]
+        Interactive = 1,
+
+        [EnumDescription("Non-Interactive (Batch)")]
+        NonInteractive = 2
+    }
+}

@@ -1,0 +1,30 @@
+using TORVODEX.Shared.Enums;
+
+namespace TORVODEX.LorneLio.Enums
+{
+    /// <summary>
+    /// Values 1 to 3 are people or bookings. Bag kinds not tied to a person start at 10.
+    /// </summary>
+    public enum BagOwnerType
+    {
+        [EnumDescription("")]
+        NotSet = 0,
+
+        [EnumDescription("Reservation")]
+        Reservation = 1,
+        [EnumDescription("Passenger")]
+        Passenger = 2,
+        [EnumDescription("Crew")]
+        Crew = 3,
+
+        /// <summary>
+        /// The gap from 3 to 10 is left as shown. Values 4 to 9 are not used.
+        /// </summary>
+        [EnumDescription("Rush")]
+        Rush = 10,
+        [EnumDescription("Comat")]
+        Comat = 11,
+        [EnumDescription("Comail")]
+        Comail = 12
+    }
+}

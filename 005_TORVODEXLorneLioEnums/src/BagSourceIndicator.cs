@@ -1,0 +1,13 @@
+namespace TORVODEX.LorneLio.Enums
+{
+    /// <summary>
+    /// Local is zero and is the default source.
+    /// </summary>
+    public enum BagSourceIndicator
+    {
+        Local = 0,
+        Terminating = 1,
+        Transfer = 2,
+        Remote = 3
+    }
+}

@@ -1,0 +1,16 @@
+using TORVODEX.Shared.Enums;
+
+namespace TORVODEX.LorneLio.Enums;
+
+public enum FlightPersonnelType
+{
+	[EnumIgnore]
+	NotSet = 0,
+
+
+	[EnumDescription("Passengers")]
+	Passengers = 1,
+
+	[EnumDescription("Crew")]
+	Crew = 2
+}

@@ -1,0 +1,12 @@
+using TORVODEX.Shared.Enums;
+
+namespace TORVODEX.LorneLio.Enums;
+
+/// <summary>
+/// Starts at 1, so a default of 0 matches no named member.
+/// </summary>
+public enum KnownTravelerExportType
+{
+	[EnumDescription("LorneLio Known Traveler List (XLS)")]
+	LorneLioXls = 1
+}

@@ -1,0 +1,12 @@
+namespace TORVODEX.LorneLio.Mobile.Shared.Interfaces
+{
+    /// <summary>
+    /// A separate ITableCallback&lt;T&gt; exists under Shared; the two are distinct types.
+    /// </summary>
+    public interface ITableCallback<T>
+    {
+        void RowAdded(T item);
+
+        void RefreshItem(T item);
+    }
+}

@@ -1,0 +1,21 @@
+using TORVODEX.Shared.Enums;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+
+namespace TORVODEX.BaggageReconciliation.ViewModels.Enums
+{
+    public enum ScanActivityType
+    {
+        /// <summary>
+        /// The members marked EnumIgnore are NotSet and Offload.
+        /// </summary>
+        [EnumIgnore]
+        NotSet,
+        Sortation,
+        Loading,
+        [EnumIgnore]
+        Offload,
+        Unloading,
+        Delivered
+    }
+}

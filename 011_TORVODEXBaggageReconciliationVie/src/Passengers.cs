@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace TORVODEX.BaggageReconciliation.ViewModels
+{
+    public class Passengers : List<ViewModels.Passenger>
+    {
+
+    }
+}

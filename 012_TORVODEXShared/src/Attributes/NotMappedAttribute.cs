@@ -1,0 +1,11 @@
+using System;
+
+namespace TORVODEX.Shared.Attributes
+{
+    public class NotMappedAttribute : Attribute
+    {
+        public NotMappedAttribute()
+        {
+        }
+    }
+}

@@ -1,0 +1,93 @@
+using TORVODEX.Shared.Enums;
+using System;
+using System.Collections.Generic;
+
+namespace TORVODEX.Shared.Managers
+{
+    public class CacheManager
+    {
+        #region Service Stop Variables
+
+        private static List<string> keyList;
+        private static List<string> KeyList
+        {
+            get
+            {
+                if (keyList == null)
+                {
+                    keyList = (List<string>)Get("KeyList");
+                    if (keyList == null)
+                    {
+                        keyList = new List<string>();
+                        Set(keyList, "KeyList");
+                    }
+                }
+                return keyList;
+            }
+        }
+
+        #endregion
+        public static object Get(string cacheKey)
+        {
+            #region Service Stop
+            return null;
+            #endregion
+        }
+
+        public static T Get<T>(string cacheKey)
+        {
+            return (T)Get(cacheKey);
+        }
+
+        public static void Set(object value, string cacheKey)
+        {
+            #region Service Stop
+            #endregion
+        }
+
+        public static bool Contains(string cacheKey)
+        {
+            #region Service Stop
+            return false;
+            #endregion
+        }
+
+        public static void Remove(string cacheKey)
+        {
+            #region Service Stop
+            #endregion
+        }
+        public static void RemoveRelatedData(string instanceID)
+        {
+            try
+            {
+                if (KeyList.Count > 0)
+                {
+                    KeyList.FindAll(k => k.StartsWith(instanceID)).ForEach(k =>
+                    {
+                        Remove(k);
+                        KeyList.Remove(k);
+                    });
+                }
+            }
+            catch (Exception e)
+            {
+                Logger.Log(LoggerLevel.Error, "Error removing related data from cache", e);
+            }
+        }
+        public static string CreateCacheKey(string instanceID, string objectName, string objectId)
+        {
+            string cacheKey = string.Empty;
+            if (!String.IsNullOrEmpty(instanceID) && !String.IsNullOrEmpty(objectName) && objectId != null)
+            {
+                cacheKey = $"{instanceID}_{objectName}_{objectId}";
+                if (!KeyList.Contains(cacheKey))
+                {
+                    KeyList.Add(cacheKey);
+                }
+            }
+            return cacheKey;
+        }
+    }
+
+}

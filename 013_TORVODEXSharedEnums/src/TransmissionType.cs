@@ -1,0 +1,11 @@
+namespace TORVODEX.Shared.Enums
+{
+    /// <summary>
+    /// Implicitly numbered from zero.
+    /// </summary>
+    public enum TransmissionType
+    {
+        Text,
+        Binary
+    }
+}

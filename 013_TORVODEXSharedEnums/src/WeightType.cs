@@ -1,0 +1,13 @@
+namespace TORVODEX.Shared.Enums
+{
+    /// <summary>
+    /// Numbers are explicit; keep them stable.
+    /// </summary>
+    public enum WeightType
+    {
+        [EnumDescription("Actual")]
+        Actual = 0,
+        [EnumDescription("Average")]
+        Average = 1
+    }
+}

@@ -1,0 +1,13 @@
+namespace TORVODEX.Shared.Enums
+{
+    /// <summary>
+    /// Descriptions are lowercase unit labels.
+    /// </summary>
+    public enum WeightUnit
+    {
+        [EnumDescription("lbs")]
+        Lbs = 0,
+        [EnumDescription("kgs")]
+        Kgs = 1
+    }
+}
