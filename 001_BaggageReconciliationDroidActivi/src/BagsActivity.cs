@@ -87,6 +87,7 @@ namespace BaggageReconciliation.Droid.Activities
             grdBags.ItemClick += grdBags_ItemClick;
 
             grdBagsSwipeRefresh.Refresh += grdBagsSwipeRefresh_Refresh;
+            FindViewById<ImageView>( Resource.Id.imgFilter ).Click += imgFilter_Click;
         }
 
         void grdBags_ItemClick(object sender, AdapterView.ItemClickEventArgs e)
@@ -94,9 +95,9 @@ namespace BaggageReconciliation.Droid.Activities
             Bag bag = _adapter.Bags[e.Position];
             if (bag != null)
             {
-                // Only bags shown under the InRotationProblems status open the container screen;
+                // Only bags shown under the NotSorted status open the container screen;
                 // other clicks do nothing.
-                if (_presenter.BagFilter.TrackingStatus == BagTrackingStatus.InRotationProblems)
+                if (_presenter.BagFilter.TrackingStatus == BagTrackingStatus.NotSorted)
                 {
                     var intent = new Intent(this, typeof(ParameterBagContainersActivity));
                     intent.PutExtra("BagNumber", bag.BagNo);

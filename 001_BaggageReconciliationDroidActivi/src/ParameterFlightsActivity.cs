@@ -66,7 +66,7 @@ namespace BaggageReconciliation.Droid.Activities
             // the current scan type.
             if (Parameters.Flight.IsContainerized)
             {
-                Parameters.ScanType = TORVODEX.BaggageReconciliation.ViewModels.Enums.ScanActivityType.ContainerLoading;
+                Parameters.ScanType = TORVODEX.BaggageReconciliation.ViewModels.Enums.ScanActivityType.Loading;
             }
             // Container and compartment belong to the old flight, so they are cleared.
             Parameters.BagContainer = null;

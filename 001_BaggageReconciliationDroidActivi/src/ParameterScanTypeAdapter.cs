@@ -30,8 +30,8 @@ namespace BaggageReconciliation.Droid.Activities
             // An arriving flight is not loaded at this airport, so both loading types are removed.
             if (Parameters.Flight != null && Parameters.Flight.DestinationIATA == Parameters.AirportIATA)
             {
-                _scanTypes.Remove(ScanActivityType.ContainerLoading);
-                _scanTypes.Remove(ScanActivityType.BagLoading);
+                _scanTypes.Remove(ScanActivityType.Loading);
+                _scanTypes.Remove(ScanActivityType.Loading);
             }
         }
 

@@ -68,9 +68,9 @@ namespace BaggageReconciliation.Droid.Activities
         private void grdScanTypes_ItemClick(object sender, AdapterView.ItemClickEventArgs e)
         {
             Parameters.ScanType = ((ParameterScanTypeAdapter)this.grdScanTypes.Adapter)[e.Position];
-            // A scanned cart is kept only when switching to ScanBags. In every other case the cart
+            // A scanned cart is kept only when switching to Sortation. In every other case the cart
             // is cleared, because it may not fit the new activity.
-            Parameters.BagContainer = this._isScannedCart && Parameters.ScanType == ScanActivityType.ScanBags ? Parameters.BagContainer : null;
+            Parameters.BagContainer = this._isScannedCart && Parameters.ScanType == ScanActivityType.Sortation ? Parameters.BagContainer : null;
             // The hold always depends on the scan type, so it is always cleared.
             Parameters.AircraftLoad = null;
 

@@ -266,7 +266,7 @@ namespace BaggageReconciliation.Droid.Activities
                 this.txtFlightNumber.Text = "<" + await this.L("Tap to Select") + ">";
 
             this.txtScanActivityTitle.Text = await this.L("Scan Activity");
-            if (Parameters.ScanType == ScanActivityType.None)
+            if (Parameters.ScanType == ScanActivityType.NotSet)
                 this.txtScanActivityType.Text = "<" + await this.L("Tap to Select") + ">";
 
             // A containerized flight uses "Container" in place of "Carts". UpdateParametersView
@@ -480,7 +480,7 @@ namespace BaggageReconciliation.Droid.Activities
 
             this.imgFlightStatus.Visibility = Parameters.Flight != null ? ViewStates.Visible : ViewStates.Invisible;
             this.btnScanTypeParameter.Visibility = Parameters.IsScanTypeEnabled ? ViewStates.Visible : ViewStates.Gone;
-            this.imgScanActivityStatus.Visibility = Parameters.ScanType != ScanActivityType.None ? ViewStates.Visible : ViewStates.Invisible;
+            this.imgScanActivityStatus.Visibility = Parameters.ScanType != ScanActivityType.NotSet ? ViewStates.Visible : ViewStates.Invisible;
             // Scan type can't be changed for a containerized flight. With no flight chosen it
             // stays enabled.
             this.btnScanTypeParameter.Enabled = Parameters.Flight != null ? !Parameters.Flight.IsContainerized : true;

@@ -61,7 +61,7 @@ namespace BaggageReconciliation.Droid.Activities
 
                     // Parameters are changed only after both airport checks pass, so a rejected
                     // scan leaves the earlier cart and flight in place.
-                    Parameters.ScanType = ScanActivityType.Update;
+                    Parameters.ScanType = ScanActivityType.Sortation;
                     Parameters.BagContainer = updatedCart;
                     Parameters.Flight = updatedFlight;
 

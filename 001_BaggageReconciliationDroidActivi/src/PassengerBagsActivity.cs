@@ -10,6 +10,7 @@ using TORVODEX.BaggageReconciliation.PresentationLayer;
 using TORVODEX.BaggageReconciliation.ViewModels;
 using TORVODEX.BaggageReconciliation.Views;
 
+using BaggageReconciliation.Droid.Controls;
 using BaggageReconciliation.Droid.Helpers;
 
 namespace BaggageReconciliation.Droid.Activities

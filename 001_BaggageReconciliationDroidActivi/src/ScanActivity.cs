@@ -237,8 +237,8 @@ namespace BaggageReconciliation.Droid.Activities
         public async void SetupButtons()
         {
             // The label and icon depend on the scan type chosen before this screen opened: carts
-            // for ByCart, holds for every other type.
-            txtBagTrackingDetailsButton.Text = Parameters.ScanType == ScanActivityType.ByCart ? await L("BAG CARTS") : await L("HOLDS");
+            // for Sortation, holds for every other type.
+            txtBagTrackingDetailsButton.Text = Parameters.ScanType == ScanActivityType.Sortation ? await L("BAG CARTS") : await L("HOLDS");
             txtBackButton.Text = await L("Back");
             txtExceptionsButton.Text = await L("Exceptions");
             txtBreakdownButton.Text = await L("Breakdown");            
@@ -248,7 +248,7 @@ namespace BaggageReconciliation.Droid.Activities
             btnBagTrackingExceptions.Click += btnBagTrackingExceptions_Click;
             btnBreakdown.Click += btnBreakdown_Click;
             btnBagTrackingDetails.Click += btnBagTrackingDetails_Click;
-            imgBagTrackingDetailsButton.SetImageResource(Parameters.ScanType == ScanActivityType.ByCart ?
+            imgBagTrackingDetailsButton.SetImageResource(Parameters.ScanType == ScanActivityType.Sortation ?
                 Resource.Mipmap.ic_scan_bags : Resource.Mipmap.ic_scan_load);
             btnMenu.Click += btnMore_Click;
 
@@ -537,13 +537,13 @@ namespace BaggageReconciliation.Droid.Activities
                         this.imgBagTrackingExceptions.ImageTintList = ContextCompat.GetColorStateList(this, Resource.Color.brs_base);
                     }
 
-                    if (Parameters.ScanType == ScanActivityType.ByCart)
+                    if (Parameters.ScanType == ScanActivityType.Sortation)
                     {
                         this.imgBagTrackingsIcon.SetImageResource(Resource.Mipmap.ic_scan_bags);
                         detailsViewModel = new BagTrackingDetails(viewModel.ActiveBagCart, viewModel.WeightUnits, true);
                         pnlBagTrackingDetails.UpdateView(detailsViewModel);
                     }
-                    else if (Parameters.ScanType == ScanActivityType.ByAircraftLoad)
+                    else if (Parameters.ScanType == ScanActivityType.Loading)
                     {
                         this.imgBagTrackingsIcon.SetImageResource(Resource.Mipmap.ic_scan_load);
                         detailsViewModel = new BagTrackingDetails(viewModel.ActiveAircraftLoad, viewModel.WeightUnits, false, false);                        

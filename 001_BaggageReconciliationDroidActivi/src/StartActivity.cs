@@ -43,9 +43,9 @@ namespace BaggageReconciliation.Droid.Activities {
             // The context type, application type, token and deployment environment are set before
             // the presenter is created, so that StartPresenter starts with them in place.
             ContextManager.SetContextType(ContextManager.ContextType.Mobile);
-            ContextHelper.ApplicationType = ApplicationType.Baggage;
+            ContextHelper.ApplicationType = ApplicationType.Mobile;
             ContextHelper.Token = new Token();
-            ContextHelper.DeploymentEnvironment = DeploymentEnvironment.ProductionAirlineAlliance;
+            ContextHelper.DeploymentEnvironment = DeploymentEnvironment.Production;
 
             AppCenter.Start("APPCENTER_APP_SECRET",
                 typeof(Analytics), typeof(Crashes));

@@ -89,41 +89,41 @@ namespace TORVODEX.BaggageReconciliation.ObjectMapper
             };
 
             //bags available summary
-            bagLoadTemp = GetBagLoadByBagCategory(bagReconciliationDTO, BagCategory.Checked, BagTrackingStatus.None);
+            bagLoadTemp = GetBagLoadByBagCategory(bagReconciliationDTO, BagCategory.Checked, BagTrackingStatus.NotSet);
             // A missing category and status pair leaves the count and weight at their defaults
             // rather than failing.
             if (bagLoadTemp != null) { bagReconciliationVM.CheckedBagsCount = bagLoadTemp.BagsCount; bagReconciliationVM.CheckedBagsWeight = bagLoadTemp.BagsWeight; }
 
-            bagLoadTemp = GetBagLoadByBagCategory(bagReconciliationDTO, BagCategory.Gate, BagTrackingStatus.None);
+            bagLoadTemp = GetBagLoadByBagCategory(bagReconciliationDTO, BagCategory.GateChecked, BagTrackingStatus.NotSet);
             if (bagLoadTemp != null) { bagReconciliationVM.GateBagsCount = bagLoadTemp.BagsCount; bagReconciliationVM.GateBagsWeight = bagLoadTemp.BagsWeight; }
 
-            // Status totals are read from the Standard category only; per-category figures come
+            // Status totals are read from the Checked category only; per-category figures come
             // from the breakdowns below.
-            bagLoadTemp = GetBagLoadByBagCategory(bagReconciliationDTO, BagCategory.Standard, BagTrackingStatus.Sorted);
+            bagLoadTemp = GetBagLoadByBagCategory(bagReconciliationDTO, BagCategory.Checked, BagTrackingStatus.Sorted);
             if (bagLoadTemp != null) { bagReconciliationVM.SortedBagsCount = bagLoadTemp.BagsCount; bagReconciliationVM.SortedBagsWeight = bagLoadTemp.BagsWeight; }
 
-            bagLoadTemp = GetBagLoadByBagCategory(bagReconciliationDTO, BagCategory.Standard, BagTrackingStatus.NotSorted);
+            bagLoadTemp = GetBagLoadByBagCategory(bagReconciliationDTO, BagCategory.Checked, BagTrackingStatus.NotSorted);
             if (bagLoadTemp != null) { bagReconciliationVM.NotSortedBagsCount = bagLoadTemp.BagsCount; bagReconciliationVM.NotSortedBagsWeight = bagLoadTemp.BagsWeight; }
 
-            bagLoadTemp = GetBagLoadByBagCategory(bagReconciliationDTO, BagCategory.Standard, BagTrackingStatus.Loaded);
+            bagLoadTemp = GetBagLoadByBagCategory(bagReconciliationDTO, BagCategory.Checked, BagTrackingStatus.Loaded);
             if (bagLoadTemp != null) { bagReconciliationVM.LoadedBagsCount = bagLoadTemp.BagsCount; bagReconciliationVM.LoadedBagsWeight = bagLoadTemp.BagsWeight; }
 
-            bagLoadTemp = GetBagLoadByBagCategory(bagReconciliationDTO, BagCategory.Standard, BagTrackingStatus.NotLoaded);
+            bagLoadTemp = GetBagLoadByBagCategory(bagReconciliationDTO, BagCategory.Checked, BagTrackingStatus.NotLoaded);
             if (bagLoadTemp != null) { bagReconciliationVM.NotLoadedBagsCount = bagLoadTemp.BagsCount; bagReconciliationVM.NotLoadedBagsWeight = bagLoadTemp.BagsWeight; }
 
-            bagLoadTemp = GetBagLoadByBagCategory(bagReconciliationDTO, BagCategory.Standard, BagTrackingStatus.Offloaded);
+            bagLoadTemp = GetBagLoadByBagCategory(bagReconciliationDTO, BagCategory.Checked, BagTrackingStatus.Offloaded);
             if (bagLoadTemp != null) { bagReconciliationVM.OffloadedBagsCount = bagLoadTemp.BagsCount; bagReconciliationVM.OffloadedBagsWeight = bagLoadTemp.BagsWeight; }
 
-            bagLoadTemp = GetBagLoadByBagCategory(bagReconciliationDTO, BagCategory.Standard, BagTrackingStatus.Unloaded);
+            bagLoadTemp = GetBagLoadByBagCategory(bagReconciliationDTO, BagCategory.Checked, BagTrackingStatus.Unloaded);
             if (bagLoadTemp != null) { bagReconciliationVM.UnloadedBagsCount = bagLoadTemp.BagsCount; bagReconciliationVM.UnloadedBagsWeight = bagLoadTemp.BagsWeight; }
 
-            bagLoadTemp = GetBagLoadByBagCategory(bagReconciliationDTO, BagCategory.Standard, BagTrackingStatus.NotUnloaded);
+            bagLoadTemp = GetBagLoadByBagCategory(bagReconciliationDTO, BagCategory.Checked, BagTrackingStatus.NotUnloaded);
             if (bagLoadTemp != null) { bagReconciliationVM.NotUnloadedBagsCount = bagLoadTemp.BagsCount; bagReconciliationVM.NotUnloadedBagsWeight = bagLoadTemp.BagsWeight; }
 
-            bagLoadTemp = GetBagLoadByBagCategory(bagReconciliationDTO, BagCategory.Standard, BagTrackingStatus.Delivered);
+            bagLoadTemp = GetBagLoadByBagCategory(bagReconciliationDTO, BagCategory.Checked, BagTrackingStatus.Delivered);
             if (bagLoadTemp != null) { bagReconciliationVM.DeliveredBagsCount = bagLoadTemp.BagsCount; bagReconciliationVM.DeliveredBagsWeight = bagLoadTemp.BagsWeight; }
 
-            bagLoadTemp = GetBagLoadByBagCategory(bagReconciliationDTO, BagCategory.Standard, BagTrackingStatus.NotDelivered);
+            bagLoadTemp = GetBagLoadByBagCategory(bagReconciliationDTO, BagCategory.Checked, BagTrackingStatus.NotDelivered);
             if (bagLoadTemp != null) { bagReconciliationVM.NotDeliveredBagsCount = bagLoadTemp.BagsCount; bagReconciliationVM.NotDeliveredBagsWeight = bagLoadTemp.BagsWeight; }
 
             // Aircraft load
@@ -177,7 +177,7 @@ namespace TORVODEX.BaggageReconciliation.ObjectMapper
         /// Finds the single breakdown item for the category and status pair and returns its bag
         /// load, or null when there is no detailed breakdown or no match.
         /// </summary>
-        private static TORVODEX.LorneLio.DTOs.BRS.BagLoad GetBagLoadByBagCategory(LorneLio.DTOs.BRS.BagReconciliation bagReconciliationDTO, BagCategory bagCategory, BagTrackingStatus bagTrackingStatus = BagTrackingStatus.None)
+        private static TORVODEX.LorneLio.DTOs.BRS.BagLoad GetBagLoadByBagCategory(LorneLio.DTOs.BRS.BagReconciliation bagReconciliationDTO, BagCategory bagCategory, BagTrackingStatus bagTrackingStatus = BagTrackingStatus.NotSet)
         {
             TORVODEX.LorneLio.DTOs.BRS.BagLoad bagLoad = null;
             TORVODEX.LorneLio.DTOs.BRS.BagLoadBreakdownItem currentBagLoadBreakdownItem = null;
@@ -236,7 +236,7 @@ namespace TORVODEX.BaggageReconciliation.ObjectMapper
             if (currentBagLoadBreakdownItem != null && currentBagLoadBreakdownItem.BagLoad != null)
                 bagReconciliationTemp.PriorityBagsCount = currentBagLoadBreakdownItem.BagLoad.BagsCount;
 
-            currentBagLoadBreakdownItem = bagReconciliationDTO.DetailedBagLoadBreakdown.SingleOrNull(x => (x.BagLoadCategory.BagCategory == BagCategory.Gate && x.BagLoadCategory.BagTrackingStatus == bagTrackingStatus));
+            currentBagLoadBreakdownItem = bagReconciliationDTO.DetailedBagLoadBreakdown.SingleOrNull(x => (x.BagLoadCategory.BagCategory == BagCategory.GateChecked && x.BagLoadCategory.BagTrackingStatus == bagTrackingStatus));
             if (currentBagLoadBreakdownItem != null && currentBagLoadBreakdownItem.BagLoad != null)
                 bagReconciliationTemp.GateBagsCount = currentBagLoadBreakdownItem.BagLoad.BagsCount;
 

@@ -5,7 +5,6 @@ using TORVODEX.Shared.Attributes;
 using TORVODEX.Shared.BOs;
 using TORVODEX.Shared.Enums;
 using TORVODEX.Shared.Extensions;
-using TORVODEX.Shared.Utils;
 using System.Text.RegularExpressions;
 
 namespace TORVODEX.LorneLio.BusinessObjects

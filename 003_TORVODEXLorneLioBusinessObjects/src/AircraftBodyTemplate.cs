@@ -1,4 +1,3 @@
-using TORVODEX.LorneLio.DTOs.v0;
 using TORVODEX.LorneLio.Enums;
 using TORVODEX.Shared.BOs;
 using TORVODEX.Shared.Extensions;

@@ -189,12 +189,12 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// </summary>
         public int MaleActualWeightLbs
         {
-            get { return (WeightUnits == WeightUnit.KGs ? (MaleActualWeight * Constants.LbsToKgsCoefficient) : MaleActualWeight).ToNullSafeInt(); }
+            get { return (WeightUnits == WeightUnit.Kgs ? (MaleActualWeight * Constants.LbsToKgsCoefficient) : MaleActualWeight).ToNullSafeInt(); }
         }
 
         public int MaleActualWeightKgs
         {
-            get { return (WeightUnits == WeightUnit.KGs ? MaleActualWeight : MaleActualWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt(); }
+            get { return (WeightUnits == WeightUnit.Kgs ? MaleActualWeight : MaleActualWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt(); }
         }
 
         /// <summary>
@@ -210,12 +210,12 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public int MaleAverageWeightLbs
         {
-            get { return (WeightUnits == WeightUnit.KGs ? (MaleAverageWeight * Constants.LbsToKgsCoefficient) : MaleAverageWeight).ToNullSafeInt(); }
+            get { return (WeightUnits == WeightUnit.Kgs ? (MaleAverageWeight * Constants.LbsToKgsCoefficient) : MaleAverageWeight).ToNullSafeInt(); }
         }
 
         public int MaleAverageWeightKgs
         {
-            get { return (WeightUnits == WeightUnit.KGs ? MaleAverageWeight : MaleAverageWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt(); }
+            get { return (WeightUnits == WeightUnit.Kgs ? MaleAverageWeight : MaleAverageWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt(); }
         }
 
         public int FemaleCount
@@ -232,12 +232,12 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public int FemaleActualWeightLbs
         {
-            get { return (WeightUnits == WeightUnit.KGs ? (FemaleActualWeight * Constants.LbsToKgsCoefficient) : FemaleActualWeight).ToNullSafeInt(); }
+            get { return (WeightUnits == WeightUnit.Kgs ? (FemaleActualWeight * Constants.LbsToKgsCoefficient) : FemaleActualWeight).ToNullSafeInt(); }
         }
 
         public int FemaleActualWeightKgs
         {
-            get { return (WeightUnits == WeightUnit.KGs ? FemaleActualWeight : FemaleActualWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt(); }
+            get { return (WeightUnits == WeightUnit.Kgs ? FemaleActualWeight : FemaleActualWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt(); }
         }
 
         public int FemaleAverageWeight
@@ -247,12 +247,12 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public int FemaleAverageWeightLbs
         {
-            get { return (WeightUnits == WeightUnit.KGs ? (FemaleAverageWeight * Constants.LbsToKgsCoefficient) : FemaleAverageWeight).ToNullSafeInt(); }
+            get { return (WeightUnits == WeightUnit.Kgs ? (FemaleAverageWeight * Constants.LbsToKgsCoefficient) : FemaleAverageWeight).ToNullSafeInt(); }
         }
 
         public int FemaleAverageWeightKgs
         {
-            get { return (WeightUnits == WeightUnit.KGs ? FemaleAverageWeight : FemaleAverageWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt(); }
+            get { return (WeightUnits == WeightUnit.Kgs ? FemaleAverageWeight : FemaleAverageWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt(); }
         }
 
         /// <summary>
@@ -271,12 +271,12 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public int AdultsActualWeightLbs
         {
-            get { return (WeightUnits == WeightUnit.KGs ? (AdultsActualWeight * Constants.LbsToKgsCoefficient) : AdultsActualWeight).ToNullSafeInt(); }
+            get { return (WeightUnits == WeightUnit.Kgs ? (AdultsActualWeight * Constants.LbsToKgsCoefficient) : AdultsActualWeight).ToNullSafeInt(); }
         }
 
         public int AdultsActualWeightKgs
         {
-            get { return (WeightUnits == WeightUnit.KGs ? AdultsActualWeight : AdultsActualWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt(); }
+            get { return (WeightUnits == WeightUnit.Kgs ? AdultsActualWeight : AdultsActualWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt(); }
         }
 
         public int AdultsAverageWeight
@@ -286,12 +286,12 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public int AdultsAverageWeightLbs
         {
-            get { return (WeightUnits == WeightUnit.KGs ? (AdultsAverageWeight * Constants.LbsToKgsCoefficient) : AdultsAverageWeight).ToNullSafeInt(); }
+            get { return (WeightUnits == WeightUnit.Kgs ? (AdultsAverageWeight * Constants.LbsToKgsCoefficient) : AdultsAverageWeight).ToNullSafeInt(); }
         }
 
         public int AdultsAverageWeightKgs
         {
-            get { return (WeightUnits == WeightUnit.KGs ? AdultsAverageWeight : AdultsAverageWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt(); }
+            get { return (WeightUnits == WeightUnit.Kgs ? AdultsAverageWeight : AdultsAverageWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt(); }
         }
 
         public int ChildrenCount
@@ -308,12 +308,12 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public int ChildrenActualWeightLbs
         {
-            get { return (WeightUnits == WeightUnit.KGs ? (ChildrenActualWeight * Constants.LbsToKgsCoefficient) : ChildrenActualWeight).ToNullSafeInt(); }
+            get { return (WeightUnits == WeightUnit.Kgs ? (ChildrenActualWeight * Constants.LbsToKgsCoefficient) : ChildrenActualWeight).ToNullSafeInt(); }
         }
 
         public int ChildrenActualWeightKgs
         {
-            get { return (WeightUnits == WeightUnit.KGs ? ChildrenActualWeight : ChildrenActualWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt(); }
+            get { return (WeightUnits == WeightUnit.Kgs ? ChildrenActualWeight : ChildrenActualWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt(); }
         }
 
         public int ChildrenAverageWeight
@@ -323,12 +323,12 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public int ChildrenAverageWeightLbs
         {
-            get { return (WeightUnits == WeightUnit.KGs ? (ChildrenAverageWeight * Constants.LbsToKgsCoefficient) : ChildrenAverageWeight).ToNullSafeInt(); }
+            get { return (WeightUnits == WeightUnit.Kgs ? (ChildrenAverageWeight * Constants.LbsToKgsCoefficient) : ChildrenAverageWeight).ToNullSafeInt(); }
         }
 
         public int ChildrenAverageWeightKgs
         {
-            get { return (WeightUnits == WeightUnit.KGs ? ChildrenAverageWeight : ChildrenAverageWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt(); }
+            get { return (WeightUnits == WeightUnit.Kgs ? ChildrenAverageWeight : ChildrenAverageWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt(); }
         }
 
         public int InfantsWithSeatCount
@@ -345,12 +345,12 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public int InfantsWithSeatActualWeightLbs
         {
-            get { return (WeightUnits == WeightUnit.KGs ? (InfantsWithSeatActualWeight * Constants.LbsToKgsCoefficient) : InfantsWithSeatActualWeight).ToNullSafeInt(); }
+            get { return (WeightUnits == WeightUnit.Kgs ? (InfantsWithSeatActualWeight * Constants.LbsToKgsCoefficient) : InfantsWithSeatActualWeight).ToNullSafeInt(); }
         }
 
         public int InfantsWithSeatActualWeightKgs
         {
-            get { return (WeightUnits == WeightUnit.KGs ? InfantsWithSeatActualWeight : InfantsWithSeatActualWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt(); }
+            get { return (WeightUnits == WeightUnit.Kgs ? InfantsWithSeatActualWeight : InfantsWithSeatActualWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt(); }
         }
 
         public int InfantsWithParentCount
@@ -367,12 +367,12 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public int InfantsWithParentActualWeightLbs
         {
-            get { return (WeightUnits == WeightUnit.KGs ? (InfantsWithParentActualWeight * Constants.LbsToKgsCoefficient) : InfantsWithParentActualWeight).ToNullSafeInt(); }
+            get { return (WeightUnits == WeightUnit.Kgs ? (InfantsWithParentActualWeight * Constants.LbsToKgsCoefficient) : InfantsWithParentActualWeight).ToNullSafeInt(); }
         }
 
         public int InfantsWithParentActualWeightKgs
         {
-            get { return (WeightUnits == WeightUnit.KGs ? InfantsWithParentActualWeight : InfantsWithParentActualWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt(); }
+            get { return (WeightUnits == WeightUnit.Kgs ? InfantsWithParentActualWeight : InfantsWithParentActualWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt(); }
         }
 
         /// <summary>
@@ -393,7 +393,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get
             {
-                return (WeightUnits == WeightUnit.KGs ?
+                return (WeightUnits == WeightUnit.Kgs ?
                     (TotalInfantsActualWeight * Constants.LbsToKgsCoefficient) : TotalInfantsActualWeight).ToNullSafeInt();
             }
         }
@@ -402,7 +402,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get
             {
-                return (WeightUnits == WeightUnit.KGs ? TotalInfantsActualWeight : TotalInfantsActualWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt();
+                return (WeightUnits == WeightUnit.Kgs ? TotalInfantsActualWeight : TotalInfantsActualWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt();
             }
         }
 
@@ -425,7 +425,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get
             {
-                return (WeightUnits == WeightUnit.KGs ?
+                return (WeightUnits == WeightUnit.Kgs ?
                     (TotalPassengersWithSeatActualWeight * Constants.LbsToKgsCoefficient) : TotalPassengersWithSeatActualWeight).ToNullSafeInt();
             }
         }
@@ -434,7 +434,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get
             {
-                return (WeightUnits == WeightUnit.KGs ? TotalPassengersWithSeatActualWeight : TotalPassengersWithSeatActualWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt();
+                return (WeightUnits == WeightUnit.Kgs ? TotalPassengersWithSeatActualWeight : TotalPassengersWithSeatActualWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt();
             }
         }
 
@@ -454,7 +454,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get
             {
-                return (WeightUnits == WeightUnit.KGs ?
+                return (WeightUnits == WeightUnit.Kgs ?
                     (TotalPassengersWithSeatAverageWeight * Constants.LbsToKgsCoefficient) : TotalPassengersWithSeatAverageWeight).ToNullSafeInt();
             }
         }
@@ -463,7 +463,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get
             {
-                return (WeightUnits == WeightUnit.KGs ? TotalPassengersWithSeatAverageWeight : TotalPassengersWithSeatAverageWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt();
+                return (WeightUnits == WeightUnit.Kgs ? TotalPassengersWithSeatAverageWeight : TotalPassengersWithSeatAverageWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt();
             }
         }
 
@@ -493,7 +493,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get
             {
-                return (WeightUnits == WeightUnit.KGs ?
+                return (WeightUnits == WeightUnit.Kgs ?
                     (TotalPassengersActualWeight * Constants.LbsToKgsCoefficient) : TotalPassengersActualWeight).ToNullSafeInt();
             }
         }
@@ -502,7 +502,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get
             {
-                return (WeightUnits == WeightUnit.KGs ? TotalPassengersActualWeight : TotalPassengersActualWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt();
+                return (WeightUnits == WeightUnit.Kgs ? TotalPassengersActualWeight : TotalPassengersActualWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt();
             }
         }
 
@@ -522,7 +522,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get
             {
-                return (WeightUnits == WeightUnit.KGs ?
+                return (WeightUnits == WeightUnit.Kgs ?
                     (TotalPassengersAverageWeight * Constants.LbsToKgsCoefficient) : TotalPassengersAverageWeight).ToNullSafeInt();
             }
         }
@@ -531,7 +531,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get
             {
-                return (WeightUnits == WeightUnit.KGs ? TotalPassengersAverageWeight : TotalPassengersAverageWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt();
+                return (WeightUnits == WeightUnit.Kgs ? TotalPassengersAverageWeight : TotalPassengersAverageWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt();
             }
         }
 
@@ -552,12 +552,12 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public int CarryOnBagsActualWeightLbs
         {
-            get { return (WeightUnits == WeightUnit.KGs ? (CarryOnBagsActualWeight * Constants.LbsToKgsCoefficient) : CarryOnBagsActualWeight).ToNullSafeInt(); }
+            get { return (WeightUnits == WeightUnit.Kgs ? (CarryOnBagsActualWeight * Constants.LbsToKgsCoefficient) : CarryOnBagsActualWeight).ToNullSafeInt(); }
         }
 
         public int CarryOnBagsActualWeightKgs
         {
-            get { return (WeightUnits == WeightUnit.KGs ? CarryOnBagsActualWeight : CarryOnBagsActualWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt(); }
+            get { return (WeightUnits == WeightUnit.Kgs ? CarryOnBagsActualWeight : CarryOnBagsActualWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt(); }
         }
 
         /// <summary>
@@ -572,12 +572,12 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public int CarryOnBagsAverageWeightLbs
         {
-            get { return (WeightUnits == WeightUnit.KGs ? (CarryOnBagsAverageWeight * Constants.LbsToKgsCoefficient) : CarryOnBagsAverageWeight).ToNullSafeInt(); }
+            get { return (WeightUnits == WeightUnit.Kgs ? (CarryOnBagsAverageWeight * Constants.LbsToKgsCoefficient) : CarryOnBagsAverageWeight).ToNullSafeInt(); }
         }
 
         public int CarryOnBagsAverageWeightKgs
         {
-            get { return (WeightUnits == WeightUnit.KGs ? CarryOnBagsAverageWeight : CarryOnBagsAverageWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt(); }
+            get { return (WeightUnits == WeightUnit.Kgs ? CarryOnBagsAverageWeight : CarryOnBagsAverageWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt(); }
         }
 
         /// <summary>
@@ -593,7 +593,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get
             {
-                return (WeightUnits == WeightUnit.KGs ?
+                return (WeightUnits == WeightUnit.Kgs ?
                     (TotalCabinZoneActualWeight * Constants.LbsToKgsCoefficient) : TotalCabinZoneActualWeight).ToNullSafeInt();
             }
         }
@@ -602,7 +602,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get
             {
-                return (WeightUnits == WeightUnit.KGs ? TotalCabinZoneActualWeight : TotalCabinZoneActualWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt();
+                return (WeightUnits == WeightUnit.Kgs ? TotalCabinZoneActualWeight : TotalCabinZoneActualWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt();
             }
         }
 
@@ -623,7 +623,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get
             {
-                return (WeightUnits == WeightUnit.KGs ?
+                return (WeightUnits == WeightUnit.Kgs ?
                     (TotalCabinZoneAverageWeight * Constants.LbsToKgsCoefficient) : TotalCabinZoneAverageWeight).ToNullSafeInt();
             }
         }
@@ -632,7 +632,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get
             {
-                return (WeightUnits == WeightUnit.KGs ? TotalCabinZoneAverageWeight : TotalCabinZoneAverageWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt();
+                return (WeightUnits == WeightUnit.Kgs ? TotalCabinZoneAverageWeight : TotalCabinZoneAverageWeight / Constants.LbsToKgsCoefficient).ToNullSafeInt();
             }
         }
 

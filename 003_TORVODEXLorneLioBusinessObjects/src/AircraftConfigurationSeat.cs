@@ -34,7 +34,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             // The seat type starts as an empty object, not null, so AircraftSeatTypeCode reads its
             // code without failing.
             this._aircraftSeatType = new AircraftSeatType();
-            this._seatLocation = AircraftSeatLocation.None;
+            this._seatLocation = AircraftSeatLocation.NotSet;
             this._xPosition = 0;
             this._yPosition = 0;
             this._isUpperDeck = false;

@@ -139,7 +139,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             AircraftConfigurationSeat aircraftConfigurationSeat = this.GetSeatBySeatNo(seatNo);
 
-            return aircraftConfigurationSeat == null ? AircraftSeatLocation.Unknown : aircraftConfigurationSeat.SeatLocation;
+            return aircraftConfigurationSeat == null ? AircraftSeatLocation.NotSet : aircraftConfigurationSeat.SeatLocation;
         }
 
         #endregion

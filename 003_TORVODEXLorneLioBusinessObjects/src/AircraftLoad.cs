@@ -22,8 +22,8 @@ namespace TORVODEX.LorneLio.BusinessObjects
         private Guid _id = Guid.Empty;
         private Guid _aircraftTailID = Guid.Empty;
         private AircraftTail _aircraftTail = null;
-        private AircraftLoadType _type = AircraftLoadType.Unknown;
-        private AircraftDirection _direction = AircraftDirection.Unknown;
+        private AircraftLoadType _type = AircraftLoadType.NotSet;
+        private AircraftDirection _direction = AircraftDirection.NotSet;
         private bool _isBulk = false;
         private string _hold = string.Empty;
         private string _compartment = string.Empty;
@@ -64,7 +64,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public bool IsValidDirection()
         {
-            return _direction != AircraftDirection.Unknown;
+            return _direction != AircraftDirection.NotSet;
         }
 
         public bool IsValidHold()
@@ -75,13 +75,13 @@ namespace TORVODEX.LorneLio.BusinessObjects
         public bool IsValidCompartment()
         {
             // A compartment is only required when Type is Zoned.
-            return _type != AircraftLoadType.Zoned || !string.IsNullOrEmpty(_compartment);
+            return _type != AircraftLoadType.Compartment || !string.IsNullOrEmpty(_compartment);
         }
 
         public bool IsValidPosition()
         {
             // A position is only required when Type is ZonedSpecificPosition.
-            return _type != AircraftLoadType.ZonedSpecificPosition || !string.IsNullOrEmpty(_position);
+            return _type != AircraftLoadType.Position || !string.IsNullOrEmpty(_position);
         }
 
         #endregion
@@ -136,7 +136,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
                 if (_isBulk)
                 {
-                    this.Hold = string.Format("{0}{1}", BULK_HOLD, this.Direction != AircraftDirection.Unknown ? string.Format(" ({0})", Direction.GetDescription().ToUpper()) : string.Empty);
+                    this.Hold = string.Format("{0}{1}", BULK_HOLD, this.Direction != AircraftDirection.NotSet ? string.Format(" ({0})", Direction.GetDescription().ToUpper()) : string.Empty);
                 }
             }
         }

@@ -59,8 +59,8 @@ namespace TORVODEX.LorneLio.BusinessObjects
             _orderNo = 0;
             // Both unit fields default to pounds, so MaxWeight and the unit labels show pounds
             // until a unit is set.
-            _carrierWeightUnits = WeightUnit.lb;
-            _flightWeightUnits = WeightUnit.lb;
+            _carrierWeightUnits = WeightUnit.Lbs;
+            _flightWeightUnits = WeightUnit.Lbs;
             _loadPercentage = 0;
             _plannedLoadBags = 0;
             _plannedLoadBagsWeightLbs = 0;
@@ -158,7 +158,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         public string FormattedCarrierWeightUnits
         {
             // Any unit other than lb is labelled "kgs".
-            get { return (CarrierWeightUnits == WeightUnit.lb ? "lbs" : "kgs"); }
+            get { return (CarrierWeightUnits == WeightUnit.Lbs ? "lbs" : "kgs"); }
         }
 
         public WeightUnit FlightWeightUnits
@@ -169,7 +169,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public string FormattedFlightWeightUnits
         {
-            get { return (FlightWeightUnits == WeightUnit.lb ? "lbs" : "kgs"); }
+            get { return (FlightWeightUnits == WeightUnit.Lbs ? "lbs" : "kgs"); }
         }
 
         public byte LoadPercentage
@@ -302,7 +302,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             // The unit is picked from the carrier unit, not the flight unit, and any unit other
             // than lb selects kilograms.
-            get { return (CarrierWeightUnits != WeightUnit.lb ? MaxWeightKgs : MaxWeightLbs); }
+            get { return (CarrierWeightUnits != WeightUnit.Lbs ? MaxWeightKgs : MaxWeightLbs); }
         }
 
         public string FormattedMaxWeight

@@ -28,7 +28,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             _type = string.Empty;
             // Undefined is the starting body type, and IsValidBodyType rejects it, so a body type
             // must be set explicitly.
-            _bodyType = AircraftBodyType.Undefined;
+            _bodyType = AircraftBodyType.NotSet;
             _aircraftTails = null;
         }
 
@@ -60,7 +60,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public bool IsValidBodyType()
         {
-            return _bodyType != AircraftBodyType.Undefined;
+            return _bodyType != AircraftBodyType.NotSet;
         }
 
         public Guid ID

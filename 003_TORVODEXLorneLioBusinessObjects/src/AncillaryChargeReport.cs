@@ -22,7 +22,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         #region Constructors
         public AncillaryChargeReportItem()
         {
-            _chargeType = AncillaryChargeType.Unknown;
+            _chargeType = AncillaryChargeType.NotSet;
             _chargeName = string.Empty;
             _description = string.Empty;
             // Amounts are decimal so currency values keep exact cents.

@@ -59,7 +59,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
          _description = string.Empty;
          // NotApplicable with a zero amount means no card-processing fee; the amount alone carries
          // no meaning without the type.
-         _creditCardProcessingFeeType = CreditCardProcessingFeeType.NotApplicable;
+         _creditCardProcessingFeeType = CreditCardProcessingFeeType.NotSet;
          _creditCardProcessingFeeAmount = 0;
          _isActive = false;
          _activeStartDate = null;
@@ -67,8 +67,8 @@ namespace TORVODEX.LorneLio.BusinessObjects
          _isAutoPresetEnabled = false;
          // None and empty strings are the "match anything" values that the auto-preset search in
          // AncillaryTemplates tests for, so the defaults put a new template in the widest tier.
-         _autoPresetFlightType = FlightType.None;
-         _autoPresetFlightRouting = TravelRouting.None;
+         _autoPresetFlightType = FlightType.NotSet;
+         _autoPresetFlightRouting = TravelRouting.NotSet;
          _autoPresetRouteGroupID = null;
          _autoPresetRouteGroup = null;
          _autoPresetOriginCountry = string.Empty;
@@ -77,7 +77,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
          _autoPresetDestinationAirport = string.Empty;
          // Credit card is the default payment type even though the card fee itself defaults to not
          // applicable.
-         _defaultPaymentType = PaymentType.CreditCard;
+         _defaultPaymentType = PaymentType.Credit;
          _isBagRestrictionEnabled = false;
          // Zero bags and zero weight are only limits when IsBagRestrictionEnabled is set; with it
          // off these values are left as they are.
@@ -198,7 +198,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
          {
             // None is the wildcard flight type in the auto-preset search, so it is shown as ANY
             // rather than by its description.
-            if (_autoPresetFlightType != FlightType.None)
+            if (_autoPresetFlightType != FlightType.NotSet)
             {
                return _autoPresetFlightType.GetDescription();
             }
@@ -223,7 +223,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
          {
             // None is also the routing wildcard. Routing is derived from the trip's countries, so
             // a None template matches both domestic and international trips.
-            if (_autoPresetFlightRouting != TravelRouting.None)
+            if (_autoPresetFlightRouting != TravelRouting.NotSet)
             {
                return _autoPresetFlightRouting.GetDescription();
             }

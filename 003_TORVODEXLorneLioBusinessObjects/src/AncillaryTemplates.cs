@@ -59,7 +59,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
          #region Variable Declaration
          // Stays None unless both countries are given. None is also the wildcard value, so with a
          // missing country the routing-specific tiers only find templates whose routing is None.
-         TravelRouting flightRouting = TravelRouting.None;
+         TravelRouting flightRouting = TravelRouting.NotSet;
 
          AncillaryTemplate result = null;
          #endregion
@@ -100,19 +100,19 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                // Templates with FlightType.None are tried only after every template naming the
                // trip's flight type has failed for the same airports.
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.None && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetOriginAirport == originAirport && x.AutoPresetDestinationAirport == destinationAirport);
+               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetOriginAirport == originAirport && x.AutoPresetDestinationAirport == destinationAirport);
             }
 
             // Attempt to find a preset based off of flight routing and departure airport.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.None && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetOriginAirport == originAirport);
+               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetOriginAirport == originAirport);
             }
 
             // Attempt to find a preset based off of flight routing and arrival airport.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.None && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetDestinationAirport == destinationAirport);
+               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetDestinationAirport == destinationAirport);
             }
 
             // Attempt to find a preset based off of flight type and airport locations.
@@ -120,31 +120,31 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                // Routing None is tried after the matching routing, so a template that names the
                // routing beats a template that leaves it open.
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == TravelRouting.None && x.AutoPresetOriginAirport == originAirport && x.AutoPresetDestinationAirport == destinationAirport);
+               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetOriginAirport == originAirport && x.AutoPresetDestinationAirport == destinationAirport);
             }
 
             // Attempt to find a preset based off of flight type and departure airport.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == TravelRouting.None && x.AutoPresetOriginAirport == originAirport);
+               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetOriginAirport == originAirport);
             }
 
             // Attempt to find a preset based off of flight type and arrival airport.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == TravelRouting.None && x.AutoPresetDestinationAirport == destinationAirport);
+               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetDestinationAirport == destinationAirport);
             }
 
             // Attempt to find a preset based off of departure airport.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.None && x.AutoPresetFlightRouting == TravelRouting.None && x.AutoPresetOriginAirport == originAirport);
+               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetOriginAirport == originAirport);
             }
 
             // Attempt to find a preset based off of arrival airport.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.None && x.AutoPresetFlightRouting == TravelRouting.None && x.AutoPresetDestinationAirport == destinationAirport);
+               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetDestinationAirport == destinationAirport);
             }
 
             // Attempt to find a preset based off of flight type, flight routing and countries.
@@ -170,25 +170,25 @@ namespace TORVODEX.LorneLio.BusinessObjects
             // Attempt to find a preset based off of flight routing and countries.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.None && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetOriginCountry == originCountry && x.AutoPresetDestinationCountry == destinationCountry);
+               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetOriginCountry == originCountry && x.AutoPresetDestinationCountry == destinationCountry);
             }
 
             // Attempt to find a preset based off of flight routing and origin country.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.None && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetOriginCountry == originCountry);
+               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetOriginCountry == originCountry);
             }
 
             // Attempt to find a preset based off of flight routing and destination country.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.None && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetDestinationCountry == destinationCountry);
+               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetDestinationCountry == destinationCountry);
             }
 
             // Attempt to find a preset based off of flight type and countries.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == TravelRouting.None && x.AutoPresetOriginCountry == originCountry && x.AutoPresetDestinationCountry == destinationCountry);
+               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetOriginCountry == originCountry && x.AutoPresetDestinationCountry == destinationCountry);
             }
 
             // Attempt to find a preset based off of route group.
@@ -203,25 +203,25 @@ namespace TORVODEX.LorneLio.BusinessObjects
             // Attempt to find a preset based off of flight type and origin country.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == TravelRouting.None && x.AutoPresetOriginCountry == originCountry);
+               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetOriginCountry == originCountry);
             }
 
             // Attempt to find a preset based off of flight type and destination country.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == TravelRouting.None && x.AutoPresetDestinationCountry == destinationCountry);
+               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetDestinationCountry == destinationCountry);
             }
 
             // Attempt to find a preset based off of origin country.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.None && x.AutoPresetFlightRouting == TravelRouting.None && x.AutoPresetOriginCountry == originCountry);
+               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetOriginCountry == originCountry);
             }
 
             // Attempt to find a preset based off of destination country.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.None && x.AutoPresetFlightRouting == TravelRouting.None && x.AutoPresetDestinationCountry == destinationCountry);
+               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetDestinationCountry == destinationCountry);
             }
 
             // Attempt to find a preset based off of flight type and route.
@@ -236,13 +236,13 @@ namespace TORVODEX.LorneLio.BusinessObjects
             // Attempt to find a preset based off of route.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.None && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetOriginAirport == "");
+               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetOriginAirport == "");
             }
 
             // Attempt to find a preset based off of flight type.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == TravelRouting.None && x.AutoPresetOriginAirport == "");
+               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetOriginAirport == "");
             }
 
             // If a preset cannot be found, attempt to default to an overarching preset.
@@ -250,7 +250,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                // Catch-all: the first enabled template with no flight type, no routing and an
                // empty origin airport.
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.None && x.AutoPresetFlightRouting == TravelRouting.None && x.AutoPresetOriginAirport == "");
+               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetOriginAirport == "");
             }
          }
 

@@ -107,7 +107,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         public Boolean IsValidTicketType()
         {
             // None is the only ticket type that fails.
-            return _ticketType != LorneLioEnums.TicketingType.None;
+            return _ticketType != LorneLioEnums.TicketingType.NotSet;
         }
 
         public Boolean IsValidTicketingOption()

@@ -34,7 +34,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             _location = string.Empty;
             _remarks = string.Empty;
             // Unknown stands for no voucher type set; VoucherValue is then empty.
-            _voucherType = VoucherType.Unknown;
+            _voucherType = VoucherType.NotSet;
             _voucherValue = string.Empty;
             _passengerDispositionLevel = 0;
             _createdBy = string.Empty;

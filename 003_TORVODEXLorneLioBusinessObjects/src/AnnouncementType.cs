@@ -35,7 +35,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             _id = Guid.Empty;
             _carrierCode = string.Empty;
-            _ownerType = AnnouncementOwnerType.None;
+            _ownerType = AnnouncementOwnerType.NotSet;
             _name = string.Empty;
             _isActive = false;
         }
@@ -56,7 +56,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public Boolean IsValidType()
         {
-            return _ownerType != AnnouncementOwnerType.None;
+            return _ownerType != AnnouncementOwnerType.NotSet;
         }
 
         public Boolean IsValidName()

@@ -121,8 +121,8 @@ namespace TORVODEX.LorneLio.BusinessObjects
             get
             {
                 return HasActionResponse
-                        && ((Status != ApiInterfaceResponseStatus.Ok)
-                            || (Status != ApiInterfaceResponseStatus.Error));
+                        && ((Status != ApiInterfaceResponseStatus.Success)
+                            || (Status != ApiInterfaceResponseStatus.GenericError));
             }
         }
 

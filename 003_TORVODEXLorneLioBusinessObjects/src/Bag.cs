@@ -20,14 +20,14 @@ namespace TORVODEX.LorneLio.BusinessObjects
     {
         #region static properties
 
-        public static BagCategory CheckedBagCategoryTypes = Enums.BagCategory.CheckedBag;
+        public static BagCategory CheckedBagCategoryTypes = Enums.BagCategory.Checked;
         /// <summary>
         /// These are bit flags combined with |, so a category test must check flags, not equality.
         /// </summary>
         public static BagCategory MiscellaneousBagTypes = Enums.BagCategory.MobilityDeviceBag | Enums.BagCategory.WheelchairBag | Enums.BagCategory.SkiBag;
         
         public static BagCategory CheckedAndMiscellaneousBagCategoryTypes = CheckedBagCategoryTypes | MiscellaneousBagTypes;
-        public static BagCategory CarryOnBagCategoryTypes = Enums.BagCategory.CarryOnBag;
+        public static BagCategory CarryOnBagCategoryTypes = Enums.BagCategory.CarryOn;
 
         #endregion
         #region private member variables
@@ -113,7 +113,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             _id = Guid.Empty;
 
-            _ownerType = BagOwnerType.EmptySet;
+            _ownerType = BagOwnerType.NotSet;
             _ownerID = Guid.Empty;
             
             _issuedByCarrierCode = String.Empty;
@@ -151,7 +151,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             _isBsmRequired = false;
             _isBsmSent = false;
 
-            _overrideStatus = Shared.Enums.OverrideStatus.None;
+            _overrideStatus = Shared.Enums.OverrideStatus.NotSet;
 
             _isDamaged = false;
             _isDeleted = false;
@@ -159,7 +159,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             _bagCustomData = String.Empty;
             _intoConnectingBagID = Guid.Empty;
 
-            _createdLocation = CheckInType.CheckInCounter;
+            _createdLocation = CheckInType.Agent;
 
             _createdBy = String.Empty;
             _createdTimestampUTC = null;
@@ -284,10 +284,10 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                 if (this.OwnerType == BagOwnerType.CheckIn || this.OwnerType == BagOwnerType.Connecting)
                     return BagOwnerCategory.CheckInAndConnecting;
-                else if (this.OwnerType == BagOwnerType.Transfer || this.OwnerType == BagOwnerType.Mishandled || this.OwnerType == BagOwnerType.ValetBag || this.OwnerType == BagOwnerType.Miscellaneous)
+                else if (this.OwnerType == BagOwnerType.Transfer || this.OwnerType == BagOwnerType.Mishandled || this.OwnerType == BagOwnerType.Valet || this.OwnerType == BagOwnerType.Miscellaneous)
                     return BagOwnerCategory.TransferAndMishandledAndValetAndMiscellaneous;
                 else
-                    return BagOwnerCategory.EmptySet;
+                    return BagOwnerCategory.NotSet;
             }
         }
 
@@ -598,7 +598,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             // Only web and kiosk check-in count as remote. Every other CheckInType, including the
             // counter default, does not.
-            get { return (_createdLocation == CheckInType.WebCheckIn || _createdLocation == CheckInType.KioskCheckIn); }
+            get { return (_createdLocation == CheckInType.Web || _createdLocation == CheckInType.Kiosk); }
         }
 
         public string CreatedBy

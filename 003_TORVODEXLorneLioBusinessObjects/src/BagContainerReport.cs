@@ -35,7 +35,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             _prefixCode = "$SP$";
             _carrierCode = string.Empty;
             _airportCode = string.Empty;
-            _type = BagContainerType.Unknown;
+            _type = BagContainerType.NotSet;
             _positions = 0;
             _number = string.Empty;
             _isPriority = false;

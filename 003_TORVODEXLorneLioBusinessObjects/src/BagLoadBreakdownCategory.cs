@@ -29,7 +29,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		public BagLoadBreakdownCategory()
 		{
             _bagCategory = BagCategory.Checked;
-            _bagTrackingStatus = BagTrackingStatus.None;
+            _bagTrackingStatus = BagTrackingStatus.NotSet;
 		}
 
         public BagLoadBreakdownCategory(BagCategory bagCategory, BagTrackingStatus bagTrackingStatus) : this()

@@ -25,7 +25,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public BagLoadBreakdownList()
         {
-            _weightUnits = WeightUnit.Kilograms;
+            _weightUnits = WeightUnit.Kgs;
         }
 
         public BagLoadBreakdownList(WeightUnit weightUnits)

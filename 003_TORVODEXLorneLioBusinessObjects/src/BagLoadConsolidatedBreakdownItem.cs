@@ -40,7 +40,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		/// </summary>
 		public BagLoadConsolidatedBreakdownItem()
 		{
-            _trackingStatus = BagTrackingStatus.None;
+            _trackingStatus = BagTrackingStatus.NotSet;
 
 			_location = string.Empty;
 			_subLocation = string.Empty;

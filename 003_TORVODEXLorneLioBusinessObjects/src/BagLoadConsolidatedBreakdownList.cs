@@ -25,7 +25,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public BagLoadConsolidatedBreakdownList()
         {
-            _weightUnits = WeightUnit.Kilograms;
+            _weightUnits = WeightUnit.Kgs;
         }
 
         public BagLoadConsolidatedBreakdownList(WeightUnit weightUnits)

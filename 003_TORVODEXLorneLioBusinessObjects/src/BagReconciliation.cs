@@ -52,7 +52,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             _flightID = Guid.Empty;
             _tailNo = string.Empty;
-            _weightUnits = WeightUnit.Kilograms;
+            _weightUnits = WeightUnit.Kgs;
             _weightType = WeightType.Average;
             _averageHeavyBagWeight = 0;
 

@@ -41,7 +41,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         #region Constructors
         public BagReconciliationReportItem()
         {
-            _bagOwnerType = BagOwnerType.Unknown;
+            _bagOwnerType = BagOwnerType.NotSet;
             _bagType = string.Empty;
             _bagTagNo = string.Empty;
             _bagWeight = 0;
@@ -86,7 +86,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 // comail bags fall in the involuntary offload or rerouted group. Any other owner
                 // type, including Unknown, falls into Unknown, so a new enum value must be added
                 // here to be grouped.
-                if ((_bagOwnerType == BagOwnerType.PassengerRegular) ||
+                if ((_bagOwnerType == BagOwnerType.Passenger) ||
                     (_bagOwnerType == BagOwnerType.PassengerUnaccompanied))
                     return BagOwnerCategory.PassengerOrUnaccompanied;
                 else if ((_bagOwnerType == BagOwnerType.Crew) ||
@@ -95,7 +95,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                     (_bagOwnerType == BagOwnerType.Comail))
                     return BagOwnerCategory.InvoluntaryOffloadOrRerouted;
                 else
-                    return BagOwnerCategory.Unknown;
+                    return BagOwnerCategory.NotSet;
             }
         }
 
@@ -103,7 +103,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             // Only regular passenger bags count; unaccompanied passenger bags return false here,
             // though they share a group above.
-            get { return (_bagOwnerType == BagOwnerType.PassengerRegular); }
+            get { return (_bagOwnerType == BagOwnerType.Passenger); }
         }
 
         public bool IsCrewBag

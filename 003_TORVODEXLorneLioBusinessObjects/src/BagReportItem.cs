@@ -86,7 +86,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             _id = Guid.Empty;
             _operatingCarrierCode = string.Empty;
             _marketingCarrierCode = string.Empty;
-            _ownerType = BagOwnerType.None;
+            _ownerType = BagOwnerType.NotSet;
             _ownerID = Guid.Empty;
             _lastName = string.Empty;
             _firstName = string.Empty;
@@ -208,17 +208,17 @@ namespace TORVODEX.LorneLio.BusinessObjects
             // None, falls through to BagOwnerCategory.None.
             get
             {
-                if (OwnerType == BagOwnerType.BookingPassenger || OwnerType == BagOwnerType.FlightPassenger)
+                if (OwnerType == BagOwnerType.Reservation || OwnerType == BagOwnerType.Passenger)
                 {
                     return BagOwnerCategory.Passenger;                
                 }
                 else if (OwnerType == BagOwnerType.Staff || OwnerType == BagOwnerType.Rush || OwnerType == BagOwnerType.Comat || OwnerType == BagOwnerType.Comail)
                 {
-                    return BagOwnerCategory.Misc;
+                    return BagOwnerCategory.Miscellaneous;
                 }
                 else
                 {
-                    return BagOwnerCategory.None;
+                    return BagOwnerCategory.NotSet;
                 }
             }
         }
@@ -231,7 +231,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get
             {
-                return OwnerType == BagOwnerType.FlightPassenger;
+                return OwnerType == BagOwnerType.Passenger;
             }
         }
 

@@ -23,7 +23,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             // list each time the property is read, built by the shared ToList extension.
             get
             {
-                return this.Where(x => !x.IsDeleted && x.OwnerType == BagOwnerType.FlightPassenger).ToList<BagReportItem, BagReportList>();
+                return this.Where(x => !x.IsDeleted && x.OwnerType == BagOwnerType.Passenger).ToList<BagReportItem, BagReportList>();
             }
         }
 

@@ -189,7 +189,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// </summary>
         public string FlightDetails
         {
-            get { return $"{_carrierCode} {_flightNo} {_flightOriginIATA}-{_flightDestinationIATA} ({Formatting.FormatDate(_flightDate, DateFormat.Custom, "dd-MMM-yyyy")})"; }
+            get { return $"{_carrierCode} {_flightNo} {_flightOriginIATA}-{_flightDestinationIATA} ({Formatting.FormatDate(_flightDate, DateFormat.custom, "dd-MMM-yyyy")})"; }
         }
         public Guid BagOwnerID
         {
@@ -476,7 +476,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                     filter.LastTrackingActivities = BagTracking.UnloadedBagLastActivities;
                     return HasTrackingActivity(filter);
                 //Baggage Tracking Status check = Delivered To Destination if the bag is loaded and not yet delivered to claim
-                case BagTrackingStatus.DeliveredToDestination:
+                case BagTrackingStatus.Delivered:
                     filter.TrackingActivity = BagTrackingActivity.DeliveredToClaim;
                     // A fresh filter makes the Loaded check ignore this filter's location and
                     // sub-location.

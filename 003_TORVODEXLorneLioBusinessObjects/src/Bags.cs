@@ -136,29 +136,29 @@ namespace TORVODEX.LorneLio.BusinessObjects
             return this.SingleOrNull(x => x.BagType.Name == bagTypeName && x.IsDeleted == false);
         }
 
-        public Bags GetBagsByCategoryAndCheckInStatus(BagCategory category = BagCategory.None, BagCheckInStatus status = BagCheckInStatus.None, List<string> includeBagTypes = null, List<string> excludeBagTypes = null)
+        public Bags GetBagsByCategoryAndCheckInStatus(BagCategory category = BagCategory.Any, BagCheckInStatus status = BagCheckInStatus.Any, List<string> includeBagTypes = null, List<string> excludeBagTypes = null)
         {
             IEnumerable<Bag> filteredBags = null;
             IEnumerable<Bag> noBagsWithCatFilter = new Bags();
 
             // These three flags are computed from the category but only the second one is read
             // below, where it decides whether the check-in status flags are applied at all.
-            var checkedAndMiscellaneousBagCatFound = category.HasAnyFlags(BagCategory.None
+            var checkedAndMiscellaneousBagCatFound = category.HasAnyFlags(BagCategory.Any
                              , BagCategory.Normal
                              , BagCategory.CabinBaggage
                              , BagCategory.Valet
-                             , BagCategory.CrewBag
+                             , BagCategory.Crew
                              , BagCategory.CabinItems
                              , BagCategory.Miscellaneous);
 
-            var checkedAndMiscBagCatFound = category.HasAnyFlags(BagCategory.None
+            var checkedAndMiscBagCatFound = category.HasAnyFlags(BagCategory.Any
                         , BagCategory.Normal
                         , BagCategory.Valet
-                        , BagCategory.CrewBag
+                        , BagCategory.Crew
                         , BagCategory.CabinItems
                         , BagCategory.Miscellaneous);
 
-            var cabinBagCatFound = category.HasAnyFlags(BagCategory.None
+            var cabinBagCatFound = category.HasAnyFlags(BagCategory.Any
                         , BagCategory.CabinBaggage);
 
             filteredBags = this;
@@ -187,9 +187,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
                     noBagsWithCatFilter = noBagsWithCatFilter.Union(filteredBags.Where(x => x.OwnerType == BagOwnerType.Valet));
                 }
 
-                if (category.HasFlag(BagCategory.CrewBag))
+                if (category.HasFlag(BagCategory.Crew))
                 {
-                    noBagsWithCatFilter = noBagsWithCatFilter.Union(filteredBags.Where(x => x.OwnerType == BagOwnerType.AirlineCrew));
+                    noBagsWithCatFilter = noBagsWithCatFilter.Union(filteredBags.Where(x => x.OwnerType == BagOwnerType.Crew));
                 }
 
                 if (category.HasFlag(BagCategory.CabinItems))
@@ -211,7 +211,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             // gate-check categories. A carry-on-only category ignores those status flags entirely,
             // even when the caller passes them.
             if (checkedAndMiscBagCatFound
-                || category.HasFlag(BagCategory.GateCheck))
+                || category.HasFlag(BagCategory.GateChecked))
             {
 
                 // Each status pair is exclusive in practice. When both the positive and the
@@ -238,7 +238,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 {
                     noBagsWithCatFilter = noBagsWithCatFilter.Where(x => x.IsBsmRequired);
                 }
-                else if (status.HasFlag(BagCheckInStatus.BsmNotRequired))
+                else if (status.HasFlag(BagCheckInStatus.NotBsmRequired))
                 {
                     noBagsWithCatFilter = noBagsWithCatFilter.Where(x => x.IsBsmRequired == false);
                 }
@@ -247,7 +247,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 {
                     noBagsWithCatFilter = noBagsWithCatFilter.Where(x => x.IsBsmSent);
                 }
-                else if (status.HasFlag(BagCheckInStatus.BsmNotSent))
+                else if (status.HasFlag(BagCheckInStatus.NotBsmSent))
                 {
                     noBagsWithCatFilter = noBagsWithCatFilter.Where(x => x.IsBsmSent == false);
                 }
@@ -256,11 +256,11 @@ namespace TORVODEX.LorneLio.BusinessObjects
             // The gate-check, priority, heavy, oversized and excess filters apply whatever owner
             // selection was made above. As with the status pairs, the positive flag takes
             // precedence when both flags of a pair are set.
-            if (category.HasFlag(BagCategory.GateCheck))
+            if (category.HasFlag(BagCategory.GateChecked))
             {
                 noBagsWithCatFilter = noBagsWithCatFilter.Where(x => x.IsGateCheck);
             }
-            else if (category.HasFlag(BagCategory.NotGateCheck))
+            else if (category.HasFlag(BagCategory.NotGateChecked))
             {
                 noBagsWithCatFilter = noBagsWithCatFilter.Where(x => x.IsGateCheck == false);
             }
@@ -269,7 +269,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                 noBagsWithCatFilter = noBagsWithCatFilter.Where(x => x.IsPriority);
             }
-            else if (category.HasFlag(BagCategory.NotPriority))
+            else if (category.HasFlag(BagCategory.NonPriority))
             {
                 noBagsWithCatFilter = noBagsWithCatFilter.Where(x => x.IsPriority == false);
             }
@@ -353,7 +353,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             // is gate checked and not deleted is then added through Union, whatever category the
             // caller asked for.
             Bags activatedCheckedNBagsWithoutTags = GetBagsByCategoryAndCheckInStatus(category, BagCheckInStatus.Printed | BagCheckInStatus.NotDeleted);
-            bags = GetBagsByCategoryAndCheckInStatus(BagCategory.GateCheck, BagCheckInStatus.NotDeleted);
+            bags = GetBagsByCategoryAndCheckInStatus(BagCategory.GateChecked, BagCheckInStatus.NotDeleted);
 
             return activatedCheckedNBagsWithoutTags.Union(bags).ToObjectList<Bag, Bags>();
         }
@@ -388,7 +388,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             int standardNCCBagsCount = bags.GetBagsCountByCategoryAndCheckInStatus(BagCategory.Normal
                                                                                    | BagCategory.NotHeavy
                                                                                    | BagCategory.NotOversized
-                                                                                   | BagCategory.NotGateCheck
+                                                                                   | BagCategory.NotGateChecked
                                                                                    , BagCheckInStatus.NotDeleted
                                                                                    , null
                                                                                    , new List<string> { "Valet" });
@@ -397,7 +397,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             int valetNCCMBagsCount = bags.GetBagsCountByCategoryAndCheckInStatus(BagCategory.Normal
                                                                                    | BagCategory.NotHeavy
                                                                                    | BagCategory.NotOversized
-                                                                                   | BagCategory.GateCheck
+                                                                                   | BagCategory.GateChecked
                                                                                    , BagCheckInStatus.NotDeleted
                                                                                    , null
                                                                                    , new List<string> { "Valet" });
@@ -428,7 +428,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
             // Normal bags not gate checked and not deleted, include valet by bag type name.
             return bags.GetBagsCountByCategoryAndCheckInStatus(BagCategory.Normal
-                                                               | BagCategory.NotGateCheck
+                                                               | BagCategory.NotGateChecked
                                                                , BagCheckInStatus.NotDeleted
                                                                , new List<string> { "Valet" }
                                                                , null);
@@ -564,7 +564,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             }
             else if (bagStatus == BagStatusIndicator.Checked)
             {
-                bags = GetBagsByCategoryAndCheckInStatus(Bag.CheckedAndMiscellaneousBagCategoryTypes, BagCheckInStatus.NotDeleted | BagCheckInStatus.BsmRequired | BagCheckInStatus.BsmNotSent);
+                bags = GetBagsByCategoryAndCheckInStatus(Bag.CheckedAndMiscellaneousBagCategoryTypes, BagCheckInStatus.NotDeleted | BagCheckInStatus.BsmRequired | BagCheckInStatus.NotBsmSent);
             }
             else if (bagStatus == BagStatusIndicator.MiscellaneousWaitingForTag)
             {
@@ -653,11 +653,11 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                 if (isCurrentStatus)
                 {
-                    bags = this.Where(x => x.HasTrackingDetails && x.IsLastTrackingForActivity(new BagFilter { TrackingActivity = BagTrackingActivity.Sorting, SubLocation = bagContainer.Number }) && x.HasAnyTrackingActivitiesAfterTrackingActivity(BagTrackingActivity.Sorting, new List<BagTrackingActivity> { BagTrackingActivity.Loading }) == false).ToObjectList<Bag, Bags>();
+                    bags = this.Where(x => x.HasTrackingDetails && x.IsLastTrackingForActivity(new BagFilter { TrackingActivity = BagTrackingActivity.Sorted, SubLocation = bagContainer.Number }) && x.HasAnyTrackingActivitiesAfterTrackingActivity(BagTrackingActivity.Sorted, new List<BagTrackingActivity> { BagTrackingActivity.Loaded }) == false).ToObjectList<Bag, Bags>();
                 }
                 else
                 {
-                    bags = this.Where(x => x.HasTrackingDetails && x.IsLastTrackingForActivity(new BagFilter { TrackingActivity = BagTrackingActivity.Sorting, SubLocation = bagContainer.Number })).ToObjectList<Bag, Bags>();
+                    bags = this.Where(x => x.HasTrackingDetails && x.IsLastTrackingForActivity(new BagFilter { TrackingActivity = BagTrackingActivity.Sorted, SubLocation = bagContainer.Number })).ToObjectList<Bag, Bags>();
                 }
             }
             else if (bagContainer.Number.Equals("*** NOT SORTED ***"))
@@ -696,7 +696,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 }
                 else if (aircraftLoad.Hold.Equals("*** OFFLOADED ***"))
                 {
-                    filteredBags = GetBagsWithTrackingStatus(new BagFilter { TrackingStatus = BagTrackingStatus.OffLoaded }).ToObjectList<Bag, Bags>();
+                    filteredBags = GetBagsWithTrackingStatus(new BagFilter { TrackingStatus = BagTrackingStatus.Offloaded }).ToObjectList<Bag, Bags>();
                 }
             }
 
@@ -709,7 +709,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             // Sequence numbers start at 1 and follow the time of each bag's last sorting event,
             // earliest first. Ties keep the list order because OrderBy is stable. Bags that are
             // not sorted are left unchanged.
-            foreach (var sortedBag in this.Where(x => x.HasTrackingStatus(new BagFilter { TrackingStatus = BagTrackingStatus.Sorted })).OrderBy(x => x.GetLastTrackingForActivity(BagTrackingActivity.Sorting).TimestampUTC).ToList())
+            foreach (var sortedBag in this.Where(x => x.HasTrackingStatus(new BagFilter { TrackingStatus = BagTrackingStatus.Sorted })).OrderBy(x => x.GetLastTrackingForActivity(BagTrackingActivity.Sorted).TimestampUTC).ToList())
             {
                 seqNo++;
                 sortedBag.SetSortationSeqNo(seqNo);
@@ -720,7 +720,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             int seqNo = 0;
             // The loading numbers follow the same rules, ordered by each bag's last loading event.
-            foreach (var loadedBag in this.Where(x => x.HasTrackingStatus(new BagFilter { TrackingStatus = BagTrackingStatus.Loaded })).OrderBy(x => x.GetLastTrackingForActivity(BagTrackingActivity.Loading).TimestampUTC).ToList())
+            foreach (var loadedBag in this.Where(x => x.HasTrackingStatus(new BagFilter { TrackingStatus = BagTrackingStatus.Loaded })).OrderBy(x => x.GetLastTrackingForActivity(BagTrackingActivity.Loaded).TimestampUTC).ToList())
             {
                 seqNo++;
                 loadedBag.SetLoadingSeqNo(seqNo);

@@ -2299,7 +2299,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
 				if (ShowNotDeliveredBagCountsInBrsDashboard) 
 				{ 
-					bagTrackingStatuses.Add(BagTrackingStatus.NotDeliver); 
+					bagTrackingStatuses.Add(BagTrackingStatus.NotDelivered); 
 				}
 
 				if (ShowDeliveredBagCountsInBrsDashboard) 
@@ -2416,7 +2416,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 				
 				if (ShowGateBagsCountInBrsDashboard)
 				{
-					bagCategories.Add(BagCategory.Gate);
+					bagCategories.Add(BagCategory.GateChecked);
 				}
 
 				return bagCategories;

@@ -4,8 +4,6 @@ using System.Runtime.CompilerServices;
 
 using TORVODEX.Shared;
 using TORVODEX.Shared.BOs;
-using TORVODEX.Shared.Data;
-using TORVODEX.Shared.Dal;
 using TORVODEX.Shared.Extensions;
 
 namespace TORVODEX.LorneLio.BusinessObjects

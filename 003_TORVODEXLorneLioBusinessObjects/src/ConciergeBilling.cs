@@ -266,7 +266,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
 		public string FormattedScheduledDepartureTimeLocal
 		{
-			get { return Formatting.FormatDateTime(ScheduledDepartureTimeLocal, DateFormat.YMD, TimeStringFormat.HH_MM, " - ", ":"); }
+			get { return Formatting.FormatDateTime(ScheduledDepartureTimeLocal, DateFormat.YMD, TimeStringFormat.hh_mm, " - ", ":"); }
 		}
 
 		public DateTime? ScheduledArrivalTimeLocal
@@ -277,7 +277,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
 		public string FormattedScheduledArrivalTimeLocal
 		{
-			get { return Formatting.FormatDateTime(ScheduledArrivalTimeLocal, DateFormat.YMD, TimeStringFormat.HH_MM, " - ", ":"); }
+			get { return Formatting.FormatDateTime(ScheduledArrivalTimeLocal, DateFormat.YMD, TimeStringFormat.hh_mm, " - ", ":"); }
 		}
 
 		public DateTime? ScheduledDepartureTimeCST
@@ -288,7 +288,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
 		public string FormattedScheduledDepartureTimeCST
 		{
-			get { return Formatting.FormatDateTime(ScheduledDepartureTimeCST, DateFormat.YMD, TimeStringFormat.HH_MM, " - ", ":"); }
+			get { return Formatting.FormatDateTime(ScheduledDepartureTimeCST, DateFormat.YMD, TimeStringFormat.hh_mm, " - ", ":"); }
 		}
 
 		public DateTime? ScheduledArrivalTimeCST
@@ -299,7 +299,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
 		public string FormattedScheduledArrivalTimeCST
 		{
-			get { return Formatting.FormatDateTime(ScheduledArrivalTimeCST, DateFormat.YMD, TimeStringFormat.HH_MM, " - ", ":"); }
+			get { return Formatting.FormatDateTime(ScheduledArrivalTimeCST, DateFormat.YMD, TimeStringFormat.hh_mm, " - ", ":"); }
 		}
 
 		public bool IsAPI

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using TORVODEX.Shared.Attributes;
 using TORVODEX.Shared.BOs;
 using TORVODEX.Shared.Extensions;
-using TORVODEX.Shared.Interfaces;
-using TORVODEX.Shared.Utils;
 using TORVODEX.LorneLio.DTOs;
 using TORVODEX.LorneLio.Filters;
 using ConciergeBillingPlan = TORVODEX.LorneLio.Enums.ConciergeBillingPlan;

@@ -5,8 +5,6 @@ using System.Runtime.CompilerServices;
 using TORVODEX.LorneLio.Enums;
 using TORVODEX.Shared;
 using TORVODEX.Shared.BOs;
-using TORVODEX.Shared.Data;
-using TORVODEX.Shared.Dal;
 
 namespace TORVODEX.LorneLio.BusinessObjects
 {

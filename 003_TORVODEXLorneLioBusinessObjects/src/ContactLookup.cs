@@ -20,7 +20,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		{
 			// A ContactLookup is either a group, with its members and a derived email, or a single
 			// member with its own email.
-			_contactType = ContactLookupType.None;
+			_contactType = ContactLookupType.NotSet;
 			_name = string.Empty;
 			_email = string.Empty;
 			_contactMembers = new ContactMembers();
@@ -32,7 +32,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		/// <param name="contactGroup">A ContactGroup object.</param>
 		public ContactLookup(ContactGroup contactGroup)
 		{
-			_contactType = ContactLookupType.Group;
+			_contactType = ContactLookupType.ContactGroup;
 			_name = contactGroup.GroupName;
 			_email = string.Empty;
 			// Shares the group's member list rather than copying it, so later changes to that list
@@ -46,7 +46,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		/// <param name="contactMember">A ContactMember object.</param>
 		public ContactLookup(ContactMember contactMember)
 		{
-			_contactType = ContactLookupType.Member;
+			_contactType = ContactLookupType.ContactMember;
 			_name = contactMember.ContactName;
 			_email = contactMember.Email;
 			_contactMembers = null;
@@ -76,7 +76,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			get
 			{
 				// find all emails associated with the group
-				if (this.ContactType == ContactLookupType.Group && this.ContactMembers != null)
+				if (this.ContactType == ContactLookupType.ContactGroup && this.ContactMembers != null)
 				{
 					_email = string.Empty;
 

@@ -62,7 +62,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		public void AddContactLookup(ContactGroup contactGroup)
 		{
 			// do not add duplicates
-			if (GetContactLookupByTypeAndName(ContactLookupType.Group, contactGroup.GroupName) == null)
+			if (GetContactLookupByTypeAndName(ContactLookupType.ContactGroup, contactGroup.GroupName) == null)
 			{
 				// add new contact lookup item...
 				base.Add(new ContactLookup(contactGroup));
@@ -76,7 +76,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		public void AddContactLookup(ContactMember contactMember)
 		{
 			// do not add duplicates
-			if (GetContactLookupByTypeAndName(ContactLookupType.Member, contactMember.ContactName) == null)
+			if (GetContactLookupByTypeAndName(ContactLookupType.ContactMember, contactMember.ContactName) == null)
 			{
 				// add new contact lookup item...
 				base.Add(new ContactLookup(contactMember));

@@ -109,7 +109,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         public Countries GetCountriesAndUnions()
         {
             Countries unionCountries = null;
-            Countries countriesAndUnions = this.CopyBaseObjectList<Country, Countries>();
+            Countries countriesAndUnions = this.Clone();
 
             // ToList forces the lambda to run; without it Select is lazy and Union would never be
             // cleared on the copies.

@@ -97,7 +97,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             this._mclID = System.Guid.Empty;
             this._externalID = string.Empty;
             this._badgeNo =  string.Empty;
-            this._statusOnBoard = CrewStatusOnBoard.NONE;
+            this._statusOnBoard = CrewStatusOnBoard.NotSet;
             this._lastName = string.Empty;
             this._firstName = string.Empty;
             this._middleName = string.Empty;
@@ -113,8 +113,8 @@ namespace TORVODEX.LorneLio.BusinessObjects
             this._inTransit = false;
             this._destinationAddress = new Address();
             this._birthplaceAddress = new Address();
-            this._travelDocument1 = new TravelDocument(TravelDocumentOwnerType.CREW, 1);
-            this._travelDocument2 = new TravelDocument(TravelDocumentOwnerType.CREW, 2);
+            this._travelDocument1 = new TravelDocument(TravelDocumentOwnerType.Crew, 1);
+            this._travelDocument2 = new TravelDocument(TravelDocumentOwnerType.Crew, 2);
             this._apisComplete = false;
             this._securityRules = new CrewMemberSecurityRules();
             this._securityTransactions = new CrewMemberSecurityTransactions();
@@ -254,7 +254,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             get 
             {
                 // NONE yields an empty code rather than the enum name.
-                if (this.StatusOnBoard == CrewStatusOnBoard.NONE) { return string.Empty; }
+                if (this.StatusOnBoard == CrewStatusOnBoard.NotSet) { return string.Empty; }
                 return this.StatusOnBoard.ToString();
             }
         }
@@ -269,7 +269,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public bool IsCockpitCrew
         {
-            get { return this.StatusOnBoard == CrewStatusOnBoard.C; }
+            get { return this.StatusOnBoard == CrewStatusOnBoard.CR1; }
         }
 
         public string LastName
@@ -651,16 +651,16 @@ namespace TORVODEX.LorneLio.BusinessObjects
             get
             {
                 // Check if Crew Member is Deleted
-                if (this.IsDeleted) { return SecurityBoardStatus.NONE; }
+                if (this.IsDeleted) { return SecurityBoardStatus.NotSet; }
 
                 // Check if APIS complete
-                if (!this.ApisComplete) { return SecurityBoardStatus.CANT_FLY; }
+                if (!this.ApisComplete) { return SecurityBoardStatus.Denied; }
 
                 // If FlightCrewAPIS not enabled or has no Security Rules then Clear for Travel
-                if (!this.IsCrewApisEnabled || !this.HasSecurityRules || !this.SecurityRules.HasSecurityClearanceRequirement) { return SecurityBoardStatus.CLEAR; }
+                if (!this.IsCrewApisEnabled || !this.HasSecurityRules || !this.SecurityRules.HasSecurityClearanceRequirement) { return SecurityBoardStatus.Cleared; }
 
                 // Check if Security Transactions exist
-                if (!this.HasSecurityTransactions) { return SecurityBoardStatus.CANT_FLY; }
+                if (!this.HasSecurityTransactions) { return SecurityBoardStatus.Denied; }
 
                 // Check to see if the crew member has security clearance against each security rule
                 foreach (CrewMemberSecurityRule rule in this.SecurityRules)
@@ -676,7 +676,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                             if (!this.SecurityTransactions.HasWatchlistVetTransactionsForCountry(rule.CountryEntity))
                             {
                                 // Does not have WLV or IVS Vet done against security rule country and flight settings for interactive comms status does not permit this
-                                return SecurityBoardStatus.CANT_FLY;
+                                return SecurityBoardStatus.Denied;
                             }
                         }
                         else if (rule.WatchlistVetMode == WatchlistVetMode.INTERACTIVE_AND_WATCHLIST)
@@ -689,7 +689,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                                 if (!this.SecurityTransactions.HasWatchlistVetTransactionsForCountry(rule.CountryEntity))
                                 {
                                     // Does not have WLV or IVS Vet done against security rule country and flight settings for interactive comms status does not permit this
-                                    return SecurityBoardStatus.CANT_FLY;
+                                    return SecurityBoardStatus.Denied;
                                 }
                             }
                         }
@@ -762,7 +762,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 // other status such as NONE.
                 if (securityRequirementsMet)
                 {
-                    if (this.SecurityTransactions.CurrentBoardStatus == SecurityBoardStatus.CLEAR)
+                    if (this.SecurityTransactions.CurrentBoardStatus == SecurityBoardStatus.Cleared)
                     {
                         sbSummary.AppendLine("Cleared to Board");
                     }
@@ -770,7 +770,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                     {
                         sbSummary.AppendLine("Cleared to Board but additional actions may need to be taken");
                     }
-                    else if (this.SecurityTransactions.CurrentBoardStatus == SecurityBoardStatus.CANT_FLY)
+                    else if (this.SecurityTransactions.CurrentBoardStatus == SecurityBoardStatus.Denied)
                     {
                         sbSummary.AppendLine("Has 'Do Not Board' vetting or travel document validation response");
                     }
@@ -789,8 +789,8 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                 switch (this.BoardStatus)
                 {
-                    case SecurityBoardStatus.CANT_FLY:
-                    case SecurityBoardStatus.NONE:
+                    case SecurityBoardStatus.Denied:
+                    case SecurityBoardStatus.NotSet:
                         return false;
                     default:
                         return true;
@@ -802,7 +802,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get
             {
-                if (this.IsDeleted || !this.HasSecurityTransactions) { return VetResult.None; }
+                if (this.IsDeleted || !this.HasSecurityTransactions) { return VetResult.NotSet; }
                 return this.SecurityTransactions.CurrentVettingStatus;
             }
         }
@@ -833,14 +833,14 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public Boolean IsInsufficientDataForCountry(string countryEntity)
         {
-            return (!this.IsDeleted && this.VettingStatus == VetResult.InsufficientData);
+            return (!this.IsDeleted && this.VettingStatus == VetResult.Insufficient);
         }
 
         public Boolean IsInteractiveVetForCountry(string countryEntity)
         {
             // Unlike the cleared and selectee variants, this does not check
             // HasSecurityTransactions first, so it relies on SecurityTransactions being non-null.
-            return (!this.IsDeleted && (this.SecurityTransactions.GetCurrentTransaction(countryEntity, VetSource.Interactive) != null));
+            return (!this.IsDeleted && (this.SecurityTransactions.GetCurrentTransaction(countryEntity, VetSource.iAPI) != null));
         }
 
         public Boolean IsInteractiveVetClearedForCountry(string countryEntity)
@@ -865,7 +865,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public Boolean IsWatchlistVetForCountry(string countryEntity)
         {
-            return (!this.IsDeleted && (this.SecurityTransactions.GetCurrentTransaction(countryEntity, VetSource.Watchlist) != null));
+            return (!this.IsDeleted && (this.SecurityTransactions.GetCurrentTransaction(countryEntity, VetSource.Watchlists) != null));
         }
 
         public Boolean IsWatchlistVetClearedForCountry(string countryEntity)

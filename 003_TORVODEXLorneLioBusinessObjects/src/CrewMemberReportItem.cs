@@ -52,7 +52,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         public CrewMemberReportItem()
         {
             _badgeNo = String.Empty;
-            _statusOnBoard = CrewStatusOnBoard.NONE;
+            _statusOnBoard = CrewStatusOnBoard.NotSet;
             _lastName = String.Empty;
             _firstName = String.Empty;
             _middleName = String.Empty;
@@ -79,7 +79,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             _travelDocExpiry2 = null;
             _travelDocIssue2 = String.Empty;
             _apisComplete = false;
-            _vettingStatus = VetResult.NONE;
+            _vettingStatus = VetResult.NotSet;
             _remarks = String.Empty;
             _bp = false;
             _isDeleted = false;
@@ -106,7 +106,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get
             {
-                if (StatusOnBoard != CrewStatusOnBoard.NONE)
+                if (StatusOnBoard != CrewStatusOnBoard.NotSet)
                     return StatusOnBoard.ToString();
                 else
                     return string.Empty;
@@ -116,7 +116,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get
             {
-                return StatusOnBoard == CrewStatusOnBoard.COCKPIT;
+                return StatusOnBoard == CrewStatusOnBoard.CR1;
             }
         }
         public string LastName
@@ -173,7 +173,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get
             {
-                if (this.StatusOnBoard == CrewStatusOnBoard.NONE)
+                if (this.StatusOnBoard == CrewStatusOnBoard.NotSet)
                     return string.Format(string.Format("{0}, {1} {2}", LastName, FirstName, MiddleInitial).Trim());
                 else
                     return string.Format(string.Format("{0}: {1}, {2} {3}",
@@ -355,19 +355,19 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// </summary>
         public bool IsCleared
         {
-            get { return !IsDeleted && VettingStatus == VetResult.CLEARED; }
+            get { return !IsDeleted && VettingStatus == VetResult.Cleared; }
         }
         public bool IsSelectee
         {
-            get { return !IsDeleted && VettingStatus == VetResult.SELECTEE; }
+            get { return !IsDeleted && VettingStatus == VetResult.Selectee; }
         }
         public bool IsInhibited
         {
-            get { return !IsDeleted && VettingStatus == VetResult.INHIBITED; }
+            get { return !IsDeleted && VettingStatus == VetResult.Inhibited; }
         }
         public bool IsInsufficientData
         {
-            get { return !IsDeleted && VettingStatus == VetResult.INSUFFDATA; }
+            get { return !IsDeleted && VettingStatus == VetResult.Insufficient; }
         }
         public string Remarks
         {

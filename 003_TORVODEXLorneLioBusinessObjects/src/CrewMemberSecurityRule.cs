@@ -94,10 +94,10 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             _id = Guid.Empty;
             _countryEntity = string.Empty;
-            _flightType = FlightType.None;
-            _flightRouting = FlightRouting.None;
+            _flightType = FlightType.NotSet;
+            _flightRouting = FlightRouting.NotSet;
             _carrierCodes = string.Empty;
-            _carrierOriginType = CarrierOriginType.None;
+            _carrierOriginType = CarrierOriginType.NotSet;
             _transmissionType = ApisTransmissionType.EventDriven;
             _isFcmFromMcl = false;
             _isBatchSubmissionRequired = false;
@@ -194,17 +194,17 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public bool IsValidFlightType()
         {
-            return _flightType != FlightType.None;
+            return _flightType != FlightType.NotSet;
         }
 
         public bool IsValidFlightRouting()
         {
-            return _flightRouting != FlightRouting.None;
+            return _flightRouting != FlightRouting.NotSet;
         }
 
         public bool IsValidTransmissionType()
         {
-            return _transmissionType != ApisTransmissionType.None;
+            return _transmissionType != ApisTransmissionType.NotSet;
         }
 
         /// <summary>
@@ -279,7 +279,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 // as None. Setting every flag and setting none are treated alike for display.
                 // FlightTypeSelection adds this: if a new flight type flag is added, it has to be
                 // listed here too, or a full selection will print as a list.
-                return _flightType == FlightType.None || _flightType.HasAllFlags(FlightType.Commercial, FlightType.Private, FlightType.Military, FlightType.Training)
+                return _flightType == FlightType.NotSet || _flightType.HasAllFlags(FlightType.Commercial, FlightType.Private, FlightType.Military, FlightType.Training)
                     ? "*** ANY ***"
                     : string.Join(", ", _flightType.GetDescriptions());
             }
@@ -298,7 +298,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 // All five routing flags count as "*** ANY ***", the same as None. Any new routing
                 // flag must be added to this list for a full selection to keep showing as "*** ANY
                 // ***".
-                return _flightRouting == FlightRouting.None || _flightRouting.HasAllFlags(FlightRouting.Domestic, FlightRouting.Regional, FlightRouting.OutsidePacific, FlightRouting.PacificZone, FlightRouting.LocalTo)
+                return _flightRouting == FlightRouting.NotSet || _flightRouting.HasAllFlags(FlightRouting.Domestic, FlightRouting.Regional, FlightRouting.OutsidePacific, FlightRouting.PacificZone, FlightRouting.LocalTo)
                     ? "*** ANY ***"
                     : string.Join(", ", _flightRouting.GetDescriptions());
             }
@@ -318,7 +318,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                 // The origin type takes precedence: with both an origin type and carrier codes
                 // set, only the origin type's description is shown.
-                if (_carrierOriginType != CarrierOriginType.None)
+                if (_carrierOriginType != CarrierOriginType.NotSet)
                     return _carrierOriginType.GetDescription();
                 else if (!string.IsNullOrEmpty(_carrierCodes))
                     return _carrierCodes;
@@ -337,7 +337,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get
             {
-                return _carrierOriginType == CarrierOriginType.None
+                return _carrierOriginType == CarrierOriginType.NotSet
                     ? "*** ANY ***"
                     : _carrierOriginType.GetDescription();
             }
@@ -353,7 +353,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get
             {
-                return _transmissionType == ApisTransmissionType.None
+                return _transmissionType == ApisTransmissionType.NotSet
                     ? "*** ANY ***"
                     : _transmissionType.GetDescription();
             }
@@ -912,7 +912,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// asks whether either close-out is required. Passing None for the transmission type uses
         /// this rule's own TransmissionType.
         /// </summary>
-        public bool HasFlightCloseoutRequirement(FlightCloseOutTimeline timeline = FlightCloseOutTimeline.None, ApisTransmissionType transmissionType = ApisTransmissionType.None, bool isProductionEnvironment = true) //isProduction=true (Prod) , false (Sim)
+        public bool HasFlightCloseoutRequirement(FlightCloseOutTimeline timeline = FlightCloseOutTimeline.NotSet, ApisTransmissionType transmissionType = ApisTransmissionType.NotSet, bool isProductionEnvironment = true) //isProduction=true (Prod) , false (Sim)
         {
             // The filter is built from the caller's transmission type unless it is None, and then
             // from the rule's own. For example, a Batch rule asked with EventDriven checks for an
@@ -920,7 +920,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             // first, because CommunicationConfigs can be set to null through its setter.
             if (!HasCommunicationConfigs || !CommunicationConfigs.HasCommunicationConfig(new SecurityRuleCommunicationConfigFilter()
             {
-                TransmissionType = (transmissionType == ApisTransmissionType.None) ? TransmissionType : transmissionType,
+                TransmissionType = (transmissionType == ApisTransmissionType.NotSet) ? TransmissionType : transmissionType,
                 IsProductionEnvironment = isProductionEnvironment,
             }))
                 return false;
@@ -929,7 +929,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                 case FlightCloseOutTimeline.PreDeparture:
                     return IsFlightPreDepartureCloseOutRequired;
-                case FlightCloseOutTimeline.PostDepature:
+                case FlightCloseOutTimeline.PostDeparture:
                     return IsFlightPostDepartureCloseOutRequired;
                 // Any timeline other than the two named ones, None included, falls back to "either
                 // close-out required".

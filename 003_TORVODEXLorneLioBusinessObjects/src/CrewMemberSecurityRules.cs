@@ -261,7 +261,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                     }
                 }
 
-                return hasManualVet ? WatchlistVetMode.Manual : WatchlistVetMode.None;
+                return hasManualVet ? WatchlistVetMode.Manual : WatchlistVetMode.Never;
             }
         }
 

@@ -204,24 +204,24 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                 if (VettingResponse == null)
                 {
-                    return SecurityBoardStatus.NotClearedToBoard;
+                    return SecurityBoardStatus.Denied;
                 }
                 if (!VettingResponse.IsClearToBoard || (HasTravelDocumentResponse && !TravelDocumentResponse.IsClearToBoard))
                 {
-                    return SecurityBoardStatus.NotClearedToBoard;
+                    return SecurityBoardStatus.Denied;
                 }
                 // A manual vetting result or a travel document warning downgrades an otherwise
                 // clear result to a warning.
                 if (VettingResponse.VettingStatus == VetResult.Manual || (HasTravelDocumentResponse && TravelDocumentResponse.IsWarning))
                 {
-                    return SecurityBoardStatus.WarnToBoard;
+                    return SecurityBoardStatus.Conditional;
                 }
                 if (VettingResponse.IsClearToBoard && (!HasTravelDocumentResponse || TravelDocumentResponse.IsClearToBoard))
                 {
-                    return SecurityBoardStatus.ClearedToBoard;
+                    return SecurityBoardStatus.Cleared;
                 }
 
-                return SecurityBoardStatus.NotClearedToBoard;
+                return SecurityBoardStatus.Denied;
             }
         }
 
@@ -234,7 +234,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             get
             {
                 SecurityBoardStatus status = BoardStatus;
-                return status == SecurityBoardStatus.WarnToBoard || status == SecurityBoardStatus.NotClearedToBoard;
+                return status == SecurityBoardStatus.Conditional || status == SecurityBoardStatus.Denied;
             }
         }
 

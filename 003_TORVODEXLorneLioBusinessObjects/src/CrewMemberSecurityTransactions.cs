@@ -108,7 +108,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 						return SecurityBoardStatus.Denied;
 					}
 					
-					if (currentTxn.BoardStatus == SecurityBoardStatus.Warned)
+					if (currentTxn.BoardStatus == SecurityBoardStatus.Conditional)
 					{
 						isWarned = true;
 					}
@@ -116,10 +116,10 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
 				if (!isWarned)
 				{
-					return SecurityBoardStatus.Permitted;
+					return SecurityBoardStatus.Cleared;
 				}
 
-				return SecurityBoardStatus.Warned;
+				return SecurityBoardStatus.Conditional;
 			}
 		}
 		
@@ -164,7 +164,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 					}
 				}
 
-				return VetResult.Undefined;
+				return VetResult.NotSet;
 			}
 		}
 
@@ -179,7 +179,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 				// The count guards here and below give the same result as Any on an empty list.
 				if (this.Count > 0)
 				{
-					return this.Any(x => x.Source == VetSource.Interactive);
+					return this.Any(x => x.Source == VetSource.iAPI);
 				}
 
 				return false;
@@ -190,7 +190,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		{
 			if (this.Count > 0)
 			{
-				return this.Any(x => x.CountryEntity == countryEntity && x.Source == VetSource.Interactive);
+				return this.Any(x => x.CountryEntity == countryEntity && x.Source == VetSource.iAPI);
 			}
 
 			return false;
@@ -200,25 +200,25 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		{
 			// Only the newest Interactive transaction is looked at, so an older Cleared does not
 			// count once a later result has replaced it.
-			CrewMemberSecurityTransaction currentTxn = this.GetCurrentTransaction(countryEntity, VetSource.Interactive);
+			CrewMemberSecurityTransaction currentTxn = this.GetCurrentTransaction(countryEntity, VetSource.iAPI);
 			return (currentTxn != null && currentTxn.VettingResponse != null && currentTxn.VettingResponse.VettingStatus == VetResult.Cleared);
 		}
 
 		public bool IsInteractiveVetSelecteeForCountry(string countryEntity)
 		{
-			CrewMemberSecurityTransaction currentTxn = this.GetCurrentTransaction(countryEntity, VetSource.Interactive);
+			CrewMemberSecurityTransaction currentTxn = this.GetCurrentTransaction(countryEntity, VetSource.iAPI);
 			return (currentTxn != null && currentTxn.VettingResponse != null && currentTxn.VettingResponse.VettingStatus == VetResult.Selectee);
 		}
 
 		public bool IsInteractiveVetInhibitedForCountry(string countryEntity)
 		{
-			CrewMemberSecurityTransaction currentTxn = this.GetCurrentTransaction(countryEntity, VetSource.Interactive);
+			CrewMemberSecurityTransaction currentTxn = this.GetCurrentTransaction(countryEntity, VetSource.iAPI);
 			return (currentTxn != null && currentTxn.VettingResponse != null && currentTxn.VettingResponse.VettingStatus == VetResult.Inhibited);
 		}
 
 		public bool IsInteractiveVetInsufficientForCountry(string countryEntity)
 		{
-			CrewMemberSecurityTransaction currentTxn = this.GetCurrentTransaction(countryEntity, VetSource.Interactive);
+			CrewMemberSecurityTransaction currentTxn = this.GetCurrentTransaction(countryEntity, VetSource.iAPI);
 			return (currentTxn != null && currentTxn.VettingResponse != null && currentTxn.VettingResponse.VettingStatus == VetResult.Insufficient);
 		}
 
@@ -232,7 +232,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			{
 				if (this.Count > 0)
 				{
-					return this.Any(x => x.Source == VetSource.Watchlist);
+					return this.Any(x => x.Source == VetSource.Watchlists);
 				}
 
 				return false;
@@ -243,7 +243,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		{
 			if (this.Count > 0)
 			{
-				return this.Any(x => x.CountryEntity == countryEntity && x.Source == VetSource.Watchlist);
+				return this.Any(x => x.CountryEntity == countryEntity && x.Source == VetSource.Watchlists);
 			}
 
 			return false;
@@ -252,19 +252,19 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		public bool IsWatchlistVetClearedForCountry(string countryEntity)
 		{
 			// Only the newest Watchlist transaction for the country is looked at.
-			CrewMemberSecurityTransaction currentTxn = this.GetCurrentTransaction(countryEntity, VetSource.Watchlist);
+			CrewMemberSecurityTransaction currentTxn = this.GetCurrentTransaction(countryEntity, VetSource.Watchlists);
 			return (currentTxn != null && currentTxn.VettingResponse != null && currentTxn.VettingResponse.VettingStatus == VetResult.Cleared);
 		}
 
 		public bool IsWatchlistVetSelecteeForCountry(string countryEntity)
 		{
-			CrewMemberSecurityTransaction currentTxn = this.GetCurrentTransaction(countryEntity, VetSource.Watchlist);
+			CrewMemberSecurityTransaction currentTxn = this.GetCurrentTransaction(countryEntity, VetSource.Watchlists);
 			return (currentTxn != null && currentTxn.VettingResponse != null && currentTxn.VettingResponse.VettingStatus == VetResult.Selectee);
 		}
 
 		public bool IsWatchlistVetInhibitedForCountry(string countryEntity)
 		{
-			CrewMemberSecurityTransaction currentTxn = this.GetCurrentTransaction(countryEntity, VetSource.Watchlist);
+			CrewMemberSecurityTransaction currentTxn = this.GetCurrentTransaction(countryEntity, VetSource.Watchlists);
 			return (currentTxn != null && currentTxn.VettingResponse != null && currentTxn.VettingResponse.VettingStatus == VetResult.Inhibited);
 		}
 

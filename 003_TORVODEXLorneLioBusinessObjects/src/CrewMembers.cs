@@ -5,7 +5,6 @@ using TORVODEX.Shared;
 using TORVODEX.Shared.BOs;
 using TORVODEX.Shared.Enums;
 using TORVODEX.Shared.Extensions;
-using TORVODEX.Shared.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -90,8 +89,8 @@ namespace TORVODEX.LorneLio.BusinessObjects
 				(!filter.MasterCrewMemberID.HasValue || filter.MasterCrewMemberID.Equals(x.MclID)) &&
 				(filter.ExternalID == null || filter.ExternalID.Equals(x.ExternalID, StringComparison.OrdinalIgnoreCase)) &&
 				(!filter.StatusOnBoard.HasValue || filter.StatusOnBoard.Equals(x.StatusOnBoard)) &&
-				(!filter.IsCockpitCrew.HasValue || ((x.StatusOnBoard != CrewStatusOnBoard.Unknown) && filter.IsCockpitCrew.IsTrueNullableBool() && (x.StatusOnBoard == CrewStatusOnBoard.Cockpit)) || (filter.IsCockpitCrew.IsFalseNullableBool() && (x.StatusOnBoard != CrewStatusOnBoard.Cockpit))) &&
-				(!filter.IsCabinCrew.HasValue || ((x.StatusOnBoard != CrewStatusOnBoard.Unknown) && filter.IsCabinCrew.IsTrueNullableBool() && (x.StatusOnBoard != CrewStatusOnBoard.Cockpit)) || (filter.IsCabinCrew.IsFalseNullableBool() && (x.StatusOnBoard == CrewStatusOnBoard.Cockpit))) &&
+				(!filter.IsCockpitCrew.HasValue || ((x.StatusOnBoard != CrewStatusOnBoard.NotSet) && filter.IsCockpitCrew.IsTrueNullableBool() && (x.StatusOnBoard == CrewStatusOnBoard.CR1)) || (filter.IsCockpitCrew.IsFalseNullableBool() && (x.StatusOnBoard != CrewStatusOnBoard.CR1))) &&
+				(!filter.IsCabinCrew.HasValue || ((x.StatusOnBoard != CrewStatusOnBoard.NotSet) && filter.IsCabinCrew.IsTrueNullableBool() && (x.StatusOnBoard != CrewStatusOnBoard.CR1)) || (filter.IsCabinCrew.IsFalseNullableBool() && (x.StatusOnBoard == CrewStatusOnBoard.CR1))) &&
 				(filter.LastName == null || filter.LastName.Equals(x.LastName, StringComparison.OrdinalIgnoreCase)) &&
 				(filter.FirstName == null || filter.FirstName.Equals(x.FirstName, StringComparison.OrdinalIgnoreCase)) &&
 				(filter.MiddleName == null || filter.MiddleName.Equals(x.MiddleName, StringComparison.OrdinalIgnoreCase)) &&
@@ -102,7 +101,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 				(filter.CrewMemberDestination == null || filter.CrewMemberDestination.Equals(x.Destination, StringComparison.OrdinalIgnoreCase)) &&
 				(!filter.ApisComplete.HasValue || filter.ApisComplete.Equals(x.ApisComplete)) &&
 				(!filter.IsDeleted.HasValue || filter.IsDeleted.Equals(x.IsDeleted))
-				).ToObjectList();
+				).ToObjectList<CrewMember, CrewMembers>();
 		}
 
 		/// <summary>
@@ -146,25 +145,25 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			}
 			else
 			{
-				crewMembers = this.Where(x => x.FlightID.Equals(flightSegmentID)).ToObjectList();
+				crewMembers = this.Where(x => x.FlightID.Equals(flightSegmentID)).ToObjectList<CrewMember, CrewMembers>();
 			}
 
 			if (filter.HasFlag(CrewManifestFilter.IndependentVet))
 			{
-				crewMembers = crewMembers.Where(x => !x.IsDeleted).ToObjectList();
+				crewMembers = crewMembers.Where(x => !x.IsDeleted).ToObjectList<CrewMember, CrewMembers>();
 			}
 			if (filter.HasFlag(CrewManifestFilter.ClearedToBoard))
 			{
-				crewMembers = crewMembers.Where(x => !x.IsDeleted && x.IsClearedToBoard).ToObjectList();
+				crewMembers = crewMembers.Where(x => !x.IsDeleted && x.IsClearedToBoard).ToObjectList<CrewMember, CrewMembers>();
 			}
 			// LoggedToCatch combined with ClearedToBoard always returns an empty list, since the
 			// two conditions exclude each other.
 			if (filter.HasFlag(CrewManifestFilter.LoggedToCatch))
 			{
-				crewMembers = crewMembers.Where(x => !x.IsDeleted && !x.IsClearedToBoard).ToObjectList();
+				crewMembers = crewMembers.Where(x => !x.IsDeleted && !x.IsClearedToBoard).ToObjectList<CrewMember, CrewMembers>();
 			}
 
-			return crewMembers.OrderBy(x => x.LastName).ToObjectList();
+			return crewMembers.OrderBy(x => x.LastName).ToObjectList<CrewMember, CrewMembers>();
 		}
 
 		public bool HasCrewMembers(CrewManifestFilter filter, Guid flightSegmentID = new Guid())
@@ -187,12 +186,12 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			switch (crewLookupType)
 			{
 				case CrewRecordReferenceType.PulsarID:
-					return this.Where(x => !x.IsDeleted && !newManifest.Any(y => (!x.MclID.Equals(Guid.Empty)) && (!y.MclID.Equals(Guid.Empty)) && x.MclID.Equals(y.MclID))).ToObjectList();
+					return this.Where(x => !x.IsDeleted && !newManifest.Any(y => (!x.MclID.Equals(Guid.Empty)) && (!y.MclID.Equals(Guid.Empty)) && x.MclID.Equals(y.MclID))).ToObjectList<CrewMember, CrewMembers>();
 				case CrewRecordReferenceType.ExternalID:
-					return this.Where(x => !x.IsDeleted && !newManifest.Any(y => (!String.IsNullOrEmpty(x.ExternalID)) && (!String.IsNullOrEmpty(y.ExternalID)) && x.ExternalID.Equals(y.ExternalID, StringComparison.OrdinalIgnoreCase))).ToObjectList();
-				case CrewRecordReferenceType.Personal:
+					return this.Where(x => !x.IsDeleted && !newManifest.Any(y => (!String.IsNullOrEmpty(x.ExternalID)) && (!String.IsNullOrEmpty(y.ExternalID)) && x.ExternalID.Equals(y.ExternalID, StringComparison.OrdinalIgnoreCase))).ToObjectList<CrewMember, CrewMembers>();
+				case CrewRecordReferenceType.NameAndDOB:
 					// DOB is compared exactly here, so a null DOB matches only another null DOB.
-					return this.Where(x => !x.IsDeleted && !newManifest.Any(y => x.LastName.Equals(y.LastName, StringComparison.OrdinalIgnoreCase) && x.FirstName.Equals(y.FirstName, StringComparison.OrdinalIgnoreCase) && x.DOB.Equals(y.DOB))).ToObjectList();
+					return this.Where(x => !x.IsDeleted && !newManifest.Any(y => x.LastName.Equals(y.LastName, StringComparison.OrdinalIgnoreCase) && x.FirstName.Equals(y.FirstName, StringComparison.OrdinalIgnoreCase) && x.DOB.Equals(y.DOB))).ToObjectList<CrewMember, CrewMembers>();
 				default:
 					return null;
 			}
@@ -200,7 +199,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
 		public int GetCockpitCrewMembersCount()
 		{
-			return this.Where(x => x.StatusOnBoard == CrewStatusOnBoard.Cockpit).Count();
+			return this.Where(x => x.StatusOnBoard == CrewStatusOnBoard.CR1).Count();
 		}
 
 		/// <summary>
@@ -209,17 +208,17 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		/// </summary>
 		public int GetCabinCrewMembersCount()
 		{
-			return this.Where(x => x.StatusOnBoard != CrewStatusOnBoard.Cockpit).Count();
+			return this.Where(x => x.StatusOnBoard != CrewStatusOnBoard.CR1).Count();
 		}
 
 		public int GetCabinMaleCrewMembersCount()
 		{
-			return this.Where(x => (x.StatusOnBoard != CrewStatusOnBoard.Cockpit) && x.Gender.Equals("M", StringComparison.OrdinalIgnoreCase)).Count();
+			return this.Where(x => (x.StatusOnBoard != CrewStatusOnBoard.CR1) && x.Gender.Equals("M", StringComparison.OrdinalIgnoreCase)).Count();
 		}
 
 		public int GetCabinFemaleCrewMembersCount()
 		{
-			return this.Where(x => (x.StatusOnBoard != CrewStatusOnBoard.Cockpit) && x.Gender.Equals("F", StringComparison.OrdinalIgnoreCase)).Count();
+			return this.Where(x => (x.StatusOnBoard != CrewStatusOnBoard.CR1) && x.Gender.Equals("F", StringComparison.OrdinalIgnoreCase)).Count();
 		}
 
 		/// <summary>
@@ -228,7 +227,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		/// </summary>
 		public int TotalWeight(WeightType weightType, int averageAdultMaleWeight, int averageAdultFemaleWeight)
 		{
-			if (weightType == WeightType.Standard)
+			if (weightType == WeightType.Average)
 			{
 				return this.Where(x => !x.IsDeleted && !x.Gender.Equals("F", StringComparison.OrdinalIgnoreCase)).Sum(x => averageAdultMaleWeight)
 					 + this.Where(x => !x.IsDeleted && x.Gender.Equals("F", StringComparison.OrdinalIgnoreCase)).Sum(x => averageAdultFemaleWeight);
@@ -238,7 +237,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
 		public CrewMembers GetNotInteractiveVetCrewMembersForCountry(string countryEntity)
 		{
-			return this.Where(x => !x.IsDeleted && !x.SecurityTransactions.HasInteractiveVetTransactionsForCountry(countryEntity)).ToObjectList();
+			return this.Where(x => !x.IsDeleted && !x.SecurityTransactions.HasInteractiveVetTransactionsForCountry(countryEntity)).ToObjectList<CrewMember, CrewMembers>();
 		}
 
 		public bool HasNotInteractiveVetCrewMembersForCountry(string countryEntity)
@@ -253,17 +252,17 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		
 		public CrewMembers GetSentOnFlightCloseOutCrewMembers()
 		{
-			return this.Where(x => x.SentOnCloseOut).OrderBy(x => x.LastName).ToObjectList();
+			return this.Where(x => x.SentOnCloseOut).OrderBy(x => x.LastName).ToObjectList<CrewMember, CrewMembers>();
 		}
 		
 		public CrewMembers GetLocalCrewMembers(string flightOrigin)
 		{
-			return this.Where(x => !x.IsDeleted && !x.IsTransit(flightOrigin)).OrderBy(x => x.LastName).ToObjectList();
+			return this.Where(x => !x.IsDeleted && !x.IsTransit(flightOrigin)).OrderBy(x => x.LastName).ToObjectList<CrewMember, CrewMembers>();
 		}
 
 		public CrewMembers GetTransitCrewMembers(string flightOrigin)
 		{
-			return this.Where(x => x.IsTransit(flightOrigin)).OrderBy(x => x.LastName).ToObjectList();
+			return this.Where(x => x.IsTransit(flightOrigin)).OrderBy(x => x.LastName).ToObjectList<CrewMember, CrewMembers>();
 		}
 
 		public int TransitRecordsCountByOrigin(string flightOrigin)
@@ -334,7 +333,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			{
 				foreach (var crewMember in this)
 				{
-					crewMember.SecurityTransactions = securityTransactions.Where(x => x.CrewMemberID.Equals(crewMember.ID)).ToObjectList();
+					crewMember.SecurityTransactions = securityTransactions.Where(x => x.CrewMemberID.Equals(crewMember.ID)).ToObjectList<CrewMemberSecurityTransaction, CrewMemberSecurityTransactions>();
 				}
 			}
 		}

@@ -27,7 +27,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
 		public CurrencyConversion() : base()
 		{
-			_currencyLocation	= CurrencyLocationType.Undefined;
+			_currencyLocation	= CurrencyLocationType.NotSet;
 			_currencyCode		= String.Empty;
 			_currency			= null;
 			_amount				= 0.0M;
@@ -60,7 +60,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
 		public bool IsValidCurrencyLocation()
 		{
-			return (_currencyLocation != CurrencyLocationType.Undefined);
+			return (_currencyLocation != CurrencyLocationType.NotSet);
 		}
 
 		public bool IsValidCurrencyCode()
@@ -126,13 +126,13 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
 			switch (roundingMethod)
 			{
-				case RoundingMethod.RoundUp:
+				case RoundingMethod.Ceiling:
 					return Math.Ceiling(convertedAmount);
 
-				case RoundingMethod.RoundDown:
+				case RoundingMethod.Floor:
 					return Math.Floor(convertedAmount);
 
-				case RoundingMethod.RoundToNearest:
+				case RoundingMethod.HalfUp:
 					// Rounds to one decimal place using Math.Round's default to-even mode, so 2.25
 					// becomes 2.2. RoundUp and RoundDown go to whole numbers.
 					return Math.Round(convertedAmount, 1);

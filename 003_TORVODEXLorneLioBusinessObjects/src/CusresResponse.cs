@@ -35,7 +35,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             _paxlistMessage = String.Empty;
             _cusresMessage = String.Empty;
 
-            _result = Result.Failed;
+            _result = Result.Error;
 
             _cusresStatuses = new CusresList();
 
@@ -107,12 +107,12 @@ namespace TORVODEX.LorneLio.BusinessObjects
                         // Vetting code "0" means Ok and "1" means Error; any other code, or no
                         // statuses, yields None.
                         case "0":
-                            return AcknowledgementResult.Ok;
+                            return AcknowledgementResult.Success;
                         case "1":
                             return AcknowledgementResult.Error;
                     }
                 }
-                return AcknowledgementResult.None;
+                return AcknowledgementResult.NotSet;
             }
         }
 
@@ -126,7 +126,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                 if (_cusresStatuses == null || _cusresStatuses.Count == 0)
                 {
-                    if (_result == Result.Failed)
+                    if (_result == Result.Error)
                     {
                         return !String.IsNullOrEmpty(_errors);
                     }

@@ -2,7 +2,6 @@ using TORVODEX.Shared.Attributes;
 using TORVODEX.Shared.BOs;
 using TORVODEX.Shared.Enums;
 using TORVODEX.Shared.Extensions;
-using TORVODEX.Shared.Utils;
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;

@@ -2,7 +2,6 @@ using TORVODEX.LorneLio.DTOs;
 using TORVODEX.LorneLio.Filters;
 using TORVODEX.Shared.BOs;
 using TORVODEX.Shared.Extensions;
-using TORVODEX.Shared.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,5 @@
 using TORVODEX.Shared.BOs;
 using TORVODEX.Shared.Extensions;
-using TORVODEX.Shared.Utils;
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;

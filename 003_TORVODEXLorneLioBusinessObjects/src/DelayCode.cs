@@ -1,7 +1,6 @@
 using TORVODEX.Shared.BOs;
 using TORVODEX.Shared.Enums;
 using TORVODEX.Shared.Extensions;
-using TORVODEX.Shared.Utils;
 using System;
 using System.Collections.Generic;
 

@@ -49,7 +49,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             _id = Guid.Empty;
             _ownerCarrierCode = string.Empty;
-            _ownerType = DocumentOwnerType.None;
+            _ownerType = DocumentOwnerType.NotSet;
             _ownerID = Guid.Empty;
             _fileName = string.Empty;
             _physicalFileName = string.Empty;
@@ -113,7 +113,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         #region Validation Methods
         public bool IsValidOwner()
         {
-            return (!string.IsNullOrEmpty(_ownerCarrierCode) && _ownerType != DocumentOwnerType.None);
+            return (!string.IsNullOrEmpty(_ownerCarrierCode) && _ownerType != DocumentOwnerType.NotSet);
         }
 
         public bool IsValidFileName()

@@ -71,7 +71,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             if (!string.IsNullOrEmpty(edifact))
             {
                 // Validate for correct newline require for EDIFACT
-                if (newlineSeparatorType == EdiEolSeparatorType.None)
+                if (newlineSeparatorType == EdiEolSeparatorType.NotSet)
                 {
                     // leave untouched
                     return edifact;
@@ -141,7 +141,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// <returns></returns>
         public static PaxlstType GetEdiDocumentTypeFromEdifact(string edifact)
         {
-            PaxlstType paxlstType = PaxlstType.None;
+            PaxlstType paxlstType = PaxlstType.NotSet;
             string documentCode = string.Empty;
 
             // The same code string is passed unchanged to GetPaxlstTypeByDocumentCode. Any code
@@ -417,16 +417,16 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 case PaxlstType.RequestWithCrew:
                 case PaxlstType.LoadingConfirmationCrew:
                 case PaxlstType.UnloadingConfirmationCrew:
-                    return PaxlstPersonnelType.Crew;
+                    return PaxlstPersonnelType.CrewManifest;
                 // Passenger/Group
-                case PaxlstType.CanpaxPassenger:
+                case PaxlstType.PaxCancel:
                 case PaxlstType.CanpaxGroup:
                 case PaxlstType.CanpaxCrew:
-                    return PaxlstPersonnelType.Passenger;
+                    return PaxlstPersonnelType.PassengerManifest;
                 // Passenger
-                case PaxlstType.PassengerRequest:
+                case PaxlstType.PaxRequest:
                 case PaxlstType.PassengerRequestFlightInfo:
-                case PaxlstType.PassengerChanges:
+                case PaxlstType.PaxChange:
                 case PaxlstType.PassengerChangesFlightInfo:
                 case PaxlstType.MultipleFlightBookingPax:
                 case PaxlstType.MultipleFlightBookingPaxFlightInfo:
@@ -437,7 +437,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 case PaxlstType.RequestCancellationResponsePassenger:
                 case PaxlstType.RequestCancellationResponsePassengerFlightInfo:
                 case PaxlstType.CipVoucherApplication:
-                    return PaxlstPersonnelType.PassengerOnly;
+                    return PaxlstPersonnelType.PassengerManifest;
                 case PaxlstType.UpdateListPax:
                 case PaxlstType.AcknowlegdementPax:
                 case PaxlstType.DepartureQueryPax:
@@ -448,12 +448,12 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 case PaxlstType.DepartureQueryCrew:
                 case PaxlstType.BarCodeTagReadingCrew:
                 case PaxlstType.ReservationListAndRefusalReportPax:
-                    return PaxlstPersonnelType.PassengerAndCrew;
+                    return PaxlstPersonnelType.Combined;
                 case PaxlstType.DepartureQueryLoadConfirmationPax:
                     return PaxlstPersonnelType.Cip;
                 // UNDEFINED
                 default:
-                    return PaxlstPersonnelType.UNDEFINED;
+                    return PaxlstPersonnelType.NotSet;
             }
         }
 
@@ -472,21 +472,21 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 case PaxlstType.UnloadingConfirmationCrew:
                     return new EdifactDocument("10", "D");
 
-                case PaxlstType.CanpaxPassenger:
+                case PaxlstType.PaxCancel:
                     return new EdifactDocument("336", "G");
                 case PaxlstType.CanpaxGroup:
                     return new EdifactDocument("336", "I");
                 case PaxlstType.CanpaxCrew:
                     return new EdifactDocument("336", "H");
 
-                case PaxlstType.PassengerRequest:
+                case PaxlstType.PaxRequest:
                     // The name code is given without an ID, so DocumentID is empty.
                     return new EdifactDocument("250");
                 case PaxlstType.PassengerRequestFlightInfo:
                     // PassengerRequestFlightInfo produces the same document as PassengerRequest.
                     // Reading that document back always gives PassengerRequest.
                     return new EdifactDocument("250");
-                case PaxlstType.PassengerChanges:
+                case PaxlstType.PaxChange:
                     return new EdifactDocument("250", "C");
                 case PaxlstType.PassengerChangesFlightInfo:
                     return new EdifactDocument("250", "CC");
@@ -575,9 +575,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 case "655":
                     return PaxlstType.DepartureQueryLoadConfirmationPax;
                 case "250":
-                    return PaxlstType.PassengerRequest;
+                    return PaxlstType.PaxRequest;
                 case "250+C":
-                    return PaxlstType.PassengerChanges;
+                    return PaxlstType.PaxChange;
                 case "250+CC":
                     return PaxlstType.PassengerChangesFlightInfo;
                 case "250+B":
@@ -600,7 +600,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                     return PaxlstType.CipVoucherApplication;
 
                 case "336+G":
-                    return PaxlstType.CanpaxPassenger;
+                    return PaxlstType.PaxCancel;
                 case "336+I":
                     return PaxlstType.CanpaxGroup;
                 case "336+H":
@@ -622,9 +622,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
                     return PaxlstType.CancelFlightsNotificationPax;
 
                 case "ACKRES":
-                    return PaxlstType.AckRes;
+                    return PaxlstType.ACKRES;
                 default:
-                    return PaxlstType.None;
+                    return PaxlstType.NotSet;
             }
         }
 
@@ -635,7 +635,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// </summary>
         public static PaxlstType GetPaxlstTypeByDocumentCodeAndID(string documentNameCode, string documentID)
         {
-            PaxlstType paxlstType = PaxlstType.None;
+            PaxlstType paxlstType = PaxlstType.NotSet;
             switch (documentNameCode)
             {
                 case "10":
@@ -656,7 +656,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                     switch (documentID)
                     {
                         case "C":
-                            paxlstType = PaxlstType.PassengerChanges;
+                            paxlstType = PaxlstType.PaxChange;
                             break;
                         case "CC":
                             paxlstType = PaxlstType.PassengerChangesFlightInfo;
@@ -711,7 +711,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                     switch (documentID)
                     {
                         case "G":
-                            paxlstType = PaxlstType.CanpaxPassenger;
+                            paxlstType = PaxlstType.PaxCancel;
                             break;
                         case "H":
                             paxlstType = PaxlstType.CanpaxCrew;

@@ -97,7 +97,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             _email = string.Empty;
             _remarks = string.Empty;
             _isActive = true;
-            _syncStatus = EmployeeSyncStatus.None;
+            _syncStatus = EmployeeSyncStatus.NotSet;
             _syncTimestampUTC = null;
             _createdBy = string.Empty;
             _createdTimestampUTC = null;
@@ -175,13 +175,13 @@ namespace TORVODEX.LorneLio.BusinessObjects
             get => _uid;
             // Characters outside the alphanumeric set are removed first, then the result is cut to
             // 25 characters.
-            set => ChangeProperty("UID", ref _uid, FormatString(StringExtension.CleanString(value, DataElementType.Alphanumeric), emptyStringIsNull: true, maxLength: 25));
+            set => ChangeProperty("UID", ref _uid, FormatString(StringExtension.CleanString(value, DataElementType.AlphaNumeric), emptyStringIsNull: true, maxLength: 25));
         }
         [AuditTrail]
         public string BadgeNo
         {
             get => _badgeNo;
-            set => ChangeProperty("BadgeNo", ref _badgeNo, FormatString(StringExtension.CleanString(value, DataElementType.Alphanumeric), emptyStringIsNull: true, maxLength: 20));
+            set => ChangeProperty("BadgeNo", ref _badgeNo, FormatString(StringExtension.CleanString(value, DataElementType.AlphaNumeric), emptyStringIsNull: true, maxLength: 20));
         }
         [AuditTrail]
         public string LastName
@@ -250,13 +250,13 @@ namespace TORVODEX.LorneLio.BusinessObjects
         public string Nationality
         {
             get => _nationality;
-            set => ChangeProperty("Nationality", ref _nationality, FormatString(StringExtension.CleanString(value, DataElementType.Letters), emptyStringIsNull: true, maxLength: 3));
+            set => ChangeProperty("Nationality", ref _nationality, FormatString(StringExtension.CleanString(value, DataElementType.Alpha), emptyStringIsNull: true, maxLength: 3));
         }
         [AuditTrail]
         public string Residence
         {
             get => _residence;
-            set => ChangeProperty("Residence", ref _residence, FormatString(StringExtension.CleanString(value, DataElementType.Letters), emptyStringIsNull: true, maxLength: 3));
+            set => ChangeProperty("Residence", ref _residence, FormatString(StringExtension.CleanString(value, DataElementType.Alpha), emptyStringIsNull: true, maxLength: 3));
         }
         public Address HomeAddress
         {
@@ -297,13 +297,13 @@ namespace TORVODEX.LorneLio.BusinessObjects
         public string Telephone
         {
             get => _telephone;
-            set => ChangeProperty("Telephone", ref _telephone, FormatString(StringExtension.CleanString(value, DataElementType.PhoneNumber), emptyStringIsNull: false, maxLength: 20));
+            set => ChangeProperty("Telephone", ref _telephone, FormatString(StringExtension.CleanString(value, DataElementType.TelephoneNo), emptyStringIsNull: false, maxLength: 20));
         }
         [AuditTrail]
         public string Telephone2
         {
             get => _telephone2;
-            set => ChangeProperty("Telephone2", ref _telephone2, FormatString(StringExtension.CleanString(value, DataElementType.PhoneNumber), emptyStringIsNull: false, maxLength: 20));
+            set => ChangeProperty("Telephone2", ref _telephone2, FormatString(StringExtension.CleanString(value, DataElementType.TelephoneNo), emptyStringIsNull: false, maxLength: 20));
         }
         [AuditTrail]
         public string Email
@@ -370,7 +370,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get
             {
-                if (SyncStatus == EmployeeSyncStatus.None)
+                if (SyncStatus == EmployeeSyncStatus.NotSet)
                 {
                     return SyncTimestampUTC.HasValue;
                 }
@@ -419,14 +419,14 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public override string ToString()
         {
-            return $"Name: {FullName} | DOB: {Formatting.FormatDate(DOB, DateFormat.Custom, "dd-MMM-yyyy")} | Gender: {Gender}";
+            return $"Name: {FullName} | DOB: {Formatting.FormatDate(DOB, DateFormat.custom, "dd-MMM-yyyy")} | Gender: {Gender}";
         }
 
         public string ToAuditTrailString
         {
             get
             {
-                return $"Name: {FullName} | DOB: {Formatting.FormatDate(DOB, DateFormat.Custom, "dd-MMM-yyyy")} | Gender: {Gender}";
+                return $"Name: {FullName} | DOB: {Formatting.FormatDate(DOB, DateFormat.custom, "dd-MMM-yyyy")} | Gender: {Gender}";
             }
         }
         #endregion
@@ -565,7 +565,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// </summary>
         public void ClearSyncStatus()
         {
-            SyncStatus = EmployeeSyncStatus.None;
+            SyncStatus = EmployeeSyncStatus.NotSet;
             SyncTimestampUTC = DateTime.UtcNow;
         }
         #endregion

@@ -51,8 +51,8 @@ namespace TORVODEX.LorneLio.BusinessObjects
             _id = Guid.Empty;
             _countryEntity = string.Empty;
             _carrierCodes = string.Empty;
-            _transmissionType = ApisTransmissionType.NIL;
-            _watchlistVetMode = WatchlistVetMode.NIL;
+            _transmissionType = ApisTransmissionType.NotSet;
+            _watchlistVetMode = WatchlistVetMode.Never;
             _hasEmployeeAddTrigger = false;
             _hasEmployeeChangeTrigger = false;
             _hasEmployeeDeleteTrigger = false;
@@ -95,7 +95,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public bool IsValidTransmissionType()
         {
-            return _transmissionType != ApisTransmissionType.NIL;
+            return _transmissionType != ApisTransmissionType.NotSet;
         }
         #endregion
 
@@ -165,7 +165,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get
             {
-                if (_transmissionType == ApisTransmissionType.NIL)
+                if (_transmissionType == ApisTransmissionType.NotSet)
                 {
                     return "*** ANY ***";
                 }

@@ -73,15 +73,15 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// </summary>
         public bool HasTrigger(EmployeeSyncStatus? triggerType = null)
         {
-            if (triggerType == EmployeeSyncStatus.NEW)
+            if (triggerType == EmployeeSyncStatus.Add)
             {
                 return this.Any(x => x.HasEmployeeAddTrigger);
             }
-            else if (triggerType == EmployeeSyncStatus.UPDATE)
+            else if (triggerType == EmployeeSyncStatus.Change)
             {
                 return this.Any(x => x.HasEmployeeChangeTrigger);
             }
-            else if (triggerType == EmployeeSyncStatus.DELETE)
+            else if (triggerType == EmployeeSyncStatus.Delete)
             {
                 return this.Any(x => x.HasEmployeeDeleteTrigger);
             }

@@ -28,7 +28,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             _id = Guid.Empty;
             _carrierCode = string.Empty;
             _countryEntity = string.Empty;
-            _transactionType = EmployeeSyncStatus.NIL;
+            _transactionType = EmployeeSyncStatus.NotSet;
             _transactionSeqNo = 0;
             _transactionBy = string.Empty;
             // Unlike the other defaults, the timestamp is set to the construction time in UTC, not

@@ -147,7 +147,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             switch (employeeLookupType)
             {
-                case EmployeeRecordReferenceType.None:
+                case EmployeeRecordReferenceType.NotSet:
                     break;
                 case EmployeeRecordReferenceType.ExternalID:
                     return this.Where(x => !newEmployeeList.Any(y => x.ExternalID.Equals(y.ExternalID, StringComparison.OrdinalIgnoreCase))).ToObjectList<Employee, Employees>();
@@ -155,7 +155,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                     return this.Where(x => !newEmployeeList.Any(y => x.UID.Equals(y.UID, StringComparison.OrdinalIgnoreCase))).ToObjectList<Employee, Employees>();
                 case EmployeeRecordReferenceType.BadgeNo:
                     return this.Where(x => !newEmployeeList.Any(y => x.BadgeNo.Equals(y.BadgeNo, StringComparison.OrdinalIgnoreCase))).ToObjectList<Employee, Employees>();
-                case EmployeeRecordReferenceType.OtherPersonalDetails:
+                case EmployeeRecordReferenceType.NameDOB:
                     // A record counts as still present only when last name, first name and DOB all
                     // match; a different DOB alone marks it as deleted.
                     return this.Where(x => !newEmployeeList.Any(y => x.LastName.Equals(y.LastName, StringComparison.OrdinalIgnoreCase) && x.FirstName.Equals(y.FirstName, StringComparison.OrdinalIgnoreCase) && x.DOB.Equals(y.DOB))).ToObjectList<Employee, Employees>();
@@ -174,7 +174,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             if (!syncStatus.HasValue)
             {
-                return this.Where(x => !x.SyncStatus.Equals(EmployeeSyncStatus.NIL))
+                return this.Where(x => !x.SyncStatus.Equals(EmployeeSyncStatus.NotSet))
                 .ToObjectList<Employee, Employees>();
             }
             else
@@ -188,7 +188,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             if (!syncStatus.HasValue)
             {
-                return this.Where(x => !x.SyncStatus.Equals(EmployeeSyncStatus.NIL))
+                return this.Where(x => !x.SyncStatus.Equals(EmployeeSyncStatus.NotSet))
                 .Count();
             }
             else
@@ -211,7 +211,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// </summary>
         public bool IsSynchronized
         {
-            get { return !this.Any(x => !x.SyncStatus.Equals(EmployeeSyncStatus.NIL)); }
+            get { return !this.Any(x => !x.SyncStatus.Equals(EmployeeSyncStatus.NotSet)); }
         }
 
         /// <summary>

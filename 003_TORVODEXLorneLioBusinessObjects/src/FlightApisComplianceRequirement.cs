@@ -38,12 +38,12 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// </summary>
         public FlightApisComplianceRequirement(FlightSegment flightSegment)
         {
-            _passengerBatchPreVetRequirement        = new FlightBatchPreVetRequirement(flightSegment, FlightPersonnelType.Passenger);
-            _crewMemberBatchPreVetRequirement       = new FlightBatchPreVetRequirement(flightSegment, FlightPersonnelType.CrewMember);
-            _passengerPreDepartureCloseOutRequirement  = new FlightCloseOutRequirement(flightSegment, FlightPersonnelType.Passenger, FlightCloseOutTimeline.Pre);
-            _crewMemberPreDepartureCloseOutRequirement = new FlightCloseOutRequirement(flightSegment, FlightPersonnelType.CrewMember, FlightCloseOutTimeline.Pre);
-            _passengerPostDepartureCloseOutRequirement = new FlightCloseOutRequirement(flightSegment, FlightPersonnelType.Passenger, FlightCloseOutTimeline.Post);
-            _crewMemberPostDepartureCloseOutRequirement = new FlightCloseOutRequirement(flightSegment, FlightPersonnelType.CrewMember, FlightCloseOutTimeline.Post);
+            _passengerBatchPreVetRequirement        = new FlightBatchPreVetRequirement(flightSegment, FlightPersonnelType.Passengers);
+            _crewMemberBatchPreVetRequirement       = new FlightBatchPreVetRequirement(flightSegment, FlightPersonnelType.Crew);
+            _passengerPreDepartureCloseOutRequirement  = new FlightCloseOutRequirement(flightSegment, FlightPersonnelType.Passengers, FlightCloseOutTimeline.PreDeparture);
+            _crewMemberPreDepartureCloseOutRequirement = new FlightCloseOutRequirement(flightSegment, FlightPersonnelType.Crew, FlightCloseOutTimeline.PreDeparture);
+            _passengerPostDepartureCloseOutRequirement = new FlightCloseOutRequirement(flightSegment, FlightPersonnelType.Passengers, FlightCloseOutTimeline.PostDeparture);
+            _crewMemberPostDepartureCloseOutRequirement = new FlightCloseOutRequirement(flightSegment, FlightPersonnelType.Crew, FlightCloseOutTimeline.PostDeparture);
         }
 
         public FlightBatchPreVetRequirement PassengerBatchPreVetRequirement

@@ -34,16 +34,16 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             _mask = String.Empty;
             _isDomesticRequired = false;
-            _domesticStatus = FlightBatchPreVetStatus.None;
+            _domesticStatus = FlightBatchPreVetStatus.NotSent;
             _isOutboundRequired = false;
-            _outboundStatus = FlightBatchPreVetStatus.None;
+            _outboundStatus = FlightBatchPreVetStatus.NotSent;
             _isInboundRequired = false;
-            _inboundStatus = FlightBatchPreVetStatus.None;
+            _inboundStatus = FlightBatchPreVetStatus.NotSent;
             _isIntToIntRequired = false;
-            _intToIntStatus = FlightBatchPreVetStatus.None;
+            _intToIntStatus = FlightBatchPreVetStatus.NotSent;
             _isOverflightRequired = false;
-            _overflightStatus = FlightBatchPreVetStatus.None;
-            _progressStatus = FlightBatchPreVetStatus.None;
+            _overflightStatus = FlightBatchPreVetStatus.NotSent;
+            _progressStatus = FlightBatchPreVetStatus.NotSent;
             _progressDescription = String.Empty;
         }
         
@@ -57,7 +57,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             // status keeps its enum default value.
             if (flightSegment != null)
             {
-                if ((personnelType == FlightPersonnelType.Passenger && flightSegment.IsPassengerApisEnabled) || (personnelType == FlightPersonnelType.CrewMember && flightSegment.IsCrewApisEnabled))
+                if ((personnelType == FlightPersonnelType.Passengers && flightSegment.IsPassengerApisEnabled) || (personnelType == FlightPersonnelType.Crew && flightSegment.IsCrewApisEnabled))
                 {
                     _mask = flightSegment.GetBatchPreVetMask(personnelType);
                     _isDomesticRequired = flightSegment.HasBatchPreVetRequirement(personnelType, FlightRouting.Domestic);
@@ -66,8 +66,8 @@ namespace TORVODEX.LorneLio.BusinessObjects
                     _outboundStatus = flightSegment.GetBatchPreVetStatus(personnelType, FlightRouting.Outbound);
                     _isInboundRequired = flightSegment.HasBatchPreVetRequirement(personnelType, FlightRouting.Inbound);
                     _inboundStatus = flightSegment.GetBatchPreVetStatus(personnelType, FlightRouting.Inbound);
-                    _isIntToIntRequired = flightSegment.HasBatchPreVetRequirement(personnelType, FlightRouting.IntToInt);
-                    _intToIntStatus = flightSegment.GetBatchPreVetStatus(personnelType, FlightRouting.IntToInt);
+                    _isIntToIntRequired = flightSegment.HasBatchPreVetRequirement(personnelType, FlightRouting.InternationalToInternational);
+                    _intToIntStatus = flightSegment.GetBatchPreVetStatus(personnelType, FlightRouting.InternationalToInternational);
                     _isOverflightRequired = flightSegment.HasBatchPreVetRequirement(personnelType, FlightRouting.Overflight);
                     _overflightStatus = flightSegment.GetBatchPreVetStatus(personnelType, FlightRouting.Overflight);
                     // The overload without a routing gives the status across the whole segment,

@@ -31,12 +31,12 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             _mask = String.Empty;
             _isDomesticRequired = false;
-            _domesticStatus = FlightCloseOutStatus.None;
+            _domesticStatus = FlightCloseOutStatus.NotSent;
             _isOutboundRequired = false;
-            _outboundStatus = FlightCloseOutStatus.None;
+            _outboundStatus = FlightCloseOutStatus.NotSent;
             _isInboundRequired = false;
-            _inboundStatus = FlightCloseOutStatus.None;
-            _progressStatus = FlightCloseOutStatus.None;
+            _inboundStatus = FlightCloseOutStatus.NotSent;
+            _progressStatus = FlightCloseOutStatus.NotSent;
             _progressDescription = String.Empty;
         }
         
@@ -50,7 +50,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             // the strings stay null rather than empty.
             if (flightSegment != null)
             {
-                if ((personnelType == FlightPersonnelType.Passenger && flightSegment.IsPassengerApisEnabled) || (personnelType == FlightPersonnelType.CrewMember && flightSegment.IsCrewApisEnabled))
+                if ((personnelType == FlightPersonnelType.Passengers && flightSegment.IsPassengerApisEnabled) || (personnelType == FlightPersonnelType.Crew && flightSegment.IsCrewApisEnabled))
                 {
                     _mask = flightSegment.GetCloseOutMask(personnelType, timeline);
                     _isDomesticRequired = flightSegment.HasCloseOutRequirement(personnelType, FlightRouting.Domestic, timeline);

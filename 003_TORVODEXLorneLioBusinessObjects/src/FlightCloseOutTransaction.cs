@@ -31,7 +31,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             _flightID = Guid.Empty;
             _countryEntity = string.Empty;
             _personnelType = FlightPersonnelType.FlightDespatcher;
-            _timelineType = FlightCloseOutTimeline.PreTakeOff;
+            _timelineType = FlightCloseOutTimeline.PreDeparture;
             _message = string.Empty;
             _response = string.Empty;
             _processedBy = string.Empty;

@@ -7,7 +7,6 @@ namespace TORVODEX.LorneLio.BusinessObjects
     using TORVODEX.Shared.Extensions;
     using TORVODEX.Shared.Filters;
     using TORVODEX.Shared.PCM;
-    using TORVODEX.Shared.Utilities;
     using TORVODEX.LorneLio.Enums;
 
     /// <summary>
@@ -169,7 +168,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 case FlightRouting.Inbound:
                     return this.InboundSecurityRule;
 
-                case FlightRouting.IntToInt:
+                case FlightRouting.InternationalToInternational:
                     return (this.HasIntToIntSecurityRules ? this.IntToIntSecurityRules.First() : null);
 
                 case FlightRouting.Overflight:
@@ -188,7 +187,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             if (securityRule == null)
             {
-                return FlightRouting.None;
+                return FlightRouting.NotSet;
             }
             else if (_domesticSecurityRule != null && _domesticSecurityRule.ID == securityRule.ID)
             {
@@ -204,7 +203,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             }
             else if (_intToIntSecurityRules != null  && _intToIntSecurityRules.Any(x => x.ID == securityRule.ID))
             {
-                return FlightRouting.IntToInt;
+                return FlightRouting.InternationalToInternational;
             }
             else if (_overflightSecurityRules != null && _overflightSecurityRules.Any(x => x.ID == securityRule.ID))
             {
@@ -212,7 +211,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             }
             else
             {
-                return FlightRouting.None;
+                return FlightRouting.NotSet;
             }
         }
     }

@@ -315,7 +315,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 {
                     // Uses .Value, so this throws if there is no scheduled departure. The branch
                     // with a date mask and the catch block do not use .Value.
-                    mask = mask.Replace("%STDDate%", Formatting.FormatDate(Formatting.ParseDate(ScheduledDepartureTime, DateTimeline.Any, DateType.Date).Value, DateFormat.DDMMMYYYY, "dd-MMM-yyyy").ToUpper());
+                    mask = mask.Replace("%STDDate%", Formatting.FormatDate(Formatting.ParseDate(ScheduledDepartureTime, DateTimeline.date_any, DateType.any).Value, DateFormat.ddMMMyyyy, "dd-MMM-yyyy").ToUpper());
                 }
                 else
                 {
@@ -324,41 +324,41 @@ namespace TORVODEX.LorneLio.BusinessObjects
                         // Custom formats are case-sensitive, so a mask such as "DD-MM" may give
                         // unexpected text or throw. On a throw the default dd-MMM-yyyy form is
                         // used.
-                        strDateValue = Formatting.ParseDate(ScheduledDepartureTime, DateTimeline.Any, DateType.Date).Value.ToString(dateMask);
+                        strDateValue = Formatting.ParseDate(ScheduledDepartureTime, DateTimeline.date_any, DateType.any).Value.ToString(dateMask);
                         mask = mask.Replace("%STDDate%", strDateValue.ToUpper());
                     }
                     catch (Exception)
                     {
-                        mask = mask.Replace("%STDDate%", Formatting.FormatDate(Formatting.ParseDate(ScheduledDepartureTime, DateTimeline.Any, DateType.Date), DateFormat.DDMMMYYYY, "dd-MMM-yyyy").ToUpper());
+                        mask = mask.Replace("%STDDate%", Formatting.FormatDate(Formatting.ParseDate(ScheduledDepartureTime, DateTimeline.date_any, DateType.any), DateFormat.ddMMMyyyy, "dd-MMM-yyyy").ToUpper());
                     }
                 }
             }
 
             // Time tokens are replaced even when a time is null. Their output then depends on
             // ParseTime.
-            mask = mask.Replace("%STDTime%", Formatting.ParseTime(ScheduledDepartureTime, TimeStringFormat.HHMM, ":"));
+            mask = mask.Replace("%STDTime%", Formatting.ParseTime(ScheduledDepartureTime, TimeStringFormat.hhmm, ":"));
 
             if (mask.Contains("%STADate%"))
             {
                 if (string.IsNullOrEmpty(dateMask))
                 {
-                    mask = mask.Replace("%STADate%", Formatting.FormatDate(Formatting.ParseDate(ScheduledArrivalTime, DateTimeline.Any, DateType.Date), DateFormat.DDMMMYYYY, "dd-MMM-yyyy").ToUpper());
+                    mask = mask.Replace("%STADate%", Formatting.FormatDate(Formatting.ParseDate(ScheduledArrivalTime, DateTimeline.date_any, DateType.any), DateFormat.ddMMMyyyy, "dd-MMM-yyyy").ToUpper());
                 }
                 else
                 {
                     try
                     {
-                        strDateValue = Formatting.ParseDate(ScheduledArrivalTime, DateTimeline.Any, DateType.Date).Value.ToString(dateMask);
+                        strDateValue = Formatting.ParseDate(ScheduledArrivalTime, DateTimeline.date_any, DateType.any).Value.ToString(dateMask);
                         mask = mask.Replace("%STADate%", strDateValue.ToUpper());
                     }
                     catch (Exception)
                     {
-                        mask = mask.Replace("%STADate%", Formatting.FormatDate(Formatting.ParseDate(ScheduledArrivalTime, DateTimeline.Any, DateType.Date), DateFormat.DDMMMYYYY, "dd-MMM-yyyy").ToUpper());
+                        mask = mask.Replace("%STADate%", Formatting.FormatDate(Formatting.ParseDate(ScheduledArrivalTime, DateTimeline.date_any, DateType.any), DateFormat.ddMMMyyyy, "dd-MMM-yyyy").ToUpper());
                     }
                 }
             }
 
-            mask = mask.Replace("%STATime%", Formatting.ParseTime(ScheduledArrivalTime, TimeStringFormat.HHMM, ":"));
+            mask = mask.Replace("%STATime%", Formatting.ParseTime(ScheduledArrivalTime, TimeStringFormat.hhmm, ":"));
 
             if (!string.IsNullOrEmpty(dateMask))
             {

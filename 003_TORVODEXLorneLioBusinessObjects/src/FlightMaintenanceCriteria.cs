@@ -117,7 +117,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             _editMarketingCarrier = false;
             _marketingFlightNo = String.Empty;
             _editMarketingFlightNo = false;
-            _flightType = FlightType.Undefined;
+            _flightType = FlightType.NotSet;
             _editFlightType = false;
             _customerID = Guid.Empty;
             _editCustomer = false;
@@ -143,7 +143,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             _editBoardingTime = false;
             _flightMessage = String.Empty;
             _editFlightMessage = false;
-            _flightStatus = FlightStatus.Undefined;
+            _flightStatus = FlightStatus.NotSet;
             _editFlightStatus = false;
             // Null means "leave APIS as it is". Any non-null value overwrites the setting on every
             // selected flight.
@@ -157,7 +157,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             _isDcsEnabled = null;
             // These defaults are only placeholders. They are applied only when the matching Edit
             // flag is turned on.
-            _weightUnits = WeightUnit.Kilograms;
+            _weightUnits = WeightUnit.Kgs;
             _editWeightUnits = false;
             _passengerWeightType = WeightType.Fixed;
             _editPassengerWeightType = false;
@@ -289,7 +289,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             // Undefined is the constructor default. Choosing to edit the flight type without
             // picking a real type is therefore rejected, rather than writing Undefined to every
             // selected flight.
-            if (this.EditFlightType && _flightType == FlightType.Undefined)
+            if (this.EditFlightType && _flightType == FlightType.NotSet)
             {
                 return false;
             }

@@ -25,7 +25,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             this._flightID = Guid.Empty;
             this._carrierCode = String.Empty;
             this._isImported = false;
-            this._format = PassengerManifestImportType.None;
+            this._format = PassengerManifestImportType.NotSet;
             this._fileName = String.Empty;
             this._physicalFileName = String.Empty;
             this._content = null;
@@ -99,7 +99,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             // None is the unset value from the parameterless constructor, so a default manifest is
             // invalid until a format is chosen.
-            return (this._format != PassengerManifestImportType.None);
+            return (this._format != PassengerManifestImportType.NotSet);
         }
         /// <summary>
         /// Validate whether the FileName has been set.

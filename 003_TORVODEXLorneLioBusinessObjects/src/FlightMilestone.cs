@@ -20,7 +20,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             this._flightID = Guid.Empty;
             this._flightSegmentNo = 1;//Set to First Segment.
-            this._milestoneType = FlightMilestoneType.None;
+            this._milestoneType = FlightMilestoneType.NotSet;
             this._milestoneDescription = string.Empty;
             this._milestoneBy = string.Empty;
             this._milestoneStartTimestamp = null;

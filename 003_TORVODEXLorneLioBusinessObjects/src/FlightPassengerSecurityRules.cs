@@ -205,7 +205,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             // Matches by rule ID, not by reference, so a copy of a stored rule is still found.
             if (securityRule == null)
-                return FlightRouting.None;
+                return FlightRouting.NotSet;
             if (this._domesticSecurityRule != null &&
                 (this._domesticSecurityRule.ID == securityRule.ID))
                 return FlightRouting.Domestic;
@@ -221,7 +221,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             if (this._overflightSecurityRules != null &&
                 (this._overflightSecurityRules.Any(x => x.ID == securityRule.ID)))
                 return FlightRouting.Overflight;
-            return FlightRouting.None;
+            return FlightRouting.NotSet;
         }
         #endregion Public Methods
 

@@ -3,7 +3,6 @@ using TORVODEX.LorneLio.Enums;
 using TORVODEX.Shared.Enums;
 using TORVODEX.Shared;
 using TORVODEX.Shared.Helpers;
-using TORVODEX.LorneLio.DTOs.FlightInformation;
 
 namespace TORVODEX.LorneLio.BusinessObjects
 {
@@ -782,7 +781,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 // conversions treat non-kilogram values.
                 switch(WeightUnits)
                 {
-                    case WeightUnit.Kilogram:
+                    case WeightUnit.Kgs:
                         return "kgs";
                     default:
                         return "lbs";
@@ -814,7 +813,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                 switch (WeightUnits)
                 {
-                    case WeightUnit.Kilogram:
+                    case WeightUnit.Kgs:
                         // Converts the stored kilogram value to pounds by multiplying by
                         // Constants.LbsToKgsCoefficient; any unit other than Kilogram is taken to
                         // be pounds already, so the stored value comes back unchanged.
@@ -831,7 +830,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                 switch (WeightUnits)
                 {
-                    case WeightUnit.Kilogram:
+                    case WeightUnit.Kgs:
                         return _lifBagAverageWeight;
                     default:
                         // Dividing by the same coefficient that LifBagAverageWeightLbs multiplies
@@ -854,10 +853,10 @@ namespace TORVODEX.LorneLio.BusinessObjects
                         // place ("0.0"). For example, 23.456 in kilograms prints as "23.5 kgs".
                         // FormattedWeightUnits must resolve to the same unit as the value chosen
                         // here, or the number and its label disagree.
-                        return string.Format("(planned load calculations are based on LIF Bag Average Weight: {0:0.0} {1})", WeightUnits == WeightUnit.Kilogram ? LifBagAverageWeightKgs : LifBagAverageWeightLbs, FormattedWeightUnits);
+                        return string.Format("(planned load calculations are based on LIF Bag Average Weight: {0:0.0} {1})", WeightUnits == WeightUnit.Kgs ? LifBagAverageWeightKgs : LifBagAverageWeightLbs, FormattedWeightUnits);
                     case LifBagWeightCoefficientType.ActualBagWeight:
                         return string.Format("(planned load calculations are based on Actual Bag Weights)");
-                    case LifBagWeightCoefficientType.BagTypeAverageWeight:
+                    case LifBagWeightCoefficientType.BagTypeAverage:
                         return string.Format("(planned load calculations are based on Bag Type Average Weight)");
                     default:
                         // Any coefficient type without a case of its own yields an empty string,

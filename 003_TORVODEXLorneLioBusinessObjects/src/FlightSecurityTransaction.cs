@@ -5,6 +5,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
     using System.Data;
     using TORVODEX.Shared.BOs;
     using TORVODEX.Shared.Enums;
+    using TORVODEX.Shared.Extensions;
 
     /// <summary>
     /// One security acknowledgement for a country on one flight segment. Records are appended as a

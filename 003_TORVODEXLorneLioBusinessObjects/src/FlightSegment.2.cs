@@ -1,4 +1,3 @@
-using TORVODEX.LorneLio.BusinessObjects.DomainExtensions;
 using TORVODEX.LorneLio.DTOs;
 using TORVODEX.LorneLio.Enums;
 using TORVODEX.LorneLio.Filters;
@@ -8,7 +7,6 @@ using TORVODEX.Shared.BOs;
 using TORVODEX.Shared.Enums;
 using TORVODEX.Shared.Extensions;
 using TORVODEX.Shared.Helpers;
-using TORVODEX.Shared.PCM.Utilities;
 using System;
 using System.Drawing;
 
@@ -542,7 +540,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                         {
                             // Status values are combined as flags, so a result carries both a
                             // phase and a punctuality flag, e.g. Departed with Late.
-                            onTimePerformanceStatus |= FlightOnTimePerformanceStatus.Late;
+                            onTimePerformanceStatus |= FlightOnTimePerformanceStatus.Delayed;
                         }
                         else
                         {
@@ -561,7 +559,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
                         if (!this.IsOnTimeDeparture)
                         {
-                            onTimePerformanceStatus |= FlightOnTimePerformanceStatus.Late;
+                            onTimePerformanceStatus |= FlightOnTimePerformanceStatus.Delayed;
                         }
                         else
                         {
@@ -578,7 +576,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
                     if (!this.IsOnTimeDeparture)
                     {
-                        onTimePerformanceStatus |= FlightOnTimePerformanceStatus.Late;
+                        onTimePerformanceStatus |= FlightOnTimePerformanceStatus.Delayed;
                     }
                     else
                     {
@@ -614,9 +612,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 {
                     statusDescription += FlightOnTimePerformanceStatus.OnTime.GetDescription();
                 }
-                else if (onTimePerformanceStatus.HasFlag(FlightOnTimePerformanceStatus.Late))
+                else if (onTimePerformanceStatus.HasFlag(FlightOnTimePerformanceStatus.Delayed))
                 {
-                    statusDescription += FlightOnTimePerformanceStatus.Late.GetDescription();
+                    statusDescription += FlightOnTimePerformanceStatus.Delayed.GetDescription();
                 }
 
                 return statusDescription;
@@ -991,7 +989,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                     // Carrier defaults for adult male, adult female and child are picked in
                     // kilograms only when the segment uses kilograms, and in pounds for any other
                     // unit. Carrier must not be null when passengers are present.
-                    totalPassengerWeight = this.Passengers.TotalWeight(PassengerWeightType, WeightUnits == TORVODEX.Shared.Enums.WeightUnit.Kilogram ? this.Carrier.DefaultAverageAdultMaleWeightKgs : this.Carrier.DefaultAverageAdultMaleWeightLbs, WeightUnits == TORVODEX.Shared.Enums.WeightUnit.Kilogram ? this.Carrier.DefaultAverageAdultFemaleWeightKgs : this.Carrier.DefaultAverageAdultFemaleWeightLbs, WeightUnits == TORVODEX.Shared.Enums.WeightUnit.Kilogram ? this.Carrier.DefaultAverageChildWeightKgs : this.Carrier.DefaultAverageChildWeightLbs);
+                    totalPassengerWeight = this.Passengers.TotalWeight(PassengerWeightType, WeightUnits == TORVODEX.Shared.Enums.WeightUnit.Kgs ? this.Carrier.DefaultAverageAdultMaleWeightKgs : this.Carrier.DefaultAverageAdultMaleWeightLbs, WeightUnits == TORVODEX.Shared.Enums.WeightUnit.Kgs ? this.Carrier.DefaultAverageAdultFemaleWeightKgs : this.Carrier.DefaultAverageAdultFemaleWeightLbs, WeightUnits == TORVODEX.Shared.Enums.WeightUnit.Kgs ? this.Carrier.DefaultAverageChildWeightKgs : this.Carrier.DefaultAverageChildWeightLbs);
                 }
 
                 return totalPassengerWeight;
@@ -1008,7 +1006,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 {
                     // Crew use the adult defaults only, with no child weight, and follow the same
                     // unit choice as passengers.
-                    totalCrewWeight = this.Crew.TotalWeight(PassengerWeightType, WeightUnits == TORVODEX.Shared.Enums.WeightUnit.Kilogram ? this.Carrier.DefaultAverageAdultMaleWeightKgs : this.Carrier.DefaultAverageAdultMaleWeightLbs, WeightUnits == TORVODEX.Shared.Enums.WeightUnit.Kilogram ? this.Carrier.DefaultAverageAdultFemaleWeightKgs : this.Carrier.DefaultAverageAdultFemaleWeightLbs);
+                    totalCrewWeight = this.Crew.TotalWeight(PassengerWeightType, WeightUnits == TORVODEX.Shared.Enums.WeightUnit.Kgs ? this.Carrier.DefaultAverageAdultMaleWeightKgs : this.Carrier.DefaultAverageAdultMaleWeightLbs, WeightUnits == TORVODEX.Shared.Enums.WeightUnit.Kgs ? this.Carrier.DefaultAverageAdultFemaleWeightKgs : this.Carrier.DefaultAverageAdultFemaleWeightLbs);
                 }
 
                 return totalCrewWeight;

@@ -120,7 +120,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		{
 			// The threshold follows this segment's WeightUnits, choosing the carrier's kilogram or
 			// pound figure. It is 0 when no carrier is set.
-			get { return Carrier == null ? (Int16)0 : WeightUnits == WeightUnit.Kilogram ? Carrier.HeavyBagThresholdWeightKgs : Carrier.HeavyBagThresholdWeightLbs; }
+			get { return Carrier == null ? (Int16)0 : WeightUnits == WeightUnit.Kgs ? Carrier.HeavyBagThresholdWeightKgs : Carrier.HeavyBagThresholdWeightLbs; }
 		}
 
 		[AuditTrailAttribute()]
@@ -816,7 +816,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 					requirements += "complete API/SFPD data";
 				}
 
-				if (HasVettingStatusRequirement(FlightPersonnelType.Passenger))
+				if (HasVettingStatusRequirement(FlightPersonnelType.Passengers))
 				{
 					if (!String.IsNullOrEmpty(requirements))
 						requirements += ", ";

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using TORVODEX.Shared.Collections;
 using TORVODEX.Shared;
 using TORVODEX.Shared.BOs;
 using TORVODEX.LorneLio.DTOs;
@@ -64,7 +63,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         }
         public bool HasApisProcessedRecords
         {
-            get { return Passengers.HasPassengers(PassengerManifestFilter.Processed, Guid.Empty) || Crew.HasCrewMembers(CrewManifestFilter.IsProcessed, Guid.Empty); }
+            get { return Passengers.HasPassengers(PassengerManifestFilter.Processed, Guid.Empty) || Crew.HasCrewMembers(CrewManifestFilter.Processed, Guid.Empty); }
         }
         /// <summary>
         /// A new list is built on each read, so callers may change it freely. USA is always listed
@@ -469,7 +468,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             newFlightSegment.ApiInterfaceIDs = this.ApiInterfaceIDs;
 
             // The new segment always starts as scheduled, whatever status the source had.
-            newFlightSegment.Status = FlightStatus.SCH;
+            newFlightSegment.Status = FlightStatus.Scheduled;
             
             return newFlightSegment;
         }

@@ -5,7 +5,6 @@ using TORVODEX.LorneLio.DTOs;
 using TORVODEX.LorneLio.Enums;
 using TORVODEX.Shared;
 using TORVODEX.Shared.BOs;
-using TORVODEX.Shared.DTOs.API.Response;
 using TORVODEX.Shared.Enums;
 using TORVODEX.Shared.Filters;
 using TORVODEX.Shared.Helpers;
@@ -75,7 +74,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			{
 				if (!ScheduledDepartureTime.HasValue || !ScheduledDepartureTime.Value.Equals(chgFlightSegment.ScheduledDepartureTime.Value))
 				{
-					changeDetails.AppendLine(string.Format("ScheduledDepartureTime: {0} -> {1}", ScheduledDepartureTime.HasValue ? Formatting.FormatDateTime(ScheduledDepartureTime, DateFormat.YYYY_MM_DD, TimeStringFormat.HHmm, "@", ":") : "<null>", chgFlightSegment.ScheduledDepartureTime.HasValue ? Formatting.FormatDateTime(chgFlightSegment.ScheduledDepartureTime, DateFormat.YYYY_MM_DD, TimeStringFormat.HHmm, "@", ":") : "<null>"));
+					changeDetails.AppendLine(string.Format("ScheduledDepartureTime: {0} -> {1}", ScheduledDepartureTime.HasValue ? Formatting.FormatDateTime(ScheduledDepartureTime, DateFormat.YYYY_MM_DD, TimeStringFormat.hhmm, "@", ":") : "<null>", chgFlightSegment.ScheduledDepartureTime.HasValue ? Formatting.FormatDateTime(chgFlightSegment.ScheduledDepartureTime, DateFormat.YYYY_MM_DD, TimeStringFormat.hhmm, "@", ":") : "<null>"));
 					ScheduledDepartureTime = chgFlightSegment.ScheduledDepartureTime;
 					isChanged = true;
 				}
@@ -84,7 +83,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			{
 				if (!ScheduledArrivalTime.HasValue || !ScheduledArrivalTime.Value.Equals(chgFlightSegment.ScheduledArrivalTime.Value))
 				{
-					changeDetails.AppendLine(string.Format("ScheduledArrivalTime: {0} -> {1}", ScheduledArrivalTime.HasValue ? Formatting.FormatDateTime(ScheduledArrivalTime, DateFormat.YYYY_MM_DD, TimeStringFormat.HHmm, "@", ":") : "<null>", chgFlightSegment.ScheduledArrivalTime.HasValue ? Formatting.FormatDateTime(chgFlightSegment.ScheduledArrivalTime, DateFormat.YYYY_MM_DD, TimeStringFormat.HHmm, "@", ":") : "<null>"));
+					changeDetails.AppendLine(string.Format("ScheduledArrivalTime: {0} -> {1}", ScheduledArrivalTime.HasValue ? Formatting.FormatDateTime(ScheduledArrivalTime, DateFormat.YYYY_MM_DD, TimeStringFormat.hhmm, "@", ":") : "<null>", chgFlightSegment.ScheduledArrivalTime.HasValue ? Formatting.FormatDateTime(chgFlightSegment.ScheduledArrivalTime, DateFormat.YYYY_MM_DD, TimeStringFormat.hhmm, "@", ":") : "<null>"));
 					ScheduledArrivalTime = chgFlightSegment.ScheduledArrivalTime;
 					isChanged = true;
 				}
@@ -93,37 +92,37 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			// exist. A missing incoming value never erases a stored one.
 			if (chgFlightSegment.EstimatedDepartureTime.HasValue && (!EstimatedDepartureTime.HasValue || !EstimatedDepartureTime.Value.Equals(chgFlightSegment.EstimatedDepartureTime.Value)))
 			{
-				changeDetails.AppendLine(string.Format("EstimatedDepartureTime: {0} -> {1}", EstimatedDepartureTime.HasValue ? Formatting.FormatDateTime(EstimatedDepartureTime, DateFormat.YYYY_MM_DD, TimeStringFormat.HHmm, "@", ":") : "<null>", chgFlightSegment.EstimatedDepartureTime.HasValue ? Formatting.FormatDateTime(chgFlightSegment.EstimatedDepartureTime, DateFormat.YYYY_MM_DD, TimeStringFormat.HHmm, "@", ":") : "<null>"));
+				changeDetails.AppendLine(string.Format("EstimatedDepartureTime: {0} -> {1}", EstimatedDepartureTime.HasValue ? Formatting.FormatDateTime(EstimatedDepartureTime, DateFormat.YYYY_MM_DD, TimeStringFormat.hhmm, "@", ":") : "<null>", chgFlightSegment.EstimatedDepartureTime.HasValue ? Formatting.FormatDateTime(chgFlightSegment.EstimatedDepartureTime, DateFormat.YYYY_MM_DD, TimeStringFormat.hhmm, "@", ":") : "<null>"));
 				EstimatedDepartureTime = chgFlightSegment.EstimatedDepartureTime;
 				isChanged = true;
 			}
 			if (chgFlightSegment.EstimatedArrivalTime.HasValue && (!EstimatedArrivalTime.HasValue || !EstimatedArrivalTime.Value.Equals(chgFlightSegment.EstimatedArrivalTime.Value)))
 			{
-				changeDetails.AppendLine(string.Format("EstimatedArrivalTime: {0} -> {1}", EstimatedArrivalTime.HasValue ? Formatting.FormatDateTime(EstimatedArrivalTime, DateFormat.YYYY_MM_DD, TimeStringFormat.HHmm, "@", ":") : "<null>", chgFlightSegment.EstimatedArrivalTime.HasValue ? Formatting.FormatDateTime(chgFlightSegment.EstimatedArrivalTime, DateFormat.YYYY_MM_DD, TimeStringFormat.HHmm, "@", ":") : "<null>"));
+				changeDetails.AppendLine(string.Format("EstimatedArrivalTime: {0} -> {1}", EstimatedArrivalTime.HasValue ? Formatting.FormatDateTime(EstimatedArrivalTime, DateFormat.YYYY_MM_DD, TimeStringFormat.hhmm, "@", ":") : "<null>", chgFlightSegment.EstimatedArrivalTime.HasValue ? Formatting.FormatDateTime(chgFlightSegment.EstimatedArrivalTime, DateFormat.YYYY_MM_DD, TimeStringFormat.hhmm, "@", ":") : "<null>"));
 				EstimatedArrivalTime = chgFlightSegment.EstimatedArrivalTime;
 				isChanged = true;
 			}
 			if (chgFlightSegment.OffBlocksTime.HasValue && (!OffBlocksTime.HasValue || !OffBlocksTime.Value.Equals(chgFlightSegment.OffBlocksTime.Value)))
 			{
-				changeDetails.AppendLine(string.Format("OffBlocksTime: {0} -> {1}", OffBlocksTime.HasValue ? Formatting.FormatDateTime(OffBlocksTime, DateFormat.YYYY_MM_DD, TimeStringFormat.HHmm, "@", ":") : "<null>", chgFlightSegment.OffBlocksTime.HasValue ? Formatting.FormatDateTime(chgFlightSegment.OffBlocksTime, DateFormat.YYYY_MM_DD, TimeStringFormat.HHmm, "@", ":") : "<null>"));
+				changeDetails.AppendLine(string.Format("OffBlocksTime: {0} -> {1}", OffBlocksTime.HasValue ? Formatting.FormatDateTime(OffBlocksTime, DateFormat.YYYY_MM_DD, TimeStringFormat.hhmm, "@", ":") : "<null>", chgFlightSegment.OffBlocksTime.HasValue ? Formatting.FormatDateTime(chgFlightSegment.OffBlocksTime, DateFormat.YYYY_MM_DD, TimeStringFormat.hhmm, "@", ":") : "<null>"));
 				OffBlocksTime = chgFlightSegment.OffBlocksTime;
 				isChanged = true;
 			}
 			if (chgFlightSegment.TakeOffTime.HasValue && (!TakeOffTime.HasValue || !TakeOffTime.Value.Equals(chgFlightSegment.TakeOffTime.Value)))
 			{
-				changeDetails.AppendLine(string.Format("TakeOffTime: {0} -> {1}", TakeOffTime.HasValue ? Formatting.FormatDateTime(TakeOffTime, DateFormat.YYYY_MM_DD, TimeStringFormat.HHmm, "@", ":") : "<null>", chgFlightSegment.TakeOffTime.HasValue ? Formatting.FormatDateTime(chgFlightSegment.TakeOffTime, DateFormat.YYYY_MM_DD, TimeStringFormat.HHmm, "@", ":") : "<null>"));
+				changeDetails.AppendLine(string.Format("TakeOffTime: {0} -> {1}", TakeOffTime.HasValue ? Formatting.FormatDateTime(TakeOffTime, DateFormat.YYYY_MM_DD, TimeStringFormat.hhmm, "@", ":") : "<null>", chgFlightSegment.TakeOffTime.HasValue ? Formatting.FormatDateTime(chgFlightSegment.TakeOffTime, DateFormat.YYYY_MM_DD, TimeStringFormat.hhmm, "@", ":") : "<null>"));
 				TakeOffTime = chgFlightSegment.TakeOffTime;
 				isChanged = true;
 			}
 			if (chgFlightSegment.TouchDownTime.HasValue && (!TouchDownTime.HasValue || !TouchDownTime.Value.Equals(chgFlightSegment.TouchDownTime.Value)))
 			{
-				changeDetails.AppendLine(string.Format("TouchDownTime: {0} -> {1}", TouchDownTime.HasValue ? Formatting.FormatDateTime(TouchDownTime, DateFormat.YYYY_MM_DD, TimeStringFormat.HHmm, "@", ":") : "<null>", chgFlightSegment.TouchDownTime.HasValue ? Formatting.FormatDateTime(chgFlightSegment.TouchDownTime, DateFormat.YYYY_MM_DD, TimeStringFormat.HHmm, "@", ":") : "<null>"));
+				changeDetails.AppendLine(string.Format("TouchDownTime: {0} -> {1}", TouchDownTime.HasValue ? Formatting.FormatDateTime(TouchDownTime, DateFormat.YYYY_MM_DD, TimeStringFormat.hhmm, "@", ":") : "<null>", chgFlightSegment.TouchDownTime.HasValue ? Formatting.FormatDateTime(chgFlightSegment.TouchDownTime, DateFormat.YYYY_MM_DD, TimeStringFormat.hhmm, "@", ":") : "<null>"));
 				TouchDownTime = chgFlightSegment.TouchDownTime;
 				isChanged = true;
 			}
 			if (chgFlightSegment.OnBlocksTime.HasValue && (!OnBlocksTime.HasValue || !OnBlocksTime.Value.Equals(chgFlightSegment.OnBlocksTime.Value)))
 			{
-				changeDetails.AppendLine(string.Format("OnBlocksTime: {0} -> {1}", OnBlocksTime.HasValue ? Formatting.FormatDateTime(OnBlocksTime, DateFormat.YYYY_MM_DD, TimeStringFormat.HHmm, "@", ":") : "<null>", chgFlightSegment.OnBlocksTime.HasValue ? Formatting.FormatDateTime(chgFlightSegment.OnBlocksTime, DateFormat.YYYY_MM_DD, TimeStringFormat.HHmm, "@", ":") : "<null>"));
+				changeDetails.AppendLine(string.Format("OnBlocksTime: {0} -> {1}", OnBlocksTime.HasValue ? Formatting.FormatDateTime(OnBlocksTime, DateFormat.YYYY_MM_DD, TimeStringFormat.hhmm, "@", ":") : "<null>", chgFlightSegment.OnBlocksTime.HasValue ? Formatting.FormatDateTime(chgFlightSegment.OnBlocksTime, DateFormat.YYYY_MM_DD, TimeStringFormat.hhmm, "@", ":") : "<null>"));
 				OnBlocksTime = chgFlightSegment.OnBlocksTime;
 				isChanged = true;
 			}
@@ -179,7 +178,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			// line.
 			EndEdit();
 			if (isChanged)
-				Logger.Log(LoggerLevel.DEBUG, string.Format("Change log details for flight segment: {0}{1}{2}",ToString(), Environment.NewLine,string.Concat(changeDetails.ToString())));
+				Logger.Log(LoggerLevel.Debug, string.Format("Change log details for flight segment: {0}{1}{2}",ToString(), Environment.NewLine,string.Concat(changeDetails.ToString())));
 			return isChanged;
 		}
 		/// <summary>
@@ -267,7 +266,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		public bool HasRecordsWithoutInteractiveVettingStatus(FlightPersonnelType personnelType)
 		{
 			bool result = false;
-			if (personnelType == FlightPersonnelType.Undefined || personnelType == FlightPersonnelType.Passenger)
+			if (personnelType == FlightPersonnelType.NotSet || personnelType == FlightPersonnelType.Passengers)
 			{
 				if (HasPassengerSecurityRules)
 				{
@@ -287,7 +286,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 					}
 				}
 			}
-			else if (!result && (personnelType == FlightPersonnelType.Undefined || personnelType == FlightPersonnelType.CrewMember) && HasCrewMemberSecurityRules)
+			else if (!result && (personnelType == FlightPersonnelType.NotSet || personnelType == FlightPersonnelType.Crew) && HasCrewMemberSecurityRules)
 			{
 				if (Crew.HasCrewMembers(CrewManifestFilter.AllCrew))
 				{
@@ -318,7 +317,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			PassengerSecurityRule passengerSecurityRule = null;
 			CrewMemberSecurityRule crewMemberSecurityRule = null;
 			string result = string.Empty;
-			if (personnelType == FlightPersonnelType.Passenger)
+			if (personnelType == FlightPersonnelType.Passengers)
 			{
 				passengerSecurityRule = PassengerSecurityRules.GetSecurityRuleByRouting(routing);
 				if (passengerSecurityRule != null)
@@ -326,7 +325,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 					result = passengerSecurityRule.CountryEntity;
 				}
 			}
-			else if (personnelType == FlightPersonnelType.CrewMember)
+			else if (personnelType == FlightPersonnelType.Crew)
 			{
 				crewMemberSecurityRule = CrewMemberSecurityRules.GetSecurityRuleByRouting(routing);
 				if (crewMemberSecurityRule != null)
@@ -339,7 +338,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		public bool HasWatchlistVettingRequirement(FlightPersonnelType personnelType)
 		{
 			bool result = false;
-			if (personnelType == FlightPersonnelType.Undefined || personnelType == FlightPersonnelType.Passenger)
+			if (personnelType == FlightPersonnelType.NotSet || personnelType == FlightPersonnelType.Passengers)
 			{
 				// A passenger watchlist requirement needs the licence feature, passenger APIS and
 				// loaded rules all at once. If any is missing the answer is false without looking
@@ -353,10 +352,10 @@ namespace TORVODEX.LorneLio.BusinessObjects
 					WatchlistVetMode watchlistVetModeRequirement = PassengerSecurityRules.CombinedSecurityRule.WatchlistVetModeRequirement;
 					// Auto-switch mode counts as interactive only while some passenger rule
 					// country is in an interactive comms outage.
-					result = watchlistVetModeRequirement == WatchlistVetMode.Interactive || (watchlistVetModeRequirement == WatchlistVetMode.AutoSwitchOnCommsOutage && HasSecurityRulesInInteractiveOutageMode(FlightPersonnelType.Passenger));
+					result = watchlistVetModeRequirement == WatchlistVetMode.Interactive || (watchlistVetModeRequirement == WatchlistVetMode.Outage && HasSecurityRulesInInteractiveOutageMode(FlightPersonnelType.Passengers));
 				}
 			}
-			else if (!result && (personnelType == FlightPersonnelType.Undefined || personnelType == FlightPersonnelType.CrewMember))
+			else if (!result && (personnelType == FlightPersonnelType.NotSet || personnelType == FlightPersonnelType.Crew))
 			{
 				if (!LicenseInfo.WatchlistVetting || !IsCrewApisEnabled || !HasCrewMemberSecurityRules)
 				{
@@ -367,15 +366,15 @@ namespace TORVODEX.LorneLio.BusinessObjects
 					WatchlistVetMode watchlistVetModeRequirement2 = CrewMemberSecurityRules.CombinedSecurityRule.WatchlistVetModeRequirement;
 					// Auto-switch mode counts as interactive only while some crew rule country is
 					// in an interactive comms outage.
-					result = watchlistVetModeRequirement2 == WatchlistVetMode.Interactive || (watchlistVetModeRequirement2 == WatchlistVetMode.AutoSwitchOnCommsOutage && HasSecurityRulesInInteractiveOutageMode(FlightPersonnelType.CrewMember));
+					result = watchlistVetModeRequirement2 == WatchlistVetMode.Interactive || (watchlistVetModeRequirement2 == WatchlistVetMode.Outage && HasSecurityRulesInInteractiveOutageMode(FlightPersonnelType.Crew));
 				}
 			}
 			return result;
 		}
-		public bool HasWatchlistVettingRequirementForCountry(FlightPersonnelType personnelType = FlightPersonnelType.Undefined, string countryEntity = "")
+		public bool HasWatchlistVettingRequirementForCountry(FlightPersonnelType personnelType = FlightPersonnelType.NotSet, string countryEntity = "")
 		{
 			bool result = false;
-			if (personnelType == FlightPersonnelType.Undefined || personnelType == FlightPersonnelType.Passenger)
+			if (personnelType == FlightPersonnelType.NotSet || personnelType == FlightPersonnelType.Passengers)
 			{
 				if (!LicenseInfo.WatchlistVetting || !IsPassengerApisEnabled || !HasPassengerSecurityRules)
 				{
@@ -389,7 +388,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 					PassengerSecurityRule securityRuleByCountryEntity = PassengerSecurityRules.GetSecurityRuleByCountryEntity(countryEntity);
 					if (securityRuleByCountryEntity != null)
 					{
-						result = (securityRuleByCountryEntity.WatchlistVetMode == WatchlistVetMode.Interactive || (securityRuleByCountryEntity.WatchlistVetMode == WatchlistVetMode.AutoSwitchOnCommsOutage && ContextHelper.DatabaseSettings.HasInteractiveCommsOutageForCountry(countryEntity)));
+						result = (securityRuleByCountryEntity.WatchlistVetMode == WatchlistVetMode.Interactive || (securityRuleByCountryEntity.WatchlistVetMode == WatchlistVetMode.Outage && ContextHelper.DatabaseSettings.HasInteractiveCommsOutageForCountry(countryEntity)));
 					}
 					else
 					{
@@ -397,7 +396,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 					}
 				}
 			}
-			else if (!result && (personnelType == FlightPersonnelType.Undefined || personnelType == FlightPersonnelType.CrewMember))
+			else if (!result && (personnelType == FlightPersonnelType.NotSet || personnelType == FlightPersonnelType.Crew))
 			{
 				if (!LicenseInfo.WatchlistVetting || !IsCrewApisEnabled || !HasCrewMemberSecurityRules)
 				{
@@ -411,7 +410,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 					CrewMemberSecurityRule securityRuleByCountryEntity2 = CrewMemberSecurityRules.GetSecurityRuleByCountryEntity(countryEntity);
 					if (securityRuleByCountryEntity2 != null)
 					{
-						result = (securityRuleByCountryEntity2.WatchlistVetMode == WatchlistVetMode.Interactive || (securityRuleByCountryEntity2.WatchlistVetMode == WatchlistVetMode.AutoSwitchOnCommsOutage && ContextHelper.DatabaseSettings.HasInteractiveCommsOutageForCountry(countryEntity)));
+						result = (securityRuleByCountryEntity2.WatchlistVetMode == WatchlistVetMode.Interactive || (securityRuleByCountryEntity2.WatchlistVetMode == WatchlistVetMode.Outage && ContextHelper.DatabaseSettings.HasInteractiveCommsOutageForCountry(countryEntity)));
 					}
 					else
 					{
@@ -421,52 +420,52 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			}
 			return result;
 		}
-		public bool HasVettingStatusRequirement(FlightPersonnelType personnelType = FlightPersonnelType.Undefined)
+		public bool HasVettingStatusRequirement(FlightPersonnelType personnelType = FlightPersonnelType.NotSet)
 		{
 			bool result = false;
-			if (personnelType == FlightPersonnelType.Undefined || personnelType == FlightPersonnelType.Passenger)
+			if (personnelType == FlightPersonnelType.NotSet || personnelType == FlightPersonnelType.Passengers)
 			{
 				// Screening-clearance requirements come from the combined rule and count only when
 				// APIS is enabled and rules are loaded.
 				result = (IsPassengerApisEnabled && HasPassengerSecurityRules && PassengerSecurityRules.CombinedSecurityRule.HasSecurityClearanceRequirement);
 			}
-			else if (!result && (personnelType == FlightPersonnelType.Undefined || personnelType == FlightPersonnelType.CrewMember))
+			else if (!result && (personnelType == FlightPersonnelType.NotSet || personnelType == FlightPersonnelType.Crew))
 			{
 				result = (IsCrewApisEnabled && HasCrewMemberSecurityRules && CrewMemberSecurityRules.CombinedSecurityRule.HasSecurityClearanceRequirement);
 			}
 			return result;
 		}
-		public bool HasInteractiveSecurityRules(FlightPersonnelType personnelType = FlightPersonnelType.Undefined)
+		public bool HasInteractiveSecurityRules(FlightPersonnelType personnelType = FlightPersonnelType.NotSet)
 		{
 			// In a non-test environment the interactive config check is passed true; in a test
 			// environment it is passed false.
-			if ((personnelType == FlightPersonnelType.Undefined || personnelType == FlightPersonnelType.Passenger) && IsPassengerApisEnabled && HasPassengerSecurityRules && PassengerSecurityRules.CombinedSecurityRule.HasInteractiveCommunicationConfig(!IsTestEnvironment))
+			if ((personnelType == FlightPersonnelType.NotSet || personnelType == FlightPersonnelType.Passengers) && IsPassengerApisEnabled && HasPassengerSecurityRules && PassengerSecurityRules.CombinedSecurityRule.HasInteractiveCommunicationConfig(!IsTestEnvironment))
 			{
 				return true;
 			}
-			if ((personnelType == FlightPersonnelType.Undefined || personnelType == FlightPersonnelType.CrewMember) && IsCrewApisEnabled && HasCrewMemberSecurityRules && CrewMemberSecurityRules.CombinedSecurityRule.HasInteractiveCommunicationConfig(!IsTestEnvironment))
+			if ((personnelType == FlightPersonnelType.NotSet || personnelType == FlightPersonnelType.Crew) && IsCrewApisEnabled && HasCrewMemberSecurityRules && CrewMemberSecurityRules.CombinedSecurityRule.HasInteractiveCommunicationConfig(!IsTestEnvironment))
 			{
 				return true;
 			}
 			return false;
 		}
-		public bool HasNonInteractiveSecurityRules(FlightPersonnelType personnelType = FlightPersonnelType.Undefined)
+		public bool HasNonInteractiveSecurityRules(FlightPersonnelType personnelType = FlightPersonnelType.NotSet)
 		{
 			// This mirrors HasInteractiveSecurityRules with the config check negated. When a group
 			// lacks APIS or rules, both methods report false for that group.
-			if ((personnelType == FlightPersonnelType.Undefined || personnelType == FlightPersonnelType.Passenger) && IsPassengerApisEnabled && HasPassengerSecurityRules && !PassengerSecurityRules.CombinedSecurityRule.HasInteractiveCommunicationConfig(!IsTestEnvironment))
+			if ((personnelType == FlightPersonnelType.NotSet || personnelType == FlightPersonnelType.Passengers) && IsPassengerApisEnabled && HasPassengerSecurityRules && !PassengerSecurityRules.CombinedSecurityRule.HasInteractiveCommunicationConfig(!IsTestEnvironment))
 			{
 				return true;
 			}
-			if ((personnelType == FlightPersonnelType.Undefined || personnelType == FlightPersonnelType.CrewMember) && IsCrewApisEnabled && HasCrewMemberSecurityRules && !CrewMemberSecurityRules.CombinedSecurityRule.HasInteractiveCommunicationConfig(!IsTestEnvironment))
+			if ((personnelType == FlightPersonnelType.NotSet || personnelType == FlightPersonnelType.Crew) && IsCrewApisEnabled && HasCrewMemberSecurityRules && !CrewMemberSecurityRules.CombinedSecurityRule.HasInteractiveCommunicationConfig(!IsTestEnvironment))
 			{
 				return true;
 			}
 			return false;
 		}
-		public bool HasSecurityRulesInInteractiveOutageMode(FlightPersonnelType personnelType = FlightPersonnelType.Undefined)
+		public bool HasSecurityRulesInInteractiveOutageMode(FlightPersonnelType personnelType = FlightPersonnelType.NotSet)
 		{
-			if (personnelType == FlightPersonnelType.Undefined || personnelType == FlightPersonnelType.Passenger)
+			if (personnelType == FlightPersonnelType.NotSet || personnelType == FlightPersonnelType.Passengers)
 			{
 				// True as soon as any rule country, in either requested group, is currently in an
 				// interactive comms outage.
@@ -475,7 +474,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 					return true;
 				}
 			}
-			if ((personnelType == FlightPersonnelType.Undefined || personnelType == FlightPersonnelType.CrewMember) && CrewMemberSecurityRules.CombinedSecurityRule.Any((CrewMemberSecurityRule x) => ContextHelper.DatabaseSettings.HasInteractiveCommsOutageForCountry(x.CountryEntity)))
+			if ((personnelType == FlightPersonnelType.NotSet || personnelType == FlightPersonnelType.Crew) && CrewMemberSecurityRules.CombinedSecurityRule.Any((CrewMemberSecurityRule x) => ContextHelper.DatabaseSettings.HasInteractiveCommsOutageForCountry(x.CountryEntity)))
 			{
 				return true;
 			}

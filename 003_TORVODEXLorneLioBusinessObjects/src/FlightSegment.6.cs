@@ -18,9 +18,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			int hoursToDeparture = 0;
 
 			// Get the Passenger Routes
-			if (personnelType == FlightPersonnelType.Passenger)
+			if (personnelType == FlightPersonnelType.Passengers)
 			{
-				if (HasBatchPreVetRequirement(FlightPersonnelType.Passenger))
+				if (HasBatchPreVetRequirement(FlightPersonnelType.Passengers))
 				{
 					// HasBatchPreVetRequirement only returns true here when at least one combined
 					// passenger rule has IsBatchSubmissionRequired, so Max never runs on an empty
@@ -60,7 +60,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			if (!hasBatchPreVetRequirement)
 			{
 				if (personnelType == FlightPersonnelType.All ||
-					personnelType == FlightPersonnelType.Passenger)
+					personnelType == FlightPersonnelType.Passengers)
 				{
 					// A group counts only when its APIS is enabled and it has security rules.
 					// Otherwise its rules are never looked at.
@@ -119,7 +119,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			string preDepartureMask = string.Empty;
 
 			// Get the Passenger Routes
-			if (personnelType == FlightPersonnelType.Passenger)
+			if (personnelType == FlightPersonnelType.Passengers)
 				preDepartureMask = PreDeparturePassengerMask;
 
 			// Get the Crew Routes
@@ -145,29 +145,29 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
 			// All five routings are read here, including ones with no requirement, so a stale
 			// InProgress left in the mask for an unrequired routing still wins.
-			if ((GetBatchPreVetStatus(personnelType, FlightRouting.DomDomestic) == FlightBatchPreVetStatus.InProgress) ||
-				(GetBatchPreVetStatus(personnelType, FlightRouting.OutOutbound) == FlightBatchPreVetStatus.InProgress) ||
-				(GetBatchPreVetStatus(personnelType, FlightRouting.InInbound) == FlightBatchPreVetStatus.InProgress) ||
-				(GetBatchPreVetStatus(personnelType, FlightRouting.InToIn) == FlightBatchPreVetStatus.InProgress) ||
-				(GetBatchPreVetStatus(personnelType, FlightRouting.InOverflight) == FlightBatchPreVetStatus.InProgress))
+			if ((GetBatchPreVetStatus(personnelType, FlightRouting.Domestic) == FlightBatchPreVetStatus.InProgress) ||
+				(GetBatchPreVetStatus(personnelType, FlightRouting.Outbound) == FlightBatchPreVetStatus.InProgress) ||
+				(GetBatchPreVetStatus(personnelType, FlightRouting.Inbound) == FlightBatchPreVetStatus.InProgress) ||
+				(GetBatchPreVetStatus(personnelType, FlightRouting.InternationalToInternational) == FlightBatchPreVetStatus.InProgress) ||
+				(GetBatchPreVetStatus(personnelType, FlightRouting.Overflight) == FlightBatchPreVetStatus.InProgress))
 			{
 				return FlightBatchPreVetStatus.InProgress;
 			}
 
-			if ((GetBatchPreVetStatus(personnelType, FlightRouting.DomDomestic) == FlightBatchPreVetStatus.Error) ||
-				(GetBatchPreVetStatus(personnelType, FlightRouting.OutOutbound) == FlightBatchPreVetStatus.Error) ||
-				(GetBatchPreVetStatus(personnelType, FlightRouting.InInbound) == FlightBatchPreVetStatus.Error) ||
-				(GetBatchPreVetStatus(personnelType, FlightRouting.InToIn) == FlightBatchPreVetStatus.Error) ||
-				(GetBatchPreVetStatus(personnelType, FlightRouting.InOverflight) == FlightBatchPreVetStatus.Error))
+			if ((GetBatchPreVetStatus(personnelType, FlightRouting.Domestic) == FlightBatchPreVetStatus.Error) ||
+				(GetBatchPreVetStatus(personnelType, FlightRouting.Outbound) == FlightBatchPreVetStatus.Error) ||
+				(GetBatchPreVetStatus(personnelType, FlightRouting.Inbound) == FlightBatchPreVetStatus.Error) ||
+				(GetBatchPreVetStatus(personnelType, FlightRouting.InternationalToInternational) == FlightBatchPreVetStatus.Error) ||
+				(GetBatchPreVetStatus(personnelType, FlightRouting.Overflight) == FlightBatchPreVetStatus.Error))
 			{
 				return FlightBatchPreVetStatus.Error;
 			}
 
 			// Only routings that have a requirement affect completeness. If none of the five
 			// reports one, isComplete stays true and the result is Completed.
-			if (HasBatchPreVetRequirement(personnelType, FlightRouting.DomDomestic))
+			if (HasBatchPreVetRequirement(personnelType, FlightRouting.Domestic))
 			{
-				if (GetBatchPreVetStatus(personnelType, FlightRouting.DomDomestic) == FlightBatchPreVetStatus.Completed)
+				if (GetBatchPreVetStatus(personnelType, FlightRouting.Domestic) == FlightBatchPreVetStatus.Complete)
 				{
 					hasMessageSent = true;
 				}
@@ -177,9 +177,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
 				}
 			}
 
-			if (HasBatchPreVetRequirement(personnelType, FlightRouting.OutOutbound))
+			if (HasBatchPreVetRequirement(personnelType, FlightRouting.Outbound))
 			{
-				if (GetBatchPreVetStatus(personnelType, FlightRouting.OutOutbound) == FlightBatchPreVetStatus.Completed)
+				if (GetBatchPreVetStatus(personnelType, FlightRouting.Outbound) == FlightBatchPreVetStatus.Complete)
 				{
 					hasMessageSent = true;
 				}
@@ -189,9 +189,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
 				}
 			}
 
-			if (HasBatchPreVetRequirement(personnelType, FlightRouting.InInbound))
+			if (HasBatchPreVetRequirement(personnelType, FlightRouting.Inbound))
 			{
-				if (GetBatchPreVetStatus(personnelType, FlightRouting.InInbound) == FlightBatchPreVetStatus.Completed)
+				if (GetBatchPreVetStatus(personnelType, FlightRouting.Inbound) == FlightBatchPreVetStatus.Complete)
 				{
 					hasMessageSent = true;
 				}
@@ -201,9 +201,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
 				}
 			}
 
-			if (HasBatchPreVetRequirement(personnelType, FlightRouting.InToIn))
+			if (HasBatchPreVetRequirement(personnelType, FlightRouting.InternationalToInternational))
 			{
-				if (GetBatchPreVetStatus(personnelType, FlightRouting.InToIn) == FlightBatchPreVetStatus.Completed)
+				if (GetBatchPreVetStatus(personnelType, FlightRouting.InternationalToInternational) == FlightBatchPreVetStatus.Complete)
 				{
 					hasMessageSent = true;
 				}
@@ -213,9 +213,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
 				}
 			}
 
-			if (HasBatchPreVetRequirement(personnelType, FlightRouting.InOverflight))
+			if (HasBatchPreVetRequirement(personnelType, FlightRouting.Overflight))
 			{
-				if (GetBatchPreVetStatus(personnelType, FlightRouting.InOverflight) == FlightBatchPreVetStatus.Completed)
+				if (GetBatchPreVetStatus(personnelType, FlightRouting.Overflight) == FlightBatchPreVetStatus.Complete)
 				{
 					hasMessageSent = true;
 				}
@@ -228,7 +228,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			// Partial means at least one required routing is Completed and at least one is not.
 			// NotSent means none of the required routings is Completed.
 			if (isComplete)
-				return FlightBatchPreVetStatus.Completed;
+				return FlightBatchPreVetStatus.Complete;
 			else if (!isComplete && hasMessageSent)
 				return FlightBatchPreVetStatus.Partial;
 
@@ -255,23 +255,23 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
 			// A field missing from a short mask, or a routing outside the five such as All, leaves
 			// the default NotSent.
-			if (routing == FlightRouting.DomDomestic && preDepartureRoutings.Length >= 1)
+			if (routing == FlightRouting.Domestic && preDepartureRoutings.Length >= 1)
 			{
 				batchPreVetStatus = preDepartureRoutings.GetValue(0).ToEnum<FlightBatchPreVetStatus>();
 			}
-			else if (routing == FlightRouting.OutOutbound && preDepartureRoutings.Length >= 2)
+			else if (routing == FlightRouting.Outbound && preDepartureRoutings.Length >= 2)
 			{
 				batchPreVetStatus = preDepartureRoutings.GetValue(1).ToEnum<FlightBatchPreVetStatus>();
 			}
-			else if (routing == FlightRouting.InInbound && preDepartureRoutings.Length >= 3)
+			else if (routing == FlightRouting.Inbound && preDepartureRoutings.Length >= 3)
 			{
 				batchPreVetStatus = preDepartureRoutings.GetValue(2).ToEnum<FlightBatchPreVetStatus>();
 			}
-			else if (routing == FlightRouting.InToIn && preDepartureRoutings.Length >= 4)
+			else if (routing == FlightRouting.InternationalToInternational && preDepartureRoutings.Length >= 4)
 			{
 				batchPreVetStatus = preDepartureRoutings.GetValue(3).ToEnum<FlightBatchPreVetStatus>();
 			}
-			else if (routing == FlightRouting.InOverflight && preDepartureRoutings.Length >= 5)
+			else if (routing == FlightRouting.Overflight && preDepartureRoutings.Length >= 5)
 			{
 				batchPreVetStatus = preDepartureRoutings.GetValue(4).ToEnum<FlightBatchPreVetStatus>();
 			}
@@ -281,7 +281,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		public string GetBatchPreVetProgressDescription(FlightPersonnelType personnelType)
 		{
 			// Any value other than Passenger, including All, is labelled "Crew" in the text.
-			string personType = (personnelType == FlightPersonnelType.Passenger) ? "Passenger" : "Crew";
+			string personType = (personnelType == FlightPersonnelType.Passengers) ? "Passenger" : "Crew";
 			StringBuilder message = new StringBuilder();
 
 			if (!HasBatchPreVetRequirement(personnelType))
@@ -301,27 +301,27 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
 			// One line is added for each required routing that is not Completed. The routing's
 			// country entity is included only for Domestic, Outbound and Inbound.
-			if (HasBatchPreVetRequirement(personnelType, FlightRouting.DomDomestic) && GetBatchPreVetStatus(personnelType, FlightRouting.DomDomestic) != FlightBatchPreVetStatus.Completed)
+			if (HasBatchPreVetRequirement(personnelType, FlightRouting.Domestic) && GetBatchPreVetStatus(personnelType, FlightRouting.Domestic) != FlightBatchPreVetStatus.Complete)
 			{
-				message.AppendLine($"{personType} Batch Pre-Vet message for Domestic Routing ('{GetSecurityRuleCountryEntity(personnelType, FlightRouting.DomDomestic)}') is required but hasn't been sent");
+				message.AppendLine($"{personType} Batch Pre-Vet message for Domestic Routing ('{GetSecurityRuleCountryEntity(personnelType, FlightRouting.Domestic)}') is required but hasn't been sent");
 			}
 
-			if (HasBatchPreVetRequirement(personnelType, FlightRouting.OutOutbound) && GetBatchPreVetStatus(personnelType, FlightRouting.OutOutbound) != FlightBatchPreVetStatus.Completed)
+			if (HasBatchPreVetRequirement(personnelType, FlightRouting.Outbound) && GetBatchPreVetStatus(personnelType, FlightRouting.Outbound) != FlightBatchPreVetStatus.Complete)
 			{
-				message.AppendLine($"{personType} Batch Pre-Vet message for Outbound Routing ('{GetSecurityRuleCountryEntity(personnelType, FlightRouting.OutOutbound)}') is required but hasn't been sent");
+				message.AppendLine($"{personType} Batch Pre-Vet message for Outbound Routing ('{GetSecurityRuleCountryEntity(personnelType, FlightRouting.Outbound)}') is required but hasn't been sent");
 			}
 
-			if (HasBatchPreVetRequirement(personnelType, FlightRouting.InInbound) && GetBatchPreVetStatus(personnelType, FlightRouting.InInbound) != FlightBatchPreVetStatus.Completed)
+			if (HasBatchPreVetRequirement(personnelType, FlightRouting.Inbound) && GetBatchPreVetStatus(personnelType, FlightRouting.Inbound) != FlightBatchPreVetStatus.Complete)
 			{
-				message.AppendLine($"{personType} Batch Pre-Vet message for Inbound Routing ('{GetSecurityRuleCountryEntity(personnelType, FlightRouting.InInbound)}') is required but hasn't been sent");
+				message.AppendLine($"{personType} Batch Pre-Vet message for Inbound Routing ('{GetSecurityRuleCountryEntity(personnelType, FlightRouting.Inbound)}') is required but hasn't been sent");
 			}
 
-			if (HasBatchPreVetRequirement(personnelType, FlightRouting.InToIn) && GetBatchPreVetStatus(personnelType, FlightRouting.InToIn) != FlightBatchPreVetStatus.Completed)
+			if (HasBatchPreVetRequirement(personnelType, FlightRouting.InternationalToInternational) && GetBatchPreVetStatus(personnelType, FlightRouting.InternationalToInternational) != FlightBatchPreVetStatus.Complete)
 			{
 				message.AppendLine($"{personType} Batch Pre-Vet message for International-to-International Routing is required but hasn't been sent");
 			}
 
-			if (HasBatchPreVetRequirement(personnelType, FlightRouting.InOverflight) && GetBatchPreVetStatus(personnelType, FlightRouting.InOverflight) != FlightBatchPreVetStatus.Completed)
+			if (HasBatchPreVetRequirement(personnelType, FlightRouting.Overflight) && GetBatchPreVetStatus(personnelType, FlightRouting.Overflight) != FlightBatchPreVetStatus.Complete)
 			{
 				message.AppendLine($"{personType} Batch Pre-Vet message for Overflight Routing is required but hasn't been sent");
 			}
@@ -339,7 +339,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		/// </summary>
 		public void SetPreDepartureMask(FlightPersonnelType personnelType, FlightRouting routing, FlightBatchPreVetStatus preVetStatus)
 		{
-			if (personnelType == FlightPersonnelType.Passenger)
+			if (personnelType == FlightPersonnelType.Passengers)
 			{
 				_preDeparturePassengerMask = GetUpdatedPreDepartureMask(PreDeparturePassengerMask, routing, preVetStatus);
 			}
@@ -366,23 +366,23 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
 			// A routing outside the five, such as All, changes nothing, and the normalised mask is
 			// returned.
-			if (routing == FlightRouting.DomDomestic)
+			if (routing == FlightRouting.Domestic)
 			{
 				preVetRoutings.SetValue(((int)preVetStatus).ToString(), 0);
 			}
-			else if (routing == FlightRouting.OutOutbound)
+			else if (routing == FlightRouting.Outbound)
 			{
 				preVetRoutings.SetValue(((int)preVetStatus).ToString(), 1);
 			}
-			else if (routing == FlightRouting.InInbound)
+			else if (routing == FlightRouting.Inbound)
 			{
 				preVetRoutings.SetValue(((int)preVetStatus).ToString(), 2);
 			}
-			else if (routing == FlightRouting.InToIn)
+			else if (routing == FlightRouting.InternationalToInternational)
 			{
 				preVetRoutings.SetValue(((int)preVetStatus).ToString(), 3);
 			}
-			else if (routing == FlightRouting.InOverflight)
+			else if (routing == FlightRouting.Overflight)
 			{
 				preVetRoutings.SetValue(((int)preVetStatus).ToString(), 4);
 			}
@@ -394,7 +394,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		/// </summary>
 		public void ResetPreDepartureMask(FlightPersonnelType personnelType)
 		{
-			if (personnelType == FlightPersonnelType.Passenger)
+			if (personnelType == FlightPersonnelType.Passengers)
 			{
 				_preDeparturePassengerMask = "0|0|0|0|0";
 			}
@@ -408,7 +408,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		{
 			string preDepartureError = string.Empty;
 
-			if (personnelType == FlightPersonnelType.Passenger)
+			if (personnelType == FlightPersonnelType.Passengers)
 				preDepartureError = _preDeparturePassengerError;
 
 			else if (personnelType == FlightPersonnelType.Crew)
@@ -420,7 +420,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		{
 			bool hasPreDepartureError = false;
 
-			if (personnelType == FlightPersonnelType.Passenger)
+			if (personnelType == FlightPersonnelType.Passengers)
 				hasPreDepartureError = !string.IsNullOrEmpty(_preDeparturePassengerError);
 
 			else if (personnelType == FlightPersonnelType.Crew)
@@ -434,7 +434,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		/// </summary>
 		public void SetPreDepartureError(FlightPersonnelType personnelType, string countryEntity, string preVetError)
 		{
-			if (personnelType == FlightPersonnelType.Passenger)
+			if (personnelType == FlightPersonnelType.Passengers)
 			{
 				_preDeparturePassengerError = GetUpdatedPreDepartureError(personnelType, countryEntity, preVetError);
 			}
@@ -453,7 +453,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 										+ $"'{countryEntity}' Batch Pre-Vet Validation Errors:" + Environment.NewLine
 										+ $"{preVetError.Trim()}";
 
-				if (personnelType == FlightPersonnelType.Passenger)
+				if (personnelType == FlightPersonnelType.Passengers)
 				{
 					return _preDeparturePassengerError + preDepartureError;
 				}
@@ -486,11 +486,11 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			{
 				preDepartureNotification += Environment.NewLine
 										  + Environment.NewLine
-										  + $"Cleared Passengers: {Passengers.GetInteractiveVetPassengersCount(countryEntity, VetResult.Clear)}" + Environment.NewLine
-										  + $"Known Traveler Passengers: {Passengers.GetInteractiveVetPassengersCount(countryEntity, VetResult.TrustedTraveler)}" + Environment.NewLine
+										  + $"Cleared Passengers: {Passengers.GetInteractiveVetPassengersCount(countryEntity, VetResult.Cleared)}" + Environment.NewLine
+										  + $"Known Traveler Passengers: {Passengers.GetInteractiveVetPassengersCount(countryEntity, VetResult.Known)}" + Environment.NewLine
 										  + $"Selectee Passengers: {Passengers.GetInteractiveVetPassengersCount(countryEntity, VetResult.Selectee)}" + Environment.NewLine
 										  + $"Inhibited Passengers: {Passengers.GetInteractiveVetPassengersCount(countryEntity, VetResult.Inhibited)}" + Environment.NewLine
-										  + $"Insufficient Data Passengers: {Passengers.GetInteractiveVetPassengersCount(countryEntity, VetResult.InsufficientDocumentation)}" + Environment.NewLine
+										  + $"Insufficient Data Passengers: {Passengers.GetInteractiveVetPassengersCount(countryEntity, VetResult.Insufficient)}" + Environment.NewLine
 										  + $"Total Passengers: {Passengers.GetPassengersCount(PassengerManifestFilter.AllPassengers)}";
 			}
 
@@ -505,14 +505,14 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		public bool HasCloseOutRequirement(FlightPersonnelType personnelType = FlightPersonnelType.All,
 										   FlightRouting routing = FlightRouting.All,
 										   FlightCloseOutTimeline timeline = FlightCloseOutTimeline.All,
-										   ApisTransmissionType transmissionType = ApisTransmissionType.None)
+										   ApisTransmissionType transmissionType = ApisTransmissionType.NotSet)
 		{
 			bool hasCloseOutRequirement = false;
 
 			if (!hasCloseOutRequirement)
 			{
 				if (personnelType == FlightPersonnelType.All ||
-					personnelType == FlightPersonnelType.Passenger)
+					personnelType == FlightPersonnelType.Passengers)
 				{
 					if (IsPassengerApisEnabled && HasPassengerSecurityRules)
 					{
@@ -570,7 +570,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			string closeOutMask = string.Empty;
 
 			// Get the Passenger Routes
-			if (personnelType == FlightPersonnelType.Passenger)
+			if (personnelType == FlightPersonnelType.Passengers)
 				closeOutMask = (timeline == FlightCloseOutTimeline.PreDeparture) ? PreDeparturePassengerCloseOutMask : PostDeparturePassengerCloseOutMask;
 
 			// Get the Crew Routes
@@ -590,16 +590,16 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
 			// NotApplicable is returned only when none of the three routings has a close-out
 			// requirement for this timeline.
-			if (!HasCloseOutRequirement(personnelType, FlightRouting.DomDomestic, timeline) &&
-				!HasCloseOutRequirement(personnelType, FlightRouting.OutOutbound, timeline) &&
-				!HasCloseOutRequirement(personnelType, FlightRouting.InInbound, timeline))
+			if (!HasCloseOutRequirement(personnelType, FlightRouting.Domestic, timeline) &&
+				!HasCloseOutRequirement(personnelType, FlightRouting.Outbound, timeline) &&
+				!HasCloseOutRequirement(personnelType, FlightRouting.Inbound, timeline))
 			{
 				return FlightCloseOutStatus.NotApplicable;
 			}
 
-			if (HasCloseOutRequirement(personnelType, FlightRouting.DomDomestic, timeline))
+			if (HasCloseOutRequirement(personnelType, FlightRouting.Domestic, timeline))
 			{
-				if (GetCloseOutStatus(personnelType, FlightRouting.DomDomestic, timeline) == FlightCloseOutStatus.CloseOut)
+				if (GetCloseOutStatus(personnelType, FlightRouting.Domestic, timeline) == FlightCloseOutStatus.Complete)
 				{
 					hasMessageSent = true;
 				}
@@ -609,9 +609,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
 				}
 			}
 
-			if (HasCloseOutRequirement(personnelType, FlightRouting.OutOutbound, timeline))
+			if (HasCloseOutRequirement(personnelType, FlightRouting.Outbound, timeline))
 			{
-				if (GetCloseOutStatus(personnelType, FlightRouting.OutOutbound, timeline) == FlightCloseOutStatus.CloseOut)
+				if (GetCloseOutStatus(personnelType, FlightRouting.Outbound, timeline) == FlightCloseOutStatus.Complete)
 				{
 					hasMessageSent = true;
 				}
@@ -621,9 +621,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
 				}
 			}
 
-			if (HasCloseOutRequirement(personnelType, FlightRouting.InInbound, timeline))
+			if (HasCloseOutRequirement(personnelType, FlightRouting.Inbound, timeline))
 			{
-				if (GetCloseOutStatus(personnelType, FlightRouting.InInbound, timeline) == FlightCloseOutStatus.CloseOut)
+				if (GetCloseOutStatus(personnelType, FlightRouting.Inbound, timeline) == FlightCloseOutStatus.Complete)
 				{
 					hasMessageSent = true;
 				}
@@ -636,7 +636,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			// CloseOut means every required routing is closed out. Partial means some are. NotSent
 			// means none are.
 			if (isComplete)
-				return FlightCloseOutStatus.CloseOut;
+				return FlightCloseOutStatus.Complete;
 			else if (!isComplete && hasMessageSent)
 				return FlightCloseOutStatus.Partial;
 
@@ -662,19 +662,19 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
 			// Domestic, InToIn, Overflight and All all read field 0, so one stored value serves
 			// all four.
-			if ((routing == FlightRouting.DomDomestic ||
-				 routing == FlightRouting.InToIn ||
-				 routing == FlightRouting.InOverflight ||
+			if ((routing == FlightRouting.Domestic ||
+				 routing == FlightRouting.InternationalToInternational ||
+				 routing == FlightRouting.Overflight ||
 				 routing == FlightRouting.All) &&
 				closeOutRoutings.Length >= 1)
 			{
 				closeOutStatus = closeOutRoutings.GetValue(0).ToEnum<FlightCloseOutStatus>();
 			}
-			else if (routing == FlightRouting.OutOutbound && closeOutRoutings.Length >= 2)
+			else if (routing == FlightRouting.Outbound && closeOutRoutings.Length >= 2)
 			{
 				closeOutStatus = closeOutRoutings.GetValue(1).ToEnum<FlightCloseOutStatus>();
 			}
-			else if (routing == FlightRouting.InInbound && closeOutRoutings.Length >= 3)
+			else if (routing == FlightRouting.Inbound && closeOutRoutings.Length >= 3)
 			{
 				closeOutStatus = closeOutRoutings.GetValue(2).ToEnum<FlightCloseOutStatus>();
 			}

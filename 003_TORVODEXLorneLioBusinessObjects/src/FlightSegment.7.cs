@@ -1,6 +1,5 @@
 using TORVODEX.LorneLio.DTOs;
 using TORVODEX.LorneLio.Enums;
-using TORVODEX.Shared.Collections.Generic;
 using TORVODEX.Shared.DTOs;
 using TORVODEX.Shared.Enums;
 using System;
@@ -21,7 +20,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// routing that has a requirement is Sent, PartiallySent when at least one is Sent but not
         /// all, Pending when none is, and NotApplicable when no routing has a requirement.
         /// </summary>
-        public FlightCloseOutStatus GetCloseOutStatus(FlightPersonnelType personnelType, FlightCloseOutTimeline timeline, ApisTransmissionType transmissionType = ApisTransmissionType.None)
+        public FlightCloseOutStatus GetCloseOutStatus(FlightPersonnelType personnelType, FlightCloseOutTimeline timeline, ApisTransmissionType transmissionType = ApisTransmissionType.NotSet)
         {
             var allConfigComplete = true;
             var anyReceivedFromSinaGx = false;
@@ -39,7 +38,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                 // The per-routing lookup is called without the transmission type, so only the
                 // requirement check depends on it.
-                if (GetCloseOutStatus(personnelType, FlightRouting.Domestic, timeline) == FlightCloseOutStatus.Sent)
+                if (GetCloseOutStatus(personnelType, FlightRouting.Domestic, timeline) == FlightCloseOutStatus.Complete)
                 {
                     anyReceivedFromSinaGx = true;
                 }
@@ -51,7 +50,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
             if (HasCloseOutRequirement(personnelType, FlightRouting.Outbound, timeline, transmissionType))
             {
-                if (GetCloseOutStatus(personnelType, FlightRouting.Outbound, timeline) == FlightCloseOutStatus.Sent)
+                if (GetCloseOutStatus(personnelType, FlightRouting.Outbound, timeline) == FlightCloseOutStatus.Complete)
                 {
                     anyReceivedFromSinaGx = true;
                 }
@@ -63,7 +62,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
             if (HasCloseOutRequirement(personnelType, FlightRouting.Inbound, timeline, transmissionType))
             {
-                if (GetCloseOutStatus(personnelType, FlightRouting.Inbound, timeline) == FlightCloseOutStatus.Sent)
+                if (GetCloseOutStatus(personnelType, FlightRouting.Inbound, timeline) == FlightCloseOutStatus.Complete)
                 {
                     anyReceivedFromSinaGx = true;
                 }
@@ -76,15 +75,15 @@ namespace TORVODEX.LorneLio.BusinessObjects
             // if everything is complete then the flight close out status is Sent
             if (allConfigComplete)
             {
-                return FlightCloseOutStatus.Sent;
+                return FlightCloseOutStatus.Complete;
             }
             // if things are not complete and we have received Close-outs from SinaGX then the status is "PartiallySent"
             else if (!allConfigComplete && anyReceivedFromSinaGx)
             {
-                return FlightCloseOutStatus.PartiallySent;
+                return FlightCloseOutStatus.Partial;
             }
 
-            return FlightCloseOutStatus.Pending;
+            return FlightCloseOutStatus.NotSent;
         }
 
         /// <summary>
@@ -93,31 +92,31 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// </summary>
         public bool IsCloseOutSent(ApisTransmissionType transmissionType)
         {
-            var status = FlightCloseOutStatus.Pending;
+            var status = FlightCloseOutStatus.NotSent;
 
             // IMPORTANT: we only take manually triggered close-outs into account here! don't check automatically triggered close-outs because this method
             // is also called when processing automatic close-outs (the result is undesirable)
 
-            status = GetCloseOutStatus(FlightPersonnelType.Passenger, FlightCloseOutTimeline.PreDeparture, transmissionType);
-            if (status == FlightCloseOutStatus.Sent || status == FlightCloseOutStatus.PartiallySent)
+            status = GetCloseOutStatus(FlightPersonnelType.Passengers, FlightCloseOutTimeline.PreDeparture, transmissionType);
+            if (status == FlightCloseOutStatus.Complete || status == FlightCloseOutStatus.Partial)
             {
                 return true;
             }
 
-            status = GetCloseOutStatus(FlightPersonnelType.Passenger, FlightCloseOutTimeline.PostDeparture, transmissionType);
-            if (status == FlightCloseOutStatus.Sent || status == FlightCloseOutStatus.PartiallySent)
+            status = GetCloseOutStatus(FlightPersonnelType.Passengers, FlightCloseOutTimeline.PostDeparture, transmissionType);
+            if (status == FlightCloseOutStatus.Complete || status == FlightCloseOutStatus.Partial)
             {
                 return true;
             }
 
             status = GetCloseOutStatus(FlightPersonnelType.Crew, FlightCloseOutTimeline.PreDeparture, transmissionType);
-            if (status == FlightCloseOutStatus.Sent || status == FlightCloseOutStatus.PartiallySent)
+            if (status == FlightCloseOutStatus.Complete || status == FlightCloseOutStatus.Partial)
             {
                 return true;
             }
 
             status = GetCloseOutStatus(FlightPersonnelType.Crew, FlightCloseOutTimeline.PostDeparture, transmissionType);
-            if (status == FlightCloseOutStatus.Sent || status == FlightCloseOutStatus.PartiallySent)
+            if (status == FlightCloseOutStatus.Complete || status == FlightCloseOutStatus.Partial)
             {
                 return true;
             }
@@ -132,7 +131,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// </summary>
         public string GetCloseOutProgressDescription(FlightPersonnelType personnelType, FlightCloseOutTimeline timeline)
         {
-            var strPersonnelType = (personnelType == FlightPersonnelType.Passenger) ? "Passenger" : "Crew";
+            var strPersonnelType = (personnelType == FlightPersonnelType.Passengers) ? "Passenger" : "Crew";
             var strTimeline = (timeline == FlightCloseOutTimeline.PreDeparture) ? "Pre-Departure" : "Post-Departure";
             StringBuilder sb = new StringBuilder();
 
@@ -147,7 +146,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             // ensure that we only send a flight initiation message if it hasn't been sent already for this flight
             if (HasCloseOutRequirement(personnelType, FlightRouting.Domestic, timeline))
             {
-                if (GetCloseOutStatus(personnelType, FlightRouting.Domestic, timeline) != FlightCloseOutStatus.Sent)
+                if (GetCloseOutStatus(personnelType, FlightRouting.Domestic, timeline) != FlightCloseOutStatus.Complete)
                 {
                     sb.AppendLine(string.Format("{0} {1} Flight Close-Out message for Domestic Routing ('{2}') is required but hasn't been sent", strPersonnelType, strTimeline, GetSecurityRuleCountryEntity(personnelType, FlightRouting.Domestic)));
                 }
@@ -155,7 +154,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
             if (HasCloseOutRequirement(personnelType, FlightRouting.Outbound, timeline))
             {
-                if (GetCloseOutStatus(personnelType, FlightRouting.Outbound, timeline) != FlightCloseOutStatus.Sent)
+                if (GetCloseOutStatus(personnelType, FlightRouting.Outbound, timeline) != FlightCloseOutStatus.Complete)
                 {
                     sb.AppendLine(string.Format("{0} {1} Flight Close-Out message for Outbound Routing ('{2}') is required but hasn't been sent", strPersonnelType, strTimeline, GetSecurityRuleCountryEntity(personnelType, FlightRouting.Outbound)));
                 }
@@ -163,7 +162,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
             if (HasCloseOutRequirement(personnelType, FlightRouting.Inbound, timeline))
             {
-                if (GetCloseOutStatus(personnelType, FlightRouting.Inbound, timeline) != FlightCloseOutStatus.Sent)
+                if (GetCloseOutStatus(personnelType, FlightRouting.Inbound, timeline) != FlightCloseOutStatus.Complete)
                 {
                     sb.AppendLine(string.Format("{0} {1} Flight Close-Out message for Inbound Routing ('{2}') is required but hasn't been sent", strPersonnelType, strTimeline, GetSecurityRuleCountryEntity(personnelType, FlightRouting.Inbound)));
                 }
@@ -183,7 +182,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// </summary>
         public void SetCloseOutMask(FlightPersonnelType personnelType, FlightRouting routing, FlightCloseOutTimeline timeline, FlightCloseOutStatus closeOutStatus)
         {
-            if (personnelType == FlightPersonnelType.Passenger)
+            if (personnelType == FlightPersonnelType.Passengers)
             {
                 if (timeline == FlightCloseOutTimeline.PreDeparture)
                 {
@@ -213,7 +212,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// </summary>
         public void ResetCloseOutMask(FlightPersonnelType personnelType, FlightCloseOutTimeline timeline)
         {
-            if (personnelType == FlightPersonnelType.Passenger)
+            if (personnelType == FlightPersonnelType.Passengers)
             {
                 if (timeline == FlightCloseOutTimeline.PreDeparture)
                 {
@@ -261,7 +260,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 case FlightRouting.Domestic:
                 case FlightRouting.International:
                 case FlightRouting.Transit:
-                case FlightRouting.None:
+                case FlightRouting.NotSet:
                     parts.SetValue(((int)closeOutStatus).ToString(), 0);
                     break;
                 case FlightRouting.Outbound:
@@ -281,17 +280,17 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
             if (communicationConfig != null && communicationConfig != null && communicationConfig.HasCommsDetails(transmissionMethod, ApisCarrierCode))
             {
-                if (transmissionMethod == CommsInterfaceType.Web_Service)
+                if (transmissionMethod == CommsInterfaceType.WebService)
                 {
-                    filename = ParseMask(communicationConfig.GetConnectionSettings(transmissionMethod, ApisCarrierCode)[WebServiceInterfacePropertyKey.PAXLSTEDFile.ToString()]);
+                    filename = ParseMask(communicationConfig.GetConnectionSettings(transmissionMethod, ApisCarrierCode)[WebServiceInterfacePropertyKey.Filename.ToString()]);
                 }
                 else if (transmissionMethod == CommsInterfaceType.Email)
                 {
-                    filename = ParseMask(communicationConfig.GetConnectionSettings(transmissionMethod, ActiveCarrierCode)[EmailInterfacePropertyKey.Subject.ToString()]);
+                    filename = ParseMask(communicationConfig.GetConnectionSettings(transmissionMethod, ActiveCarrierCode)[EmailInterfacePropertyKey.EmailSubject.ToString()]);
                 }
                 else if (transmissionMethod == CommsInterfaceType.FTP)
                 {
-                    filename = ParseMask(communicationConfig.GetConnectionSettings(transmissionMethod, ActiveCarrierCode)[FtpInterfacePropertyKey.UploadFilename.ToString()]);
+                    filename = ParseMask(communicationConfig.GetConnectionSettings(transmissionMethod, ActiveCarrierCode)[FtpInterfacePropertyKey.Filename.ToString()]);
                 }
             }
 
@@ -303,7 +302,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         #region Private PNR Methods
 
-        public bool HasPnrRequirement(FlightRouting routing = FlightRouting.None)
+        public bool HasPnrRequirement(FlightRouting routing = FlightRouting.NotSet)
         {
             // ensure that the flight has the specified PNR requirements
             return (IsPassengerApisEnabled && (routing == FlightRouting.Outbound || routing == FlightRouting.Inbound));
@@ -325,11 +324,11 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 return FlightPnrStatus.NotApplicable;
             }
 
-            if (GetPnrStatus(FlightRouting.Outbound) == FlightPnrStatus.Pending && GetPnrStatus(FlightRouting.Inbound) == FlightPnrStatus.Pending)
+            if (GetPnrStatus(FlightRouting.Outbound) == FlightPnrStatus.NotSent && GetPnrStatus(FlightRouting.Inbound) == FlightPnrStatus.NotSent)
             {
                 allConfigComplete = false;
             }
-            else if (GetPnrStatus(FlightRouting.Outbound) == FlightPnrStatus.Sent || GetPnrStatus(FlightRouting.Inbound) == FlightPnrStatus.Sent)
+            else if (GetPnrStatus(FlightRouting.Outbound) == FlightPnrStatus.Complete || GetPnrStatus(FlightRouting.Inbound) == FlightPnrStatus.Complete)
             {
                 allConfigComplete = true;
             }
@@ -337,15 +336,15 @@ namespace TORVODEX.LorneLio.BusinessObjects
             // if everything is complete then the flight close out status is Sent
             if (allConfigComplete)
             {
-                return FlightPnrStatus.Sent;
+                return FlightPnrStatus.Complete;
             }
             // if things are not complete and we have received Close-outs from SinaGX then the status is "Partial"
             else if (!allConfigComplete && anyReceivedFromSinaGx)
             {
-                return FlightPnrStatus.PartiallySent;
+                return FlightPnrStatus.Partial;
             }
 
-            return FlightPnrStatus.Pending;
+            return FlightPnrStatus.NotSent;
         }
 
         /// <summary>
@@ -355,7 +354,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         public FlightPnrStatus GetPnrStatus(FlightRouting routing)
         {
             string[] parts = null;
-            var pnrStatus = FlightPnrStatus.Pending;
+            var pnrStatus = FlightPnrStatus.NotSent;
 
             // ensure that we only get PNR if a domestic routing exists or if the routing being requested is neither outbound or inbound
             if (IsDomesticFlightRouting.IsTrueNullableBool() && (routing != FlightRouting.Inbound || routing != FlightRouting.Outbound))
@@ -365,7 +364,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
             if (string.IsNullOrEmpty(PnrMask))
             {
-                return FlightPnrStatus.Pending;
+                return FlightPnrStatus.NotSent;
             }
 
             parts = PnrMask.Split(new char[] { '|' });
@@ -394,11 +393,11 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                 strProgress = "PNR.GOV messages are not applicable for this routing";
             }
-            else if (GetPnrStatus(FlightRouting.Outbound) == FlightPnrStatus.Pending && GetPnrStatus(FlightRouting.Inbound) == FlightPnrStatus.Pending)
+            else if (GetPnrStatus(FlightRouting.Outbound) == FlightPnrStatus.NotSent && GetPnrStatus(FlightRouting.Inbound) == FlightPnrStatus.NotSent)
             {
                 strProgress = "PNR.GOV messages have not been sent";
             }
-            else if (GetPnrStatus(FlightRouting.Outbound) == FlightPnrStatus.Sent || GetPnrStatus(FlightRouting.Inbound) == FlightPnrStatus.Sent)
+            else if (GetPnrStatus(FlightRouting.Outbound) == FlightPnrStatus.Complete || GetPnrStatus(FlightRouting.Inbound) == FlightPnrStatus.Complete)
             {
                 strProgress = "PNR.GOV messages have been sent";
             }
@@ -606,7 +605,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
                 // Applied even when the mask has no %STDTime%, so a missing departure time throws
                 // and the whole result becomes empty through the outer catch.
-                mask = mask.Replace("%STDTime%", _scheduledDepartureTime.Value.ParseTime(TimeStringFormat.hhmmUnseparated));
+                mask = mask.Replace("%STDTime%", _scheduledDepartureTime.Value.ParseTime(TimeStringFormat.hhmm));
 
                 // we always use the STA when building filenames (NOT generating manifests)
                 if (mask.Contains("%STADate%"))
@@ -629,7 +628,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                     }
                 }
 
-                mask = mask.Replace("%STATime%", _scheduledArrivalTime.ParseTime(TimeStringFormat.hhmmUnseparated));
+                mask = mask.Replace("%STATime%", _scheduledArrivalTime.ParseTime(TimeStringFormat.hhmm));
 
                 if (!string.IsNullOrEmpty(strDateFormat))
                 {

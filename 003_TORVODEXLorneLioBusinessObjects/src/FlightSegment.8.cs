@@ -1,7 +1,5 @@
 using TORVODEX.Shared.BOs;
-using TORVODEX.Shared.Core;
 using TORVODEX.Shared.DTOs;
-using TORVODEX.Shared.Exceptions;
 using System;
 using System.Collections.Generic;
 using System.Linq;

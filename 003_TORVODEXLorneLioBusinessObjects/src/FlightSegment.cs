@@ -268,9 +268,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
          _isPassengerApisEnabled = LicenseInfo.ApisModule;
          _isCrewApisEnabled = (LicenseInfo.ApisModule && LicenseInfo.CrewModule);
          _isDcsEnabled = LicenseInfo.DcsModule;
-         _weightUnits = Shared.Enums.WeightUnit.Kilograms;
-         _passengerWeightType = Shared.Enums.WeightType.Standard;
-         _bagWeightType = Shared.Enums.WeightType.Standard;
+         _weightUnits = Shared.Enums.WeightUnit.Kgs;
+         _passengerWeightType = Shared.Enums.WeightType.Average;
+         _bagWeightType = Shared.Enums.WeightType.Average;
          _isOpenSeating = false;
          _isProgressiveFlight = false;
          _isThroughCheckInEnabled = false;

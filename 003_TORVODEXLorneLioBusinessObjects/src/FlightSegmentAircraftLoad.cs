@@ -19,7 +19,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		/// <summary>
 		/// Unknown until a type is assigned; nothing here validates it.
 		/// </summary>
-		private BagLoadType _type = BagLoadType.Unknown;
+		private BagLoadType _type = BagLoadType.NotSet;
 		private int _standardBagCount = 0;
 		private int _heavyBagCount = 0;
 		private int _gateCheckBagCount = 0;

@@ -22,7 +22,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		private AnnouncementType _announcementType = null;
 		private string _location = string.Empty;
 		private string _remarks = string.Empty;
-		private VoucherType _voucherType = VoucherType.Unknown;
+		private VoucherType _voucherType = VoucherType.NotSet;
 		private string _voucherValue = string.Empty;
 		/// <summary>
 		/// Starts at 1, not 0, so a new announcement has a disposition level before one is set.

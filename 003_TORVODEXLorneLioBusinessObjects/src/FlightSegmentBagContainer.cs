@@ -18,12 +18,12 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		private Guid _id = Guid.Empty;
 		private Guid _flightSegmentID = Guid.Empty;
 		private FlightSegment _flightSegment = null;
-		private BagContainerType _type = BagContainerType.Unknown;
+		private BagContainerType _type = BagContainerType.NotSet;
 		private byte _positions = 1;
 		private string _number = string.Empty;
 		private bool _isPriority = false;
-		private BagContainerStatus _status = BagContainerStatus.Open;
-		private WeightUnit _weightUnits = WeightUnit.Pounds;
+		private BagContainerStatus _status = BagContainerStatus.Active;
+		private WeightUnit _weightUnits = WeightUnit.Lbs;
 		private BagLoad _bagLoad = new BagLoad();
 		private List<Guid> _aircraftPositionIDs = new List<Guid>();
 
@@ -63,7 +63,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
 		public bool IsValidType()
 		{
-			return (_type != BagContainerType.Unknown);
+			return (_type != BagContainerType.NotSet);
 		}
 
 		public bool IsValidPositions()
@@ -169,7 +169,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		{
 			get
 			{
-				decimal weight = (WeightUnits == WeightUnit.Pounds ? (decimal)this.BagLoad.BagsActualWeight :
+				decimal weight = (WeightUnits == WeightUnit.Lbs ? (decimal)this.BagLoad.BagsActualWeight :
 					((decimal)this.BagLoad.BagsActualWeight / Shared.Constants.LbsToKgsCoefficient));
 				return (int)Math.Ceiling(weight);
 			}
@@ -183,7 +183,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		{
 			get
 			{
-				decimal weight = (WeightUnits == WeightUnit.Kilograms ? (decimal)this.BagLoad.BagsActualWeight :
+				decimal weight = (WeightUnits == WeightUnit.Kgs ? (decimal)this.BagLoad.BagsActualWeight :
 					((decimal)this.BagLoad.BagsActualWeight * Shared.Constants.LbsToKgsCoefficient));
 				return (int)Math.Ceiling(weight);
 			}

@@ -20,8 +20,8 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		/// Identified by flight ID plus a byte segment number, not by a flight segment ID.
 		/// </summary>
 		private byte _flightSegmentNo = 0;
-		private FlightActivityType _activityType = FlightActivityType.Unknown;
-		private SeverityLevel _severityLevel = SeverityLevel.Unknown;
+		private FlightActivityType _activityType = FlightActivityType.NotSet;
+		private SeverityLevel _severityLevel = SeverityLevel.NotSet;
 		private string _description = string.Empty;
 		private string _remarks = string.Empty;
 		private string _activityBy = string.Empty;

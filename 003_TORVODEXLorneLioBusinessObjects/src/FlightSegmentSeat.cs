@@ -14,9 +14,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		private string _seatNo = string.Empty;
 		private AircraftSeatType _seatType = null;
 		private string _seatTypeName = string.Empty;
-		private AircraftSeatLocation _seatLocation = AircraftSeatLocation.Unspecified;
+		private AircraftSeatLocation _seatLocation = AircraftSeatLocation.NotSet;
 		private string _cabinZone = string.Empty;
-		private AircraftSeatStatus _seatStatus = AircraftSeatStatus.Unspecified;
+		private LorneLio.Enums.AircraftSeatStatus _seatStatus = LorneLio.Enums.AircraftSeatStatus.NotSet;
 		private bool _isAvailable = false;
 		private string _chargeName = string.Empty;
 		private string _currencyCode = string.Empty;
@@ -91,7 +91,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			set { ChangeProperty("CabinZone", ref _cabinZone, value); }
 		}
 
-		public AircraftSeatStatus SeatStatus
+		public LorneLio.Enums.AircraftSeatStatus SeatStatus
 		{
 			get { return _seatStatus; }
 			set { ChangeProperty("SeatStatus", ref _seatStatus, value); }
@@ -103,8 +103,8 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			{
 				// A known status decides availability. The stored flag applies only when the
 				// status is Unspecified, so setting IsAvailable may have no effect.
-				return ((SeatStatus == AircraftSeatStatus.Unspecified && _isAvailable) ||
-					(SeatStatus == AircraftSeatStatus.Available));
+				return ((SeatStatus == LorneLio.Enums.AircraftSeatStatus.NotSet && _isAvailable) ||
+					(SeatStatus == LorneLio.Enums.AircraftSeatStatus.Available));
 			}
 
 			set { ChangeProperty("IsAvailable", ref _isAvailable, value); }

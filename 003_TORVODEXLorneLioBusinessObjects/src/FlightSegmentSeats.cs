@@ -96,7 +96,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         public AircraftSeatLocation GetSeatLocationBySeatNo(string seatNo)
         {
             var seat = this.GetSeatBySeatNo(seatNo);
-            return seat == null ? AircraftSeatLocation.None : seat.SeatLocation;
+            return seat == null ? AircraftSeatLocation.NotSet : seat.SeatLocation;
         }
 
         /// <summary>
@@ -140,7 +140,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             return seats;
         }
 
-        public FlightSegmentSeats GetSeatsByStatus(AircraftSeatStatus status, SortOrder sortOrder = SortOrder.Ascending)
+        public FlightSegmentSeats GetSeatsByStatus(LorneLio.Enums.AircraftSeatStatus status, SortOrder sortOrder = SortOrder.Ascending)
         {
             // Seat status is compared by value, so a seat matches only on the exact status.
             var seats = this.Where(x => x.SeatStatus.Equals(status)).ToObjectList<FlightSegmentSeat, FlightSegmentSeats>();
@@ -177,7 +177,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// A null exclusion list skips that step; seat numbers in it are matched
         /// case-insensitively.
         /// </summary>
-        public FlightSegmentSeats GetSeatsBySeatStatusAndRow(AircraftSeatStatus status, int seatRowNo, List<string> excludeSeatNumbers = null, SortOrder sortOrder = SortOrder.Ascending)
+        public FlightSegmentSeats GetSeatsBySeatStatusAndRow(LorneLio.Enums.AircraftSeatStatus status, int seatRowNo, List<string> excludeSeatNumbers = null, SortOrder sortOrder = SortOrder.Ascending)
         {
             var seats = this.Where(x => x.SeatStatus.Equals(status) && x.SeatRow.Equals(seatRowNo)).ToObjectList<FlightSegmentSeat, FlightSegmentSeats>();
 
@@ -247,7 +247,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             });
         }
 
-        public void SetSeatStatus(AircraftSeatStatus seatStatus)
+        public void SetSeatStatus(LorneLio.Enums.AircraftSeatStatus seatStatus)
         {
             this.ForEach(x =>
             {

@@ -143,7 +143,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// </summary>
         public VoucherType VoucherType
         {
-            get { return _voucherTemplate == null ? VoucherType.None : _voucherTemplate.Type; }
+            get { return _voucherTemplate == null ? VoucherType.NotSet : _voucherTemplate.Type; }
         }
 
         [AuditTrail]

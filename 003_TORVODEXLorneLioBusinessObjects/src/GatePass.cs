@@ -98,7 +98,7 @@ namespace TORVODEX.LorneLio.BusinessObjects {
             _escortBadgeNo = String.Empty;
             _escortTelephone = String.Empty;
             _escortEmail = String.Empty;
-			_screeningStatus = PassengerScreenStatus.None;
+			_screeningStatus = PassengerScreenStatus.NotSet;
 			_screeningRemarks = String.Empty;
 			_blacklistPassengerID = Guid.Empty;
             _remarks = String.Empty;
@@ -467,9 +467,9 @@ namespace TORVODEX.LorneLio.BusinessObjects {
 			get {
 				var description = String.Empty;
 
-				if (_screeningStatus == PassengerScreenStatus.RegularScreening) description = "Regular Screening";
-				else if (_screeningStatus == PassengerScreenStatus.SecondaryScreening) description = "Secondary Screening";
-				else if (_screeningStatus == PassengerScreenStatus.DeniedGatePass) description = "Denied Gate Pass";
+				if (_screeningStatus == PassengerScreenStatus.Regular) description = "Regular Screening";
+				else if (_screeningStatus == PassengerScreenStatus.Secondary) description = "Secondary Screening";
+				else if (_screeningStatus == PassengerScreenStatus.Denied) description = "Denied Gate Pass";
 
 				return description;
 			}
@@ -479,9 +479,9 @@ namespace TORVODEX.LorneLio.BusinessObjects {
 			get {
 				var code = String.Empty;
 
-				if (_screeningStatus == PassengerScreenStatus.RegularScreening) code = "R";
-				else if (_screeningStatus == PassengerScreenStatus.SecondaryScreening) code = "S";
-				else if (_screeningStatus == PassengerScreenStatus.DeniedGatePass) code = "D";
+				if (_screeningStatus == PassengerScreenStatus.Regular) code = "R";
+				else if (_screeningStatus == PassengerScreenStatus.Secondary) code = "S";
+				else if (_screeningStatus == PassengerScreenStatus.Denied) code = "D";
 
 				return code;
 			}
@@ -490,11 +490,11 @@ namespace TORVODEX.LorneLio.BusinessObjects {
 		public Color GetScreeningStatusColor(Color defaultBackColor) {
 			// Each screening status maps to a fixed colour; None and any other status return the
 			// caller's default colour.
-			return (ScreeningStatus == PassengerScreenStatus.RegularScreening)
+			return (ScreeningStatus == PassengerScreenStatus.Regular)
 				? Color.FromArgb(80, 175, 0)
-				: (ScreeningStatus == PassengerScreenStatus.SecondaryScreening)
+				: (ScreeningStatus == PassengerScreenStatus.Secondary)
 					? Color.FromArgb(245, 125, 0)
-					: (ScreeningStatus == PassengerScreenStatus.DeniedGatePass)
+					: (ScreeningStatus == PassengerScreenStatus.Denied)
 						? Color.FromArgb(205, 65, 65)
 						: defaultBackColor;
 		}
@@ -506,17 +506,17 @@ namespace TORVODEX.LorneLio.BusinessObjects {
 
 		public Boolean IsRegularScreeningStatus
 		{
-			get { return (_screeningStatus == PassengerScreenStatus.RegularScreening); }
+			get { return (_screeningStatus == PassengerScreenStatus.Regular); }
 		}
 
 		public Boolean IsSecondaryScreeningStatus
 		{
-			get { return (_screeningStatus == PassengerScreenStatus.SecondaryScreening); }
+			get { return (_screeningStatus == PassengerScreenStatus.Secondary); }
 		}
 
 		public Boolean IsDeniedScreeningStatus
 		{
-			get { return (_screeningStatus == PassengerScreenStatus.DeniedGatePass); }
+			get { return (_screeningStatus == PassengerScreenStatus.Denied); }
 		}
 
 		public Boolean HasProhibitiveScreeningStatus
@@ -536,7 +536,7 @@ namespace TORVODEX.LorneLio.BusinessObjects {
 
 		public Boolean HasAssignedScreeningStatus
 		{
-			get { return (_screeningStatus != PassengerScreenStatus.None); }
+			get { return (_screeningStatus != PassengerScreenStatus.NotSet); }
 		}
 
 		[AuditTrail]
@@ -643,7 +643,7 @@ namespace TORVODEX.LorneLio.BusinessObjects {
 		public VetResult VettingStatus {
 			get {
 				if (!HasSecurityTransactions)
-					return VetResult.None;
+					return VetResult.NotSet;
 
 				return SecurityTransactions.CurrentVettingStatus;
 			}
@@ -662,14 +662,14 @@ namespace TORVODEX.LorneLio.BusinessObjects {
 		}
 
 		public bool IsInsufficientData {
-			get { return (VettingStatus == VetResult.InsufficientData); }
+			get { return (VettingStatus == VetResult.Insufficient); }
 		}
 
 		public bool IsInteractiveVetForCountry(string countryEntity) {
 			// Unlike the checks below, this one and IsWatchlistVetForCountry do not test
 			// HasSecurityTransactions first, so they read SecurityTransactions even when it is
 			// null.
-			return (SecurityTransactions.GetCurrentTransaction(countryEntity, VetSource.Interactive) != null);
+			return (SecurityTransactions.GetCurrentTransaction(countryEntity, VetSource.iAPI) != null);
 		}
 
 		public bool IsInteractiveVetClearedForCountry(string countryEntity) {
@@ -694,7 +694,7 @@ namespace TORVODEX.LorneLio.BusinessObjects {
 		}
 
 		public bool IsWatchlistVetForCountry(string countryEntity) {
-			return (SecurityTransactions.GetCurrentTransaction(countryEntity, VetSource.Watchlist) != null);
+			return (SecurityTransactions.GetCurrentTransaction(countryEntity, VetSource.Watchlists) != null);
 		}
 
 		public bool IsWatchlistVetClearedForCountry(string countryEntity) {
@@ -786,7 +786,7 @@ namespace TORVODEX.LorneLio.BusinessObjects {
 		/// </summary>
 		public void SetBlacklistMatch(Guid blacklistPassengerID) {
 			BlacklistPassengerID = blacklistPassengerID;
-			ScreeningStatus = PassengerScreenStatus.DeniedGatePass;
+			ScreeningStatus = PassengerScreenStatus.Denied;
 		}
 
 		/// <summary>
@@ -795,7 +795,7 @@ namespace TORVODEX.LorneLio.BusinessObjects {
 		/// </summary>
 		public void ClearBlacklistMatch() {
 			BlacklistPassengerID = Guid.Empty;
-			ScreeningStatus = PassengerScreenStatus.None;
+			ScreeningStatus = PassengerScreenStatus.NotSet;
 		}
 
 		public void SetScreening(PassengerScreenStatus status, String remarks) {
@@ -804,7 +804,7 @@ namespace TORVODEX.LorneLio.BusinessObjects {
 		}
 
 		public void ClearScreening() {
-			ScreeningStatus = PassengerScreenStatus.None;
+			ScreeningStatus = PassengerScreenStatus.NotSet;
 			ScreeningRemarks = String.Empty;
 		}
 

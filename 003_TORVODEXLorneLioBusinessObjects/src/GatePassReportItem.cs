@@ -71,7 +71,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             _travelDocumentNo = string.Empty;
             _travelDocumentExpiry = null;
             _travelDocumentIssue = string.Empty;
-            _vettingStatus = VetResult.None;
+            _vettingStatus = VetResult.NotSet;
             _accessLocation = string.Empty;
             _escortCompany = string.Empty;
             _escortName = string.Empty;
@@ -300,7 +300,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                 if (!string.IsNullOrEmpty(TravelDocumentCode))
                 {
-                    return string.Format("{0} / {1} / {2} / {3}", TravelDocumentCode, TravelDocumentNo, TravelDocumentIssue, Formatting.FormatDate(TravelDocumentExpiry, DateFormat.DDMMMYYYY));
+                    return string.Format("{0} / {1} / {2} / {3}", TravelDocumentCode, TravelDocumentNo, TravelDocumentIssue, Formatting.FormatDate(TravelDocumentExpiry, DateFormat.ddMMMyyyy));
                 }
                 return string.Empty;
             }

@@ -2,7 +2,6 @@ using System;
 using System.Xml.Serialization;
 
 using TORVODEX.Shared.BOs;
-using TORVODEX.Shared.Text;
 using TORVODEX.Shared.Extensions;
 using TORVODEX.LorneLio.Enums;
 
@@ -36,7 +35,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             this._id = Guid.Empty;
             this._gatePassID = Guid.Empty;
             this._countryEntity = string.Empty;
-            this._source = VetSource.Unknown;
+            this._source = VetSource.NotSet;
             this._vettingResponseCode = string.Empty;
             this._vettingResponse = null;
             this._instructions = string.Empty;
@@ -169,9 +168,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 if (this.VettingResponse == null || !VettingResponse.IsClearToBoard)
                     boardStatus = SecurityBoardStatus.Incomplete;
                 else if (this.VettingResponse.VettingStatus == VetResult.Selectee)
-                    boardStatus = SecurityBoardStatus.Warn;
+                    boardStatus = SecurityBoardStatus.Conditional;
                 else if (this.VettingResponse.IsClearToBoard)
-                    boardStatus = SecurityBoardStatus.Clear;
+                    boardStatus = SecurityBoardStatus.Cleared;
 
                 return boardStatus;
             }
@@ -184,7 +183,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get {
                 var boardStatus = this.BoardStatus;
-                return (boardStatus == SecurityBoardStatus.Warn || boardStatus == SecurityBoardStatus.Incomplete);
+                return (boardStatus == SecurityBoardStatus.Conditional || boardStatus == SecurityBoardStatus.Incomplete);
             }
         }
         #endregion

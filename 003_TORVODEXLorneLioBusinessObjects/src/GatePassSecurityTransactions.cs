@@ -113,11 +113,11 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 foreach (var transaction in currentTransactions) {
                     if (transaction.BoardStatus == SecurityBoardStatus.Incomplete)
                         return SecurityBoardStatus.Incomplete;
-                    else if (transaction.BoardStatus == SecurityBoardStatus.Warn)
+                    else if (transaction.BoardStatus == SecurityBoardStatus.Conditional)
                         hasWarning = true;
                 }
 
-                return (hasWarning ? SecurityBoardStatus.Warn : SecurityBoardStatus.Clear);
+                return (hasWarning ? SecurityBoardStatus.Conditional : SecurityBoardStatus.Cleared);
             }
         }
 
@@ -142,8 +142,8 @@ namespace TORVODEX.LorneLio.BusinessObjects
                         return VetResult.Blocked;
                     else if (currentTransactions.Any(x => x.VettingResponse.VettingStatus == VetResult.Selectee))
                         return VetResult.Selectee;
-                    else if (currentTransactions.Any(x => x.VettingResponse.VettingStatus == VetResult.KnownTraveler))
-                        return VetResult.KnownTraveler;
+                    else if (currentTransactions.Any(x => x.VettingResponse.VettingStatus == VetResult.Known))
+                        return VetResult.Known;
                     else if (currentTransactions.Any(x => x.VettingResponse.VettingStatus == VetResult.Cleared))
                         return VetResult.Cleared;
                 }
@@ -155,7 +155,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         public Boolean HasInteractiveVetTransactions {
             get {
                 if (this.Count > 0) {
-                    return this.Any(x => x.Source == VetSource.Interactive);
+                    return this.Any(x => x.Source == VetSource.iAPI);
                 }
 
                 return false;
@@ -164,24 +164,24 @@ namespace TORVODEX.LorneLio.BusinessObjects
         
         public Boolean HasInteractiveVetTransactionsForCountry(string countryEntity)
         {
-            return (this.Count > 0 && this.Any(x => x.CountryEntity == countryEntity && x.Source == VetSource.Interactive));
+            return (this.Count > 0 && this.Any(x => x.CountryEntity == countryEntity && x.Source == VetSource.iAPI));
         }
 
         public Boolean IsInteractiveVetClearedForCountry(string countryEntity)
         {
-            var currentTransaction = this.GetCurrentTransaction(countryEntity, VetSource.Interactive);
+            var currentTransaction = this.GetCurrentTransaction(countryEntity, VetSource.iAPI);
             return currentTransaction != null && currentTransaction.VettingResponse != null && currentTransaction.VettingResponse.VettingStatus == VetResult.Cleared;
         }
 
         public Boolean IsInteractiveVetKnownTravelerForCountry(string countryEntity)
         {
-            var currentTransaction = this.GetCurrentTransaction(countryEntity, VetSource.Interactive);
-            return currentTransaction != null && currentTransaction.VettingResponse != null && currentTransaction.VettingResponse.VettingStatus == VetResult.KnownTraveler;
+            var currentTransaction = this.GetCurrentTransaction(countryEntity, VetSource.iAPI);
+            return currentTransaction != null && currentTransaction.VettingResponse != null && currentTransaction.VettingResponse.VettingStatus == VetResult.Known;
         }
 
         public Boolean IsInteractiveVetSelecteeForCountry(string countryEntity)
         {
-            var currentTransaction = this.GetCurrentTransaction(countryEntity, VetSource.Interactive);
+            var currentTransaction = this.GetCurrentTransaction(countryEntity, VetSource.iAPI);
             return currentTransaction != null && currentTransaction.VettingResponse != null && currentTransaction.VettingResponse.VettingStatus == VetResult.Selectee;
         }
         
@@ -190,7 +190,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// </summary>
         public Boolean IsInteractiveVetInhibited {
             get {
-                var currentTransactions = this.GetCurrentTransactions(VetSource.Interactive);
+                var currentTransactions = this.GetCurrentTransactions(VetSource.iAPI);
 
                 if (currentTransactions.Count > 0) {
                     return currentTransactions.Any(x => x.VettingResponse != null && x.VettingResponse.VettingStatus == VetResult.Blocked);
@@ -202,13 +202,13 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public Boolean IsInteractiveVetInhibitedForCountry(string countryEntity)
         {
-            var currentTransaction = this.GetCurrentTransaction(countryEntity, VetSource.Interactive);
+            var currentTransaction = this.GetCurrentTransaction(countryEntity, VetSource.iAPI);
             return currentTransaction != null && currentTransaction.VettingResponse != null && currentTransaction.VettingResponse.VettingStatus == VetResult.Blocked;
         }
 
         public Boolean IsInteractiveVetInsufficientForCountry(string countryEntity)
         {
-            var currentTransaction = this.GetCurrentTransaction(countryEntity, VetSource.Interactive);
+            var currentTransaction = this.GetCurrentTransaction(countryEntity, VetSource.iAPI);
             return currentTransaction != null && currentTransaction.VettingResponse != null && currentTransaction.VettingResponse.VettingStatus == VetResult.Insufficient;
         }
 
@@ -216,7 +216,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get {
                 if (this.Count > 0)
-                    return this.Any(x => x.Source == VetSource.Watchlist);
+                    return this.Any(x => x.Source == VetSource.Watchlists);
 
                 return false;
             }
@@ -224,24 +224,24 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public Boolean HasWatchlistVetTransactionsForCountry(string countryEntity)
         {
-            return (this.Count > 0 && this.Any(x => x.CountryEntity == countryEntity && x.Source == VetSource.Watchlist));
+            return (this.Count > 0 && this.Any(x => x.CountryEntity == countryEntity && x.Source == VetSource.Watchlists));
         }
 
         public Boolean IsWatchlistVetClearedForCountry(string countryEntity)
         {
-            var currentTransaction = this.GetCurrentTransaction(countryEntity, VetSource.Watchlist);
+            var currentTransaction = this.GetCurrentTransaction(countryEntity, VetSource.Watchlists);
             return currentTransaction != null && currentTransaction.VettingResponse != null && currentTransaction.VettingResponse.VettingStatus == VetResult.Cleared;
         }
 
         public Boolean IsWatchlistVetSelecteeForCountry(string countryEntity)
         {
-            var currentTransaction = this.GetCurrentTransaction(countryEntity, VetSource.Watchlist);
+            var currentTransaction = this.GetCurrentTransaction(countryEntity, VetSource.Watchlists);
             return currentTransaction != null && currentTransaction.VettingResponse != null && currentTransaction.VettingResponse.VettingStatus == VetResult.Selectee;
         }
 
         public Boolean IsWatchlistVetInhibitedForCountry(string countryEntity)
         {
-            var currentTransaction = this.GetCurrentTransaction(countryEntity, VetSource.Watchlist);
+            var currentTransaction = this.GetCurrentTransaction(countryEntity, VetSource.Watchlists);
             return currentTransaction != null && currentTransaction.VettingResponse != null && currentTransaction.VettingResponse.VettingStatus == VetResult.Blocked;
         }
         

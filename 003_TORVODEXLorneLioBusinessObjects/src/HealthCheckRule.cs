@@ -57,11 +57,11 @@ namespace TORVODEX.LorneLio.BusinessObjects
             _id = System.Guid.Empty;
             _carrierCode = string.Empty;
             _countryEntity = string.Empty;
-            _flightRouting = FlightRouting.None;
+            _flightRouting = FlightRouting.NotSet;
             _instructions = string.Empty;
             _isNegativeTestRequired = false;
             _negativeTestRequirementCondition = HealthCheckNegativeTestRequirementCondition.None;
-            _negativeTestRequirementActivity = HealthCheckRequirementsValidationActivityType.None;
+            _negativeTestRequirementActivity = HealthCheckRequirementsValidationActivityType.NotSet;
             _negativeTestStartAgeTotalMonths = 24;
             _isVaccinationRequired = false;
             _vaccinationRequirementCondition = HealthCheckVaccinationRequirementCondition.None;
@@ -125,7 +125,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// </summary>
         public bool IsValidFlightRouting()
         {
-            return _flightRouting != FlightRouting.None;
+            return _flightRouting != FlightRouting.NotSet;
         }
 
         public bool IsValidInstructions()
@@ -156,7 +156,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// Attestation statuses that allow boarding: either no attestation applies or the passenger
         /// agreed.
         /// </summary>
-        public static List<HealthCheckAttestationStatus> ValidForBoardingHealthCheckAttestationStatuses = new List<HealthCheckAttestationStatus>() { HealthCheckAttestationStatus.NotApplicable, HealthCheckAttestationStatus.Agreed };
+        public static List<HealthCheckAttestationStatus> ValidForBoardingHealthCheckAttestationStatuses = new List<HealthCheckAttestationStatus>() { HealthCheckAttestationStatus.NotApplicable, HealthCheckAttestationStatus.Completed };
 
         public System.Guid ID
         {
@@ -204,7 +204,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         public string FlightRoutingSelection
         {
             // Shows an empty string for an unset routing instead of the description of None.
-            get { if (_flightRouting != FlightRouting.None) return _flightRouting.GetDescription(); else return string.Empty; }
+            get { if (_flightRouting != FlightRouting.NotSet) return _flightRouting.GetDescription(); else return string.Empty; }
         }
 
         public string CountryEntityWithRouting

@@ -65,8 +65,8 @@ namespace TORVODEX.LorneLio.BusinessObjects
             get
             {
                 // Because All() is true on an empty list, an empty set reports Any here.
-                if (this.All(x => x.VaccinationRequirementCondition == HealthCheckVaccinationRequirementCondition.Any))
-                    return HealthCheckVaccinationRequirementCondition.Any;
+                if (this.All(x => x.VaccinationRequirementCondition == HealthCheckVaccinationRequirementCondition.All))
+                    return HealthCheckVaccinationRequirementCondition.All;
                 else if (this.All(x => x.VaccinationRequirementCondition == HealthCheckVaccinationRequirementCondition.All))
                     return HealthCheckVaccinationRequirementCondition.All;
 
@@ -83,7 +83,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             get
             {
                 if (!IsVaccinationRequired)
-                    return HealthCheckRequirementsValidationActivityType.None;
+                    return HealthCheckRequirementsValidationActivityType.NotSet;
                 else if (this.Any(x => x.VaccinationRequirementActivity == HealthCheckRequirementsValidationActivityType.FailIfNotValidated))
                     return HealthCheckRequirementsValidationActivityType.FailIfNotValidated;
 
@@ -119,8 +119,8 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                 // Any is kept only when every rule says Any; any other mix, including a single
                 // rule set to All, falls back to All.
-                if (this.All(x => x.ShcRequirementCondition == HealthCheckShcRequirementCondition.Any))
-                    return HealthCheckShcRequirementCondition.Any;
+                if (this.All(x => x.ShcRequirementCondition == HealthCheckShcRequirementCondition.All))
+                    return HealthCheckShcRequirementCondition.All;
 
                 return HealthCheckShcRequirementCondition.All;
             }
@@ -168,8 +168,8 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get
             {
-                if (this.All(x => x.NegativeTestRequirementCondition == HealthCheckNegativeTestRequirementCondition.Any))
-                    return HealthCheckNegativeTestRequirementCondition.Any;
+                if (this.All(x => x.NegativeTestRequirementCondition == HealthCheckNegativeTestRequirementCondition.All))
+                    return HealthCheckNegativeTestRequirementCondition.All;
                 else if (this.All(x => x.NegativeTestRequirementCondition == HealthCheckNegativeTestRequirementCondition.All))
                     return HealthCheckNegativeTestRequirementCondition.All;
 
@@ -186,7 +186,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             get
             {
                 if (!IsNegativeTestRequired)
-                    return HealthCheckRequirementsValidationActivityType.None;
+                    return HealthCheckRequirementsValidationActivityType.NotSet;
                 else if (this.Any(x => x.NegativeTestRequirementActivity == HealthCheckRequirementsValidationActivityType.FailIfNotValidated))
                     return HealthCheckRequirementsValidationActivityType.FailIfNotValidated;
 
@@ -215,7 +215,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             get
             {
                 if (!IsVerificationRequired)
-                    return HealthCheckRequirementsValidationActivityType.None;
+                    return HealthCheckRequirementsValidationActivityType.NotSet;
                 else if (this.Any(x => x.VerificationRequirementActivity == HealthCheckRequirementsValidationActivityType.FailIfNotValidated))
                     return HealthCheckRequirementsValidationActivityType.FailIfNotValidated;
 
@@ -241,7 +241,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             get
             {
                 if (!IsAttestationRequired)
-                    return HealthCheckRequirementsValidationActivityType.None;
+                    return HealthCheckRequirementsValidationActivityType.NotSet;
                 else if (this.Any(x => x.AttestationRequirementActivity == HealthCheckRequirementsValidationActivityType.FailIfNotValidated))
                     return HealthCheckRequirementsValidationActivityType.FailIfNotValidated;
 

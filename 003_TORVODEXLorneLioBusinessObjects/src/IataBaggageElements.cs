@@ -162,7 +162,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 return string.Format(".V/1L{0}", origin);
             if (SourceIndicator == BagSourceIndicator.PassportControl)
                 return string.Format(".V/1X{0}", destination);
-            if (SourceIndicator == BagSourceIndicator.TransferInRouteTo)
+            if (SourceIndicator == BagSourceIndicator.Transfer)
                 return string.Format(".V/1T{0}", destination);
             if (SourceIndicator == BagSourceIndicator.Reclaim)
                 return string.Format(".V/1R{0}", string.Empty);
@@ -174,7 +174,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             // For a transfer with a valid first onward flight, the outbound line describes that
             // flight with its own carrier and omits the fare class.
-            if (SourceIndicator == BagSourceIndicator.TransferInRouteTo && passenger.OntoFlight1.IsValidItinerary())
+            if (SourceIndicator == BagSourceIndicator.Transfer && passenger.OntoFlight1.IsValidItinerary())
                 return string.Format(CultureInfo.GetCultureInfo("en-US"), ".F/{0}{1}/{2:ddMMM}/{3}",
                         passenger.OntoFlight1.CarrierCode,
                         passenger.OntoFlight1.FlightNo,
@@ -233,7 +233,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// </summary>
         protected internal string BuildOnwardFlightElement(FlightSegment flightSegment, Passenger passenger)
         {
-            if (SourceIndicator == BagSourceIndicator.TransferInRouteTo && passenger.OntoFlight2.IsValidItinerary())
+            if (SourceIndicator == BagSourceIndicator.Transfer && passenger.OntoFlight2.IsValidItinerary())
                 return string.Format(CultureInfo.GetCultureInfo("en-US"), ".O/{0}{1}/{2:ddMMM}/{3}",
                     passenger.OntoFlight2.CarrierCode,
                     passenger.OntoFlight2.FlightNo,
@@ -377,7 +377,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             // The weight is rounded up to a whole unit. Example: 2 pieces, 23.2 kg gives
             // ".W/K/2/24". With no weight, only the piece count is sent as ".W/P/2".
             if (pieces > 0 && weight > 0)
-                return string.Format(".W/{0}/{1}/{2}", weightUnits == WeightUnit.Kilos ? "K" : "L", pieces, Math.Ceiling(weight));
+                return string.Format(".W/{0}/{1}/{2}", weightUnits == WeightUnit.Kgs ? "K" : "L", pieces, Math.Ceiling(weight));
             if (pieces > 0)
                 return string.Format(".W/P/{0}", pieces);
 
@@ -430,7 +430,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             // gate-check flag.
             if (bag.OwnerType == BagOwnerType.TLBTemporaryBag)
                 return ".E/RUSH";
-            if (bag.OwnerType == BagOwnerType.CrewBaggage || bag.OwnerType == BagOwnerType.CrewBaggageAccompanying)
+            if (bag.OwnerType == BagOwnerType.Crew || bag.OwnerType == BagOwnerType.CrewBaggageAccompanying)
                 return ".E/CREW";
             if (bag.OwnerType == BagOwnerType.MailSack)
                 return ".E/MAIL";

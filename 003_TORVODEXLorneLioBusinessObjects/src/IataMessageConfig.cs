@@ -22,7 +22,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             _id = System.Guid.Empty;
             _packageID = System.Guid.Empty;
-            _messageType = IataPassengerMessageType.None;
+            _messageType = IataPassengerMessageType.Unknown;
             _recipientOption = IataMessageRecipientOption.None;
             _recipientAddresses = string.Empty;
         }
@@ -57,7 +57,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public bool IsValidMessageType()
         {
-            return (_messageType != IataPassengerMessageType.None);
+            return (_messageType != IataPassengerMessageType.Unknown);
         }
 
         /// <summary>
@@ -119,28 +119,28 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// </summary>
         public bool IsEmailToHQ
         {
-            get { return _recipientOption.HasFlag(IataMessageRecipientOption.EmailToHQ); }
+            get { return _recipientOption.HasFlag(IataMessageRecipientOption.HQ); }
             set
             {
-                RecipientOption = RecipientOption.SetFlag(IataMessageRecipientOption.EmailToHQ, value);
+                RecipientOption = RecipientOption.SetFlag(IataMessageRecipientOption.HQ, value);
             }
         }
 
         public bool IsEmailToOriginAirport
         {
-            get { return _recipientOption.HasFlag(IataMessageRecipientOption.EmailToOriginAirport); }
+            get { return _recipientOption.HasFlag(IataMessageRecipientOption.OriginAirport); }
             set
             {
-                RecipientOption = RecipientOption.SetFlag(IataMessageRecipientOption.EmailToOriginAirport, value);
+                RecipientOption = RecipientOption.SetFlag(IataMessageRecipientOption.OriginAirport, value);
             }
         }
 
         public bool IsEmailToDestinationAirport
         {
-            get { return _recipientOption.HasFlag(IataMessageRecipientOption.EmailToDestinationAirport); }
+            get { return _recipientOption.HasFlag(IataMessageRecipientOption.DestinationAirport); }
             set
             {
-                RecipientOption = RecipientOption.SetFlag(IataMessageRecipientOption.EmailToDestinationAirport, value);
+                RecipientOption = RecipientOption.SetFlag(IataMessageRecipientOption.DestinationAirport, value);
             }
         }
 

@@ -360,7 +360,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             set
             {
                 // Cleaned as alphanumeric and trimmed to 3 characters for a country code.
-                value = value.CleanString(DataElementType.Alphanumeric);
+                value = value.CleanString(DataElementType.AlphaNumeric);
 
                 ChangeProperty(nameof(Nationality), ref _nationality, FormatString(value, true, 3));
             }
@@ -372,7 +372,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             get { return _residence; }
             set
             {
-                value = value.CleanString(DataElementType.Alphanumeric);
+                value = value.CleanString(DataElementType.AlphaNumeric);
 
                 ChangeProperty(nameof(Residence), ref _residence, FormatString(value, true, 3));
             }
@@ -418,7 +418,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             get { return _telephone; }
             set
             {
-                value = value.CleanString(DataElementType.Telephone);
+                value = value.CleanString(DataElementType.TelephoneNo);
 
                 ChangeProperty(nameof(Telephone), ref _telephone, FormatString(value, false, 20));
             }
@@ -430,7 +430,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             get { return _telephone2; }
             set
             {
-                value = value.CleanString(DataElementType.Telephone);
+                value = value.CleanString(DataElementType.TelephoneNo);
 
                 ChangeProperty(nameof(Telephone2), ref _telephone2, FormatString(value, false, 20));
             }

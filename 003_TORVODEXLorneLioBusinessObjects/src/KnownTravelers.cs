@@ -97,7 +97,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                             return x.ExternalID.Equals(y.ExternalID, StringComparison.OrdinalIgnoreCase);
                         });
                     }).ToObjectList<KnownTraveler, KnownTravelers>();
-                case KnownTravelerRecordReferenceType.PersonalInformation:
+                case KnownTravelerRecordReferenceType.NameDOB:
                     return this.Where(x =>
                     {
                         return !newKnownTravelerList.Any(y =>

@@ -104,9 +104,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
                     // ulong.Parse throws FormatException on a non-numeric segment and
                     // OverflowException above ulong.MaxValue. If it throws here, IsInitialized is
                     // not set by this call.
-                    SetActiveModules(ulong.Parse(licenseFlags[0]), LicenseType.Module);
-                    SetActiveModules(ulong.Parse(licenseFlags[2]), LicenseType.Manifest);
-                    SetActiveModules(ulong.Parse(licenseFlags[3]), LicenseType.Report);
+                    SetActiveModules(ulong.Parse(licenseFlags[0]), LicenseType.ApplicationModules);
+                    SetActiveModules(ulong.Parse(licenseFlags[2]), LicenseType.Manifests);
+                    SetActiveModules(ulong.Parse(licenseFlags[3]), LicenseType.Reports);
                 }
 
                 // Set for any non-empty key, even one too short to grant anything. Nothing in this
@@ -141,17 +141,17 @@ namespace TORVODEX.LorneLio.BusinessObjects
             // here returns false.
             switch (licenseType)
             {
-                case LicenseType.Module:
+                case LicenseType.ApplicationModules:
                     // HasFlag is true only when every bit of licenseModule is set in the segment.
                     // A member whose value is zero always reports true.
                     hasLicense = licenseFlags[0].ToEnum<ModuleLicenseFlags>().HasFlag(licenseModule);
                     break;
 
-                case LicenseType.Manifest:
+                case LicenseType.Manifests:
                     hasLicense = licenseFlags[2].ToEnum<PassengerManifestLicenseFlags>().HasFlag(licenseModule);
                     break;
 
-                case LicenseType.Report:
+                case LicenseType.Reports:
                     hasLicense = licenseFlags[3].ToEnum<ReportLicenseFlags>().HasFlag(licenseModule);
                     break;
             }
@@ -232,17 +232,17 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
             switch (licenseType)
             {
-                case LicenseType.Module:
+                case LicenseType.ApplicationModules:
                     // Public static fields of an enum type are exactly its named members, so
                     // adding an enum member makes it take part here with no change to this loop.
                     fields = typeof(ModuleLicenseFlags).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
                     break;
 
-                case LicenseType.Manifest:
+                case LicenseType.Manifests:
                     fields = typeof(PassengerManifestLicenseFlags).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
                     break;
 
-                case LicenseType.Report:
+                case LicenseType.Reports:
                     fields = typeof(ReportLicenseFlags).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
                     break;
             }
@@ -256,15 +256,15 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 {
                     switch (licenseType)
                     {
-                        case LicenseType.Module:
+                        case LicenseType.ApplicationModules:
                             SetModuleLicense((ModuleLicenseFlags)field.GetValue(0));
                             break;
 
-                        case LicenseType.Manifest:
+                        case LicenseType.Manifests:
                             SetManifestLicense((PassengerManifestLicenseFlags)field.GetValue(0));
                             break;
 
-                        case LicenseType.Report:
+                        case LicenseType.Reports:
                             SetReportLicense((ReportLicenseFlags)field.GetValue(0));
                             break;
                     }
@@ -293,7 +293,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                     _testDatabase = true;
                     break;
 
-                case ModuleLicenseFlags.Apis:
+                case ModuleLicenseFlags.ApisModule:
                     _apisModule = true;
                     break;
 
@@ -305,16 +305,16 @@ namespace TORVODEX.LorneLio.BusinessObjects
                     _interactiveVetting = true;
                     break;
 
-                case ModuleLicenseFlags.IDentiFly:
+                case ModuleLicenseFlags.IDentiFlyModule:
                     _identiFlyModule = true;
                     break;
 
                 // The Concierge flag in the module segment is what turns on ConciergeInstall.
-                case ModuleLicenseFlags.Concierge:
+                case ModuleLicenseFlags.ConciergeInstall:
                     _conciergeInstall = true;
                     break;
 
-                case ModuleLicenseFlags.Dcs:
+                case ModuleLicenseFlags.DcsModule:
                     _dcsModule = true;
                     break;
 
@@ -322,55 +322,55 @@ namespace TORVODEX.LorneLio.BusinessObjects
                     _seatingChart = true;
                     break;
 
-                case ModuleLicenseFlags.Boarding:
+                case ModuleLicenseFlags.BoardingModule:
                     _boardingModule = true;
                     break;
 
-                case ModuleLicenseFlags.Crew:
+                case ModuleLicenseFlags.CrewModule:
                     _crewModule = true;
                     break;
 
-                case ModuleLicenseFlags.KnownTravelers:
+                case ModuleLicenseFlags.KnownTravelersModule:
                     _knownTravelersModule = true;
                     break;
 
-                case ModuleLicenseFlags.Biometrics:
+                case ModuleLicenseFlags.BiometricsModule:
                     _biometricsModule = true;
                     break;
 
-                case ModuleLicenseFlags.Health:
+                case ModuleLicenseFlags.HealthCheckModule:
                     _healthCheckModule = true;
                     break;
 
-                case ModuleLicenseFlags.Ancillary:
+                case ModuleLicenseFlags.AncillaryModule:
                     _ancillaryModule = true;
                     break;
 
-                case ModuleLicenseFlags.Blacklists:
+                case ModuleLicenseFlags.BlacklistsModule:
                     _blacklistsModule = true;
                     break;
 
-                case ModuleLicenseFlags.Profiling:
+                case ModuleLicenseFlags.ProfilingModule:
                     _profilingModule = true;
                     break;
 
-                case ModuleLicenseFlags.BagTracking:
+                case ModuleLicenseFlags.BagTrackingModule:
                     _bagTrackingModule = true;
                     break;
 
-                case ModuleLicenseFlags.Operations:
+                case ModuleLicenseFlags.OperationsModule:
                     _operationsModule = true;
                     break;
 
-                case ModuleLicenseFlags.TripBuilder:
+                case ModuleLicenseFlags.TripBuilderModule:
                     _tripBuilderModule = true;
                     break;
 
-                case ModuleLicenseFlags.Employee:
+                case ModuleLicenseFlags.EmployeeModule:
                     _employeeModule = true;
                     break;
 
-                case ModuleLicenseFlags.Dashboard:
+                case ModuleLicenseFlags.DashboardModule:
                     _dashboardModule = true;
                     break;
             }
@@ -384,7 +384,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             switch (option)
             {
-                case PassengerManifestLicenseFlags.FTP:
+                case PassengerManifestLicenseFlags.FtpImport:
                     _ftpManifestImport = true;
                     break;
 
@@ -404,7 +404,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                     _appleVacationsManifestImport = true;
                     break;
 
-                case PassengerManifestLicenseFlags.CheckTsa:
+                case PassengerManifestLicenseFlags.CheckTSA:
                     _checkTsaManifestImport = true;
                     break;
 
@@ -480,7 +480,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                     _vacationHawaiiManifestImport = true;
                     break;
 
-                case PassengerManifestLicenseFlags.Xael:
+                case PassengerManifestLicenseFlags.XAEL:
                     _xaelManifestImport = true;
                     break;
             }
@@ -494,15 +494,15 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             switch (option)
             {
-                case ReportLicenseFlags.ManifestReportExport:
+                case ReportLicenseFlags.Manifest:
                     _manifestReportExport = true;
                     break;
 
-                case ReportLicenseFlags.WatchlistReportExport:
+                case ReportLicenseFlags.Watchlist:
                     _watchlistReportExport = true;
                     break;
 
-                case ReportLicenseFlags.WeightDistributionExport:
+                case ReportLicenseFlags.WeightDistribution:
                     _weightDistributionReportExport = true;
                     break;
             }

@@ -82,8 +82,8 @@ namespace TORVODEX.LorneLio.BusinessObjects
             _birthplaceAddress  = new Address();
             // The two document slots are numbered 1 and 2 and exist from construction, so
             // TravelDocuments and IsDirty can read them without null checks.
-            _travelDocument1    = new TravelDocument(TravelDocumentOwnerType.CrewMember, 1);
-            _travelDocument2    = new TravelDocument(TravelDocumentOwnerType.CrewMember, 2);
+            _travelDocument1    = new TravelDocument(TravelDocumentOwnerType.Crew, 1);
+            _travelDocument2    = new TravelDocument(TravelDocumentOwnerType.Crew, 2);
             _telephone          = String.Empty;
             _telephone2         = String.Empty;
             _email              = String.Empty;
@@ -221,7 +221,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get
             {
-                return this.StatusOnBoard == CrewStatusOnBoard.Cockpit;
+                return this.StatusOnBoard == CrewStatusOnBoard.CR1;
             }
         }
 
@@ -525,7 +525,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                 switch (_fileStatus)
                 {
-                    case (MasterCrewMemberSyncStatus.New):
+                    case (MasterCrewMemberSyncStatus.Add):
                         return "add";
                     case (MasterCrewMemberSyncStatus.Change):
                         return "chg";

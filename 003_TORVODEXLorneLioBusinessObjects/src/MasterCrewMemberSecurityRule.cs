@@ -26,8 +26,8 @@ namespace TORVODEX.LorneLio.BusinessObjects
             this._id = Guid.Empty;
             this._countryEntity = String.Empty;
             this._carrierCodes = String.Empty;
-            this._transmissionType = ApisTransmissionType.None;
-            this._watchlistVetMode = WatchlistVetMode.None;
+            this._transmissionType = ApisTransmissionType.NotSet;
+            this._watchlistVetMode = WatchlistVetMode.Never;
             this._hasCrewMemberAddTrigger = false;
             this._hasCrewMemberChangeTrigger = false;
             this._hasCrewMemberDeleteTrigger = false;
@@ -90,7 +90,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             // None is the "not chosen" value, so a rule must name a concrete transmission type to
             // pass validation.
-            return this._transmissionType != ApisTransmissionType.None;
+            return this._transmissionType != ApisTransmissionType.NotSet;
         }
 
         #endregion
@@ -190,7 +190,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             get
             {
                 // None shows as "*** ANY ***". Any other value shows its enum description.
-                return this._transmissionType == ApisTransmissionType.None ? "*** ANY ***" : this._transmissionType.GetDescription();
+                return this._transmissionType == ApisTransmissionType.NotSet ? "*** ANY ***" : this._transmissionType.GetDescription();
             }
         }
 

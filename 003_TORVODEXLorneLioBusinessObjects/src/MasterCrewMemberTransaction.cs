@@ -20,7 +20,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             this._carrierCode = String.Empty;
             this._countryEntity = String.Empty;
             // None marks a transaction whose type has not been set yet.
-            this._transactionType = MasterCrewMemberSyncStatus.None;
+            this._transactionType = MasterCrewMemberSyncStatus.NotSet;
             // TransactionSeqNo is a Byte, so it can only hold 0 to 255.
             this._transactionSeqNo = 0;
             this._transactionBy = String.Empty;

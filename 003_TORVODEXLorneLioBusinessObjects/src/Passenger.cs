@@ -708,7 +708,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			_bpLastName = string.Empty;
 			_bpFirstName = string.Empty;
 			_dob = null;
-			_type = PassengerType.Unknown;
+			_type = PassengerType.NotSet;
 			_parentID = Guid.Empty;
 			_gender = string.Empty;
 			_weight = 0;
@@ -796,7 +796,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			_telephone2 = string.Empty;
 			_email = string.Empty;
 			_isContactDetailsUnavailable = false;
-			_notificationOption = AlertNotificationOption.NotSet;
+			_notificationOption = AlertNotificationOption.None;
 			_isContactTracingSent = false;
 			_signature = null;
 			_reservationRemarks = string.Empty;
@@ -2608,7 +2608,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
 				// BagCategory.NotSet is passed together with an active status. All active bags are
 				// counted regardless of category.
-				return bags.GetBagsCountByCategoryAndCheckInStatus(BagCategory.NotSet, BagCheckInStatus.Active);
+				return bags.GetBagsCountByCategoryAndCheckInStatus(BagCategory.Any, BagCheckInStatus.Activated);
 			}
 		}
 		#endregion
@@ -2630,7 +2630,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 					return 0;
 				}
 
-				return bags.GetBagsCountByCategoryAndCheckInStatus(Bag.CheckedBagCategoryTypes, BagCheckInStatus.Active);
+				return bags.GetBagsCountByCategoryAndCheckInStatus(Bag.CheckedBagCategoryTypes, BagCheckInStatus.Activated);
 			}
 		}
 		#endregion
@@ -2652,7 +2652,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 					return 0;
 				}
 
-				return bags.GetBagsCountByCategoryAndCheckInStatus(Bag.CarryOnBagCategoryTypes, BagCheckInStatus.Active);
+				return bags.GetBagsCountByCategoryAndCheckInStatus(Bag.CarryOnBagCategoryTypes, BagCheckInStatus.Activated);
 			}
 		}
 		#endregion
@@ -3465,39 +3465,39 @@ namespace TORVODEX.LorneLio.BusinessObjects
 				{
 					// Vaccination Verification Status or Health Check Verification Status were 
 					// not assigned or is set to a value that's prohibitive
-					return SecurityBoardStatus.DoNotBoard;
+					return SecurityBoardStatus.Denied;
 				}
 
 				if (HasProhibitiveHealthCheckAttestationStatus)
 				{
 					// Health Check Attestation Status wasn't assigned or is set to a value that's 
 					// prohibitive
-					return SecurityBoardStatus.DoNotBoard;
+					return SecurityBoardStatus.Denied;
 				}
 
 				if (IsDeniedScreeningStatus)
 				{
 					// Passenger was flagged 'Denied Boarding' during check-in
-					return SecurityBoardStatus.DoNotBoard;
+					return SecurityBoardStatus.Denied;
 				}
 				
 				if (!ApisComplete)
 				{
 					// Missing passenger complete flag which means no API/APP for passenger was done or
 					// there was an issue completing an iAPI request
-					return SecurityBoardStatus.DoNotBoard;
+					return SecurityBoardStatus.Denied;
 				}
 				
 				// Check to see if passenger is required to go through the country vetting process
 				if (!IsPassengerApisEnabled || !Flight.HasPassengerSecurityRules || !Flight.PassengerSecurityRules.CombinedSecurityRule.HasSecurityClearanceRequirement)
 				{
 					// Destination isn't an API/APP country or doesn't require a security clearance
-					return SecurityBoardStatus.Clear;
+					return SecurityBoardStatus.Cleared;
 				}
 				else if (!HasSecurityTransactions)
 				{
 					// Destination requires security clearance at close-out but hasn't been vetted yet
-					return SecurityBoardStatus.DoNotBoard;
+					return SecurityBoardStatus.Denied;
 				}
 				else
 				{
@@ -3524,7 +3524,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 								if (!SecurityTransactions.HasWatchlistVetTransactionsForCountry(passengerSecurityRule.CountryEntity))
 								{
 									// If we haven't watchlist vetted the pax then don't allow the pax to board yet
-									return SecurityBoardStatus.DoNotBoard;
+									return SecurityBoardStatus.Denied;
 								}
 							}
 							
@@ -3534,7 +3534,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 							{
 								// Passenger hasn't been cleared against iAPI vetting yet, vetting is required 
 								// for the this route, and the carrier is not experiencing a comms outage
-								return SecurityBoardStatus.DoNotBoard;
+								return SecurityBoardStatus.Denied;
 							}
 						}
 					}
@@ -3546,9 +3546,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
 					// Check if passenger requires a secondary security screening before the 
 					// passenger is cleared to board; overwrite board status if needed
-					if (IsSecondaryScreeningStatus && boardStatus == SecurityBoardStatus.Clear)
+					if (IsSecondaryScreeningStatus && boardStatus == SecurityBoardStatus.Cleared)
 					{
-						boardStatus = SecurityBoardStatus.ConditionalBoard;
+						boardStatus = SecurityBoardStatus.Conditional;
 					}
 
 					// Passenger's security transactions are not set to a board status that prohibits boarding 
@@ -3665,19 +3665,19 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
 					// Check if passenger requires a secondary security screening before the 
 					// passenger is cleared to board; overwrite board status if needed
-					if (IsSecondaryScreeningStatus && boardStatus == SecurityBoardStatus.Clear)
+					if (IsSecondaryScreeningStatus && boardStatus == SecurityBoardStatus.Cleared)
 					{
 						securityRequirements.AppendLine("Cleared to Board but Secondary Screening is required");
 					}
-					else if (boardStatus == SecurityBoardStatus.Clear)
+					else if (boardStatus == SecurityBoardStatus.Cleared)
 					{
 						securityRequirements.AppendLine("Cleared to Board");
 					}
-					else if (boardStatus == SecurityBoardStatus.ConditionalBoard)
+					else if (boardStatus == SecurityBoardStatus.Conditional)
 					{
 						securityRequirements.AppendLine("Cleared to Board but additional actions may need to be taken");
 					}
-					else if (boardStatus == SecurityBoardStatus.DoNotBoard)
+					else if (boardStatus == SecurityBoardStatus.Denied)
 					{
 						securityRequirements.AppendLine("Has 'Do Not Board' vetting or travel document validation response");
 					}
@@ -3696,7 +3696,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
 				// Both NotSet, which includes deleted passengers, and DoNotBoard count as not
 				// cleared. Clear and ConditionalBoard count as cleared.
-				return boardStatus != SecurityBoardStatus.NotSet && boardStatus != SecurityBoardStatus.DoNotBoard;
+				return boardStatus != SecurityBoardStatus.NotSet && boardStatus != SecurityBoardStatus.Denied;
 			}
 		}
 		#endregion
@@ -3741,20 +3741,20 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		#region IsTsaPreCheck (Boolean)
 		public bool IsTsaPreCheckForCountry(string countryEntity)
 		{
-			return !IsDeleted && IsInteractiveVetForCountry(countryEntity) && VettingStatus == VetResult.KnownTraveler;
+			return !IsDeleted && IsInteractiveVetForCountry(countryEntity) && VettingStatus == VetResult.Known;
 		}
 		#endregion
 		#region IsInsufficientData (Boolean)
 		public bool IsInsufficientData
 		{
-			get { return !IsDeleted && VettingStatus == VetResult.InsufficientData; }
+			get { return !IsDeleted && VettingStatus == VetResult.Insufficient; }
 		}
 		#endregion
 
 		#region IsInteractiveVetForCountry (Boolean)
 		public bool IsInteractiveVetForCountry(string countryEntity)
 		{
-			return !IsDeleted && SecurityTransactions.GetCurrentTransaction(countryEntity, VetSource.InteractiveApi) != null;
+			return !IsDeleted && SecurityTransactions.GetCurrentTransaction(countryEntity, VetSource.iAPI) != null;
 		}
 		#endregion
 		#region IsInteractiveVetOutageOverrideRequired (Boolean) (Not "NOT" of IsCleared)
@@ -3844,7 +3844,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		#region IsWatchlistVetForCountry (Boolean)
 		public bool IsWatchlistVetForCountry(string countryEntity)
 		{
-			return !IsDeleted && SecurityTransactions.GetCurrentTransaction(countryEntity, VetSource.WatchlistWatchlist) != null;
+			return !IsDeleted && SecurityTransactions.GetCurrentTransaction(countryEntity, VetSource.Watchlists) != null;
 		}
 		#endregion
 		#region IsWatchlistVetCleared
@@ -3920,34 +3920,34 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			// Deleted passengers, and passengers with no health-check flights, are always Clear.
 			if (IsDeleted || ApplicableHealthCheckFlights.Count == 0)
 			{
-				return SecurityBoardStatus.Clear;
+				return SecurityBoardStatus.Cleared;
 			}
 
 			// Check Vaccination Verification Status
 			if (activityType == HealthCheckRequirementsValidationActivityType.Boarding && HasProhibitiveVaccinationVerificationStatus)
 			{
-				return SecurityBoardStatus.DoNotBoard;
+				return SecurityBoardStatus.Denied;
 			}
 
 			// Check Verification Status
 			if (activityType == HealthCheckRequirementsValidationActivityType.CheckIn && HasProhibitiveHealthCheckVerificationStatusForCheckIn)
 			{
-				return SecurityBoardStatus.DoNotBoard;
+				return SecurityBoardStatus.Denied;
 			}
 			
 			if (activityType == HealthCheckRequirementsValidationActivityType.Boarding && HasProhibitiveHealthCheckVerificationStatusForBoarding)
 			{
-				return SecurityBoardStatus.DoNotBoard;
+				return SecurityBoardStatus.Denied;
 			}
 
 			// Check Attestation Status
 			if (HasProhibitiveHealthCheckAttestationStatus)
 			{
-				return SecurityBoardStatus.DoNotBoard;
+				return SecurityBoardStatus.Denied;
 			}
 
 			// Pax cleared all requirements or there were none
-			return SecurityBoardStatus.Clear;
+			return SecurityBoardStatus.Cleared;
 		}
 		#endregion
 		#region GetHealthCheckRequirements (string)
@@ -4023,13 +4023,13 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		#region HasProhibitiveHealthCheckStatusForCheckIn (bool)
 		public bool HasProhibitiveHealthCheckStatusForCheckIn
 		{
-			get { return GetHealthCheckStatus(HealthCheckRequirementsValidationActivityType.CheckIn) == SecurityBoardStatus.DoNotBoard; }
+			get { return GetHealthCheckStatus(HealthCheckRequirementsValidationActivityType.CheckIn) == SecurityBoardStatus.Denied; }
 		}
 		#endregion
 		#region HasProhibitiveHealthCheckStatusForBoarding (bool)
 		public bool HasProhibitiveHealthCheckStatusForBoarding
 		{
-			get { return GetHealthCheckStatus(HealthCheckRequirementsValidationActivityType.Boarding) == SecurityBoardStatus.DoNotBoard; }
+			get { return GetHealthCheckStatus(HealthCheckRequirementsValidationActivityType.Boarding) == SecurityBoardStatus.Denied; }
 		}
 		#endregion
 		#region HasVaccinationRequirement (bool)
@@ -4079,7 +4079,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 				if (IsDeleted || applicableHealthCheckFlights.Count == 0 || !applicableHealthCheckFlights.HasHealthCheckRequirements || applicableHealthCheckFlights.IsHealthCheckVerificationOptional || !applicableHealthCheckFlights.IsHealthCheckVerificationRequired)
 				{
 					// Health Check is does not apply or is optional, so return the default status
-					return HealthCheckVerificationStatus.NotSet;
+					return HealthCheckVerificationStatus.NotApplicable;
 				}
 
 				foreach (var applicableHealthCheckFlight in applicableHealthCheckFlights)
@@ -4109,7 +4109,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 								// not change the result.
 								switch (healthCheckTransaction.VerificationStatus)
 								{
-									case HealthCheckVerificationStatus.NotSet:
+									case HealthCheckVerificationStatus.NotApplicable:
 									case HealthCheckVerificationStatus.ManualVerifyRequired:
 										atLeastOneManualVerifyRequired = true;
 										continue;
@@ -4132,7 +4132,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 				// when every required rule has a transaction in some other status.
 				if (allNotVerificationRequired)
 				{
-					return HealthCheckVerificationStatus.NotSet;
+					return HealthCheckVerificationStatus.NotApplicable;
 				}
 				else if (atLeastOneOverrideRequired)
 				{
@@ -4148,7 +4148,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 				}
 				else
 				{
-					return HealthCheckVerificationStatus.Verified;
+					return HealthCheckVerificationStatus.Pass;
 				}
 			}
 		}
@@ -4253,7 +4253,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 				if (applicableHealthCheckFlights.Count == 0 || !applicableHealthCheckFlights.HasHealthCheckRequirements || applicableHealthCheckFlights.IsHealthCheckAttestationOptional || !applicableHealthCheckFlights.IsHealthCheckAttestationRequired)
 				{
 					// Health Check is does not apply or is optional, so return the default status
-					return HealthCheckAttestationStatus.NotSet;
+					return HealthCheckAttestationStatus.NotApplicable;
 				}
 
 				foreach (var applicableHealthCheckFlight in applicableHealthCheckFlights)
@@ -4309,7 +4309,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 				}
 				else
 				{
-					return HealthCheckAttestationStatus.NotSet;
+					return HealthCheckAttestationStatus.NotApplicable;
 				}
 			}
 		}
@@ -4408,7 +4408,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
 			if (applicableHealthCheckFlights.Count == 0 || !applicableHealthCheckFlights.HasHealthCheckRequirements)
 			{
-				return SecurityBoardStatus.Clear;
+				return SecurityBoardStatus.Cleared;
 			}
 
 			foreach (var applicableHealthCheckFlight in applicableHealthCheckFlights)
@@ -4423,25 +4423,25 @@ namespace TORVODEX.LorneLio.BusinessObjects
 					// alone, whenever the rule requires vaccination.
 					if (healthCheckRule.IsVaccinationRequired && HasProhibitiveVaccinationVerificationStatus)
 					{
-						return SecurityBoardStatus.DoNotBoard;
+						return SecurityBoardStatus.Denied;
 					}
 
 					// Check Verification Status
 					if (!applicableHealthCheckFlight.IsHealthCheckVerificationOptional && !HealthCheckRule.ValidForBoardingHealthCheckVerificationStatuses.Contains(GetHealthCheckRuleVerificationStatus(healthCheckRuleID)))
 					{
-						return SecurityBoardStatus.DoNotBoard;
+						return SecurityBoardStatus.Denied;
 					}
 
 					// Check Attestation Status
 					if (!applicableHealthCheckFlight.IsHealthCheckAttestationOptional && !HealthCheckRule.ValidForBoardingHealthCheckAttestationStatuses.Contains(GetHealthCheckRuleAttestationStatus(healthCheckRuleID)))
 					{
-						return SecurityBoardStatus.DoNotBoard;
+						return SecurityBoardStatus.Denied;
 					}
 				}
 			}
 
 			// Pax cleared all requirements or there were none
-			return SecurityBoardStatus.Clear;
+			return SecurityBoardStatus.Cleared;
 		}
 		#endregion
 		#region GetHealthCheckRuleVerificationStatus
@@ -4470,7 +4470,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			if (applicableHealthCheckFlights.Count == 0 || !applicableHealthCheckFlights.HasHealthCheckRequirements || applicableHealthCheckFlights.IsHealthCheckVerificationOptional)
 			{
 				// Health Check is does not apply or is optional, so return the default status
-				return HealthCheckVerificationStatus.NotSet;
+				return HealthCheckVerificationStatus.NotApplicable;
 			}
 			
 			foreach (var applicableHealthCheckFlight in applicableHealthCheckFlights)
@@ -4497,7 +4497,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 						// No transaction for the rule or it still requires a manual verification
 						atLeastOneManualVerifyRequired = true;
 					}
-					else if (healthCheckTransaction.VerificationStatus == HealthCheckVerificationStatus.Verified)
+					else if (healthCheckTransaction.VerificationStatus == HealthCheckVerificationStatus.Pass)
 					{
 						// There was at least one rule issued and the pax is still verified one so don't inspect the other verification statuses
 						atLeastOneVerified = true;
@@ -4533,11 +4533,11 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			}
 			else if (atLeastOneVerified)
 			{
-				return HealthCheckVerificationStatus.Verified;
+				return HealthCheckVerificationStatus.Pass;
 			}
 			else
 			{
-				return HealthCheckVerificationStatus.NotSet;
+				return HealthCheckVerificationStatus.NotApplicable;
 			}
 		}
 		#endregion
@@ -4566,7 +4566,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			if (applicableHealthCheckFlights.Count == 0 || !applicableHealthCheckFlights.HasHealthCheckRequirements || applicableHealthCheckFlights.IsHealthCheckAttestationOptional)
 			{
 				// Health Check is does not apply or is optional, so return the default status
-				return HealthCheckAttestationStatus.NotSet;
+				return HealthCheckAttestationStatus.NotApplicable;
 			}
 
 			foreach (var applicableHealthCheckFlight in applicableHealthCheckFlights)
@@ -4636,7 +4636,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			}
 			else
 			{
-				return HealthCheckAttestationStatus.NotSet;
+				return HealthCheckAttestationStatus.NotApplicable;
 			}
 		}
 		#endregion
@@ -5113,7 +5113,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 				isPassengerChanged = true;
 			}
 			// Type
-			if (chgPassenger.Type != PassengerType.Unknown && !Type.Equals(chgPassenger.Type))
+			if (chgPassenger.Type != PassengerType.NotSet && !Type.Equals(chgPassenger.Type))
 			{
 				Type = chgPassenger.Type;
 				isPassengerChanged = true;
@@ -5503,7 +5503,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
 			// An unknown type is worked out from DOB using the segment's age limits. Without a
 			// DOB, the existing Type is kept.
-			if (mobilePax.Type == PassengerType.Unknown)
+			if (mobilePax.Type == PassengerType.NotSet)
 			{
 				SetTypeFromDOB(flightSegment.ChildAge, flightSegment.AdultAge);
 			}
@@ -5715,7 +5715,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		public static PassengerType GetTypeFromDOB(DateTime? dob, byte childAge, byte adultAge)
 		{
 			int age = 0;
-			PassengerType type = PassengerType.Unknown;
+			PassengerType type = PassengerType.NotSet;
 
 			// Age in whole years as of today. With childAge 2 and adultAge 12: age 1 is Infant, 5
 			// is Child, and 12 or more is Adult. A negative age gives Unknown.
@@ -5723,7 +5723,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
 			if (age < 0)
 			{
-				type = PassengerType.Unknown;
+				type = PassengerType.NotSet;
 			}
 			else if (age < childAge)
 			{
@@ -5978,11 +5978,11 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			// toward having details but is never chosen as the option.
 			if (!this.HasContactDetails)
 			{
-				NotificationOption = AlertNotificationOption.NotSet;
+				NotificationOption = AlertNotificationOption.None;
 			}
 			else if (this.IsValidTelephone() && this.IsValidEmail())
 			{
-				NotificationOption = AlertNotificationOption.PrimaryTelephoneAndEmail;
+				NotificationOption = AlertNotificationOption.Both;
 			}
 			else if (this.IsValidEmail())
 			{
@@ -5990,11 +5990,11 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			}
 			else if (this.IsValidTelephone())
 			{
-				NotificationOption = AlertNotificationOption.PrimaryTelephone;
+				NotificationOption = AlertNotificationOption.SMS;
 			}
 			else
 			{
-				NotificationOption = AlertNotificationOption.NotSet;
+				NotificationOption = AlertNotificationOption.None;
 			}
 		}
 		#endregion
@@ -6336,7 +6336,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			{
 				// Each transaction is deep-copied and moved onto this passenger's ID, so the
 				// source flight's transactions stay independent.
-				PassengerSecurityTransaction newTransaction = passengerSecurityTransaction.DeepCopy();
+				PassengerSecurityTransaction newTransaction = passengerSecurityTransaction.Clone();
 				newTransaction.PassengerID = this.ID;
 				SecurityTransactions.AddPassengerSecurityTransaction(newTransaction);
 			}

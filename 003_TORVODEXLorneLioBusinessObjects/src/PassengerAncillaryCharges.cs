@@ -125,7 +125,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public PassengerAncillaryCharges FindBagChargesByPaxID(Guid paxID)
         {
-            return this.Where(x => x.ChargeType == AncillaryChargeType.Bag && x.PaxID == paxID).ToList().ToObjectList<PassengerAncillaryCharge, PassengerAncillaryCharges>();
+            return this.Where(x => x.ChargeType == AncillaryChargeType.Baggage && x.PaxID == paxID).ToList().ToObjectList<PassengerAncillaryCharge, PassengerAncillaryCharges>();
         }
         /// <summary>
         /// Returns the first match or null. When the same charge ID appears for several seats or

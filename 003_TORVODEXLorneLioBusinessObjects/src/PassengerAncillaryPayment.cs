@@ -60,7 +60,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			_status = String.Empty;
 			_message = String.Empty;
 			// Defaults to a credit card payment.
-			_paymentType = PaymentType.CreditCard;
+			_paymentType = PaymentType.Credit;
 			_creditCardType = new CreditCardType();
 			_paymentAccount = String.Empty;
 			_creditCardProcessingFeeDefaultCurrencyAmount = 0;

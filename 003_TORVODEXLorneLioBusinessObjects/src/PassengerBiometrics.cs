@@ -1324,7 +1324,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
 				// Unknown means no finger has a positive score. The manual override is not
 				// considered.
-				return FingerPosition.Unknown;
+				return FingerPosition.NotSet;
 			}
 		}
 
@@ -1492,9 +1492,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		/// single-finger branches leave untouched; clearing one finger can therefore leave the
 		/// record verified through the override.
 		/// </summary>
-		public void ResetFingerBiometrics(TORVODEX.LorneLio.Enums.FingerPosition fingerIndex = FingerPosition.Unknown)
+		public void ResetFingerBiometrics(TORVODEX.LorneLio.Enums.FingerPosition fingerIndex = FingerPosition.NotSet)
 		{
-			if (fingerIndex == FingerPosition.Unknown)
+			if (fingerIndex == FingerPosition.NotSet)
 			{
 				// Left Hand.
 				this.ResetFingerLeftThumbBiometrics();
@@ -1561,9 +1561,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		/// override in place. After this the enrolment count is 0, but verified fingers still
 		/// count.
 		/// </summary>
-		public void ResetFingerEnrollment(TORVODEX.LorneLio.Enums.FingerPosition fingerIndex = FingerPosition.Unknown)
+		public void ResetFingerEnrollment(TORVODEX.LorneLio.Enums.FingerPosition fingerIndex = FingerPosition.NotSet)
 		{
-			if (fingerIndex == FingerPosition.Unknown)
+			if (fingerIndex == FingerPosition.NotSet)
 			{
 				// Left Hand.
 				this.ResetFingerLeftThumbEnrollment();
@@ -1625,9 +1625,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		/// The default Unknown clears every finger's verification and the manual override. A
 		/// single-finger reset keeps the override.
 		/// </summary>
-		public void ResetFingerVerification(TORVODEX.LorneLio.Enums.FingerPosition fingerIndex = FingerPosition.Unknown)
+		public void ResetFingerVerification(TORVODEX.LorneLio.Enums.FingerPosition fingerIndex = FingerPosition.NotSet)
 		{
-			if (fingerIndex == FingerPosition.Unknown)
+			if (fingerIndex == FingerPosition.NotSet)
 			{
 				// Left Hand.
 				this.ResetFingerLeftThumbVerification();

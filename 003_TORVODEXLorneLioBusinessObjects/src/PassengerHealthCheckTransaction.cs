@@ -51,7 +51,7 @@ namespace TORVODEX.LorneLio.BusinessObjects {
             _countryEntity = string.Empty;
             _requirements = new SerializableDictionary<Guid, bool>();
 
-            _verificationStatus = HealthCheckVerificationStatus.None;
+            _verificationStatus = HealthCheckVerificationStatus.NotApplicable;
             _verificationRemarks = string.Empty;
 
             _attestationResponseID = Guid.Empty;
@@ -299,7 +299,7 @@ namespace TORVODEX.LorneLio.BusinessObjects {
         }
 
         public void ClearVerificationStatus() {
-            VerificationStatus = HealthCheckVerificationStatus.None;
+            VerificationStatus = HealthCheckVerificationStatus.NotApplicable;
             VerificationRemarks = string.Empty;
         }
 

@@ -191,8 +191,8 @@ namespace TORVODEX.LorneLio.BusinessObjects
             _travelDocExpiry2 = null;
             _travelDocIssue2 = string.Empty;
             _apisComplete = false;
-            _vettingStatus = VetResult.Unknown;
-            _screeningStatus = PassengerScreenStatus.Unknown;
+            _vettingStatus = VetResult.NotSet;
+            _screeningStatus = PassengerScreenStatus.NotSet;
             _screeningRemarks = string.Empty;
             _travelCategoryCode = string.Empty;
             _ofacCode = string.Empty;
@@ -209,7 +209,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             _seatingZone = string.Empty;
             _seatRow = 0;
             _checkedIn = false;
-            _checkInLocation = CheckInType.Unknown;
+            _checkInLocation = CheckInType.NotSet;
             _checkInTimestamp = null;
             _bpIssued = false;
             _bpPrintCount = false;
@@ -220,10 +220,10 @@ namespace TORVODEX.LorneLio.BusinessObjects
             _telephone2 = String.Empty;
             _email = String.Empty;
             _signature = null;
-            _healthCheckVaccinationStatus = HealthCheckVaccinationStatus.Unknown;
-            _healthCheckVaccinationVerificationStatus = HealthCheckVaccinationVerificationStatus.Unknown;
-            _healthCheckTestResult = HealthCheckTestResult.Unknown;
-            _healthCheckTestVerificationStatus = HealthCheckTestVerificationStatus.Unknown;
+            _healthCheckVaccinationStatus = HealthCheckVaccinationStatus.NotSet;
+            _healthCheckVaccinationVerificationStatus = HealthCheckVaccinationVerificationStatus.NotSet;
+            _healthCheckTestResult = HealthCheckTestResult.NotSet;
+            _healthCheckTestVerificationStatus = HealthCheckTestVerificationStatus.NotSet;
             _healthCheckVerificationStatus = string.Empty;
             _healthCheckVerificationRemarks = string.Empty;
             _healthCheckAttestationResponse = string.Empty;
@@ -763,7 +763,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         }
         public bool IsTsaPreCheck
         {
-            get { return (!IsDeleted && VettingStatus == VetResult.TSAPreCheck); }
+            get { return (!IsDeleted && VettingStatus == VetResult.TsaPreCheck); }
         }
         public bool IsSelectee
         {
@@ -775,7 +775,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         }
         public bool IsInsufficientData
         {
-            get { return (!IsDeleted && VettingStatus == VetResult.InsufficientData); }
+            get { return (!IsDeleted && VettingStatus == VetResult.Insufficient); }
         }
         public PassengerScreenStatus ScreeningStatus
         {

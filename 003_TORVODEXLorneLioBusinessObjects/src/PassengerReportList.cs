@@ -1,4 +1,3 @@
-using TORVODEX.Shared.BusinessObjects;
 using TORVODEX.Shared.DTOs;
 using TORVODEX.Shared.Enums;
 using TORVODEX.Shared.Extensions;

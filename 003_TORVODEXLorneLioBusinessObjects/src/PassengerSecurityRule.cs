@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Linq;
-using Utilities = TORVODEX.Shared.Utilities;
 using Validation = TORVODEX.Shared.BOs;
 using Attributes = TORVODEX.Shared.Attributes;
 using Enums = TORVODEX.LorneLio.Enums;
@@ -105,10 +104,10 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		{
 			_id = Guid.Empty;
 			_countryEntity = string.Empty;
-			_flightType = FlightType.None;
-			_flightRouting = FlightRouting.None;
+			_flightType = FlightType.NotSet;
+			_flightRouting = FlightRouting.NotSet;
 			_carrierCodes = string.Empty;
-			_carrierOriginType = CarrierOriginType.None;
+			_carrierOriginType = CarrierOriginType.NotSet;
 			_transmissionType = ApisTransmissionType.API;
 			_isBatchSubmissionRequired = false;
 			_isBatchValidationRequired = false;
@@ -116,7 +115,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			// batch submission is later turned on.
 			_batchTriggerHours = 72;
 			_isSecurityClearanceForCloseOutRequired = false;
-			_watchlistVetMode = WatchlistVetMode.None;
+			_watchlistVetMode = WatchlistVetMode.Never;
 			_hasFlightAddTrigger = false;
 			_hasFlightChangeTrigger = false;
 			_hasFlightCancelTrigger = false;
@@ -209,7 +208,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		/// </summary>
 		public bool IsValidFlightType()
 		{
-			return _flightType != FlightType.None;
+			return _flightType != FlightType.NotSet;
 		}
 
 		/// <summary>
@@ -217,7 +216,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		/// </summary>
 		public bool IsValidFlightRouting()
 		{
-			return _flightRouting != FlightRouting.None;
+			return _flightRouting != FlightRouting.NotSet;
 		}
 
 		/// <summary>
@@ -226,7 +225,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		/// </summary>
 		public bool IsValidTransmissionType()
 		{
-			return _transmissionType != ApisTransmissionType.None;
+			return _transmissionType != ApisTransmissionType.NotSet;
 		}
 
 		/// <summary>
@@ -290,7 +289,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			{
 				// Both an empty selection and one with every listed flag set read as ANY. Any
 				// other combination lists the descriptions of the set flags, joined with commas.
-				return (_flightType == FlightType.None || _flightType.HasAllFlags(FlightType.Scheduled, FlightType.Charter, FlightType.Technical, FlightType.Unspecified))
+				return (_flightType == FlightType.NotSet || _flightType.HasAllFlags(FlightType.Scheduled, FlightType.Charter, FlightType.Technical, FlightType.NotSet))
 					? SELECTION_ANY_CAPTION 
 					: string.Join(", ", _flightType.GetDescriptions()); 
 			}
@@ -308,7 +307,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			{
 				// The routing selection follows the same rule as flight types: None, or all five
 				// routings set, reads as ANY.
-				return (_flightRouting == FlightRouting.None || _flightRouting.HasAllFlags(FlightRouting.Domestic, FlightRouting.Arrival, FlightRouting.Departure, FlightRouting.Overflight, FlightRouting.Transit))
+				return (_flightRouting == FlightRouting.NotSet || _flightRouting.HasAllFlags(FlightRouting.Domestic, FlightRouting.Inbound, FlightRouting.Outbound, FlightRouting.Overflight, FlightRouting.Transit))
 					? SELECTION_ANY_CAPTION
 					: string.Join(", ", _flightRouting.GetDescriptions());
 			}
@@ -330,7 +329,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		{
 			get 
 			{
-				if (_carrierOriginType != CarrierOriginType.None)
+				if (_carrierOriginType != CarrierOriginType.NotSet)
 					return _carrierOriginType.GetDescription();
 
 				return string.IsNullOrEmpty(_carrierCodes) ? SELECTION_ANY_CAPTION : _carrierCodes; 
@@ -347,7 +346,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		{
 			// CarrierSelection also reads the origin type first, so keep these two properties
 			// consistent.
-			get { return _carrierOriginType == CarrierOriginType.None ? SELECTION_ANY_CAPTION : _carrierOriginType.GetDescription(); }
+			get { return _carrierOriginType == CarrierOriginType.NotSet ? SELECTION_ANY_CAPTION : _carrierOriginType.GetDescription(); }
 		}
 
 		[Attributes.AuditTrail()]
@@ -358,7 +357,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		}
 		public string TransmissionTypeSelection
 		{
-			get { return _transmissionType == ApisTransmissionType.None ? SELECTION_ANY_CAPTION : _transmissionType.GetDescription(); }
+			get { return _transmissionType == ApisTransmissionType.NotSet ? SELECTION_ANY_CAPTION : _transmissionType.GetDescription(); }
 		}
 
 		[Attributes.AuditTrail()]
@@ -932,7 +931,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			};
 		}
 
-		public bool HasFlightCloseoutRequirement(FlightCloseOutTimeline timeline = FlightCloseOutTimeline.None, ApisTransmissionType transmissionType = ApisTransmissionType.None, bool isProductionEnvironment = true)
+		public bool HasFlightCloseoutRequirement(FlightCloseOutTimeline timeline = FlightCloseOutTimeline.NotSet, ApisTransmissionType transmissionType = ApisTransmissionType.NotSet, bool isProductionEnvironment = true)
 		{
 			// Only configs matching this transmission type and environment count. With no matching
 			// config the answer is false whatever the close-out flags say. A None argument falls
@@ -941,7 +940,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			if (!this.HasCommunicationConfigs || !this.CommunicationConfigs.HasCommunicationConfig(
 					new SecurityRuleCommunicationConfigFilter()
 					{ 
-						TransmissionType = (transmissionType != ApisTransmissionType.None)
+						TransmissionType = (transmissionType != ApisTransmissionType.NotSet)
 											? transmissionType
 											: this.TransmissionType,
 						IsProductionEnvironment = isProductionEnvironment

@@ -195,7 +195,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                         watchlistVet = true;
                     }
                 }
-                return watchlistVet ? WatchlistVetMode.Force : WatchlistVetMode.None;
+                return watchlistVet ? WatchlistVetMode.Force : WatchlistVetMode.Never;
             }
         }
 

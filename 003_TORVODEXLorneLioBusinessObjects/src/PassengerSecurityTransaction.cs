@@ -33,7 +33,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             _id = Guid.Empty;
             _passengerID = Guid.Empty;
             _countryEntity = string.Empty;
-            _source = VetSource.Undefined;
+            _source = VetSource.NotSet;
             _vettingResponseCode = string.Empty;
             _vettingResponse = null;
             _travelDocumentResponseCode = string.Empty;
@@ -188,22 +188,22 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                 // No vetting response to evaluate board status
                 if (this.VettingResponse == null)
-                    return SecurityBoardStatus.DO_NOT_BOARD;
+                    return SecurityBoardStatus.Denied;
 
                 // Vetting response status means do not board
                 if (!this.VettingResponse.IsClearToBoard || (this.HasTravelDocResponse && !this.TravelDocumentResponse.IsClearToBoard))
-                    return SecurityBoardStatus.DO_NOT_BOARD;
+                    return SecurityBoardStatus.Denied;
 
                 // Vetting response or travel document status means board with warning
                 if (this.VettingResponse.VettingStatus == VetResult.Warning || (this.HasTravelDocResponse && this.TravelDocumentResponse.IsWarning))
-                    return SecurityBoardStatus.BOARD_WITH_WARNING;
+                    return SecurityBoardStatus.Conditional;
 
                 // Vetting response and travel doc. response status is clear to board
                 if (this.VettingResponse.IsClearToBoard && (!this.HasTravelDocResponse || this.TravelDocumentResponse.IsClearToBoard))
-                    return SecurityBoardStatus.BOARD;
+                    return SecurityBoardStatus.Cleared;
 
                 // Returns Do Not Board; travel doc not clear to board
-                return SecurityBoardStatus.DO_NOT_BOARD;
+                return SecurityBoardStatus.Denied;
             }
         }
 
@@ -216,7 +216,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             get
             {
                 SecurityBoardStatus currentBoardStatus = this.BoardStatus;
-                return (currentBoardStatus == SecurityBoardStatus.BOARD_WITH_WARNING || currentBoardStatus == SecurityBoardStatus.DO_NOT_BOARD);
+                return (currentBoardStatus == SecurityBoardStatus.Conditional || currentBoardStatus == SecurityBoardStatus.Denied);
             }
         }
 

@@ -180,9 +180,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 {
                     // NotCleared wins at once, whatever order the transactions come in. For
                     // example, Cleared, NoResults, NotCleared gives NotCleared.
-                    if (transaction.BoardStatus == SecurityBoardStatus.NotCleared)
+                    if (transaction.BoardStatus == SecurityBoardStatus.Denied)
                     {
-                        return SecurityBoardStatus.NotCleared;
+                        return SecurityBoardStatus.Denied;
                     }
                     if (transaction.BoardStatus == SecurityBoardStatus.NoResults)
                     {
@@ -216,9 +216,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 // Selectee. Reordering the checks changes which status wins.
                 if (transactions.Count > 0)
                 {
-                    if (transactions.Any(x => x.VettingResponse != null && x.VettingResponse.VettingStatus == VetResult.InsufficientInformation))
+                    if (transactions.Any(x => x.VettingResponse != null && x.VettingResponse.VettingStatus == VetResult.Insufficient))
                     {
-                        return VetResult.InsufficientInformation;
+                        return VetResult.Insufficient;
                     }
                     if (transactions.Any(x => x.VettingResponse != null && x.VettingResponse.VettingStatus == VetResult.Inhibited))
                     {
@@ -228,9 +228,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
                     {
                         return VetResult.Selectee;
                     }
-                    if (transactions.Any(x => x.VettingResponse != null && x.VettingResponse.VettingStatus == VetResult.KnownTraveler))
+                    if (transactions.Any(x => x.VettingResponse != null && x.VettingResponse.VettingStatus == VetResult.Known))
                     {
-                        return VetResult.KnownTraveler;
+                        return VetResult.Known;
                     }
                     if (transactions.Any(x => x.VettingResponse != null && x.VettingResponse.VettingStatus == VetResult.Cleared))
                     {
@@ -240,7 +240,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
                 // Reached when the collection is empty or no latest transaction has a
                 // VettingResponse with one of the checked statuses.
-                return VetResult.NoResult;
+                return VetResult.NoData;
             }
         }
         #endregion
@@ -259,7 +259,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 {
                     // Looks at every transaction, not just the latest per country, so a superseded
                     // interactive entry still makes this true.
-                    return this.Any(x => x.Source == VetSource.InteractiveVetting);
+                    return this.Any(x => x.Source == VetSource.iAPI);
                 }
                 return false;
             }
@@ -274,7 +274,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             if (this.Count > 0)
             {
-                return this.Any(x => x.CountryEntity == countryEntity && x.Source == VetSource.InteractiveVetting);
+                return this.Any(x => x.CountryEntity == countryEntity && x.Source == VetSource.iAPI);
             }
             return false;
         }
@@ -286,7 +286,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// <returns></returns>
         public bool IsInteractiveVetClearedForCountry(string countryEntity)
         {
-            PassengerSecurityTransaction transaction = this.GetCurrentTransaction(countryEntity, VetSource.InteractiveVetting);
+            PassengerSecurityTransaction transaction = this.GetCurrentTransaction(countryEntity, VetSource.iAPI);
             return transaction != null && transaction.VettingResponse != null && transaction.VettingResponse.VettingStatus == VetResult.Cleared;
         }
 
@@ -297,8 +297,8 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// <returns></returns>
         public bool IsInteractiveVetKnownTravelerForCountry(string countryEntity)
         {
-            PassengerSecurityTransaction transaction = this.GetCurrentTransaction(countryEntity, VetSource.InteractiveVetting);
-            return transaction != null && transaction.VettingResponse != null && transaction.VettingResponse.VettingStatus == VetResult.KnownTraveler;
+            PassengerSecurityTransaction transaction = this.GetCurrentTransaction(countryEntity, VetSource.iAPI);
+            return transaction != null && transaction.VettingResponse != null && transaction.VettingResponse.VettingStatus == VetResult.Known;
         }
 
         /// <summary>
@@ -308,7 +308,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// <returns></returns>
         public bool IsInteractiveVetSelecteeForCountry(string countryEntity)
         {
-            PassengerSecurityTransaction transaction = this.GetCurrentTransaction(countryEntity, VetSource.InteractiveVetting);
+            PassengerSecurityTransaction transaction = this.GetCurrentTransaction(countryEntity, VetSource.iAPI);
             return transaction != null && transaction.VettingResponse != null && transaction.VettingResponse.VettingStatus == VetResult.Selectee;
         }
 
@@ -321,7 +321,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                 // Only the latest interactive transaction per country is checked, so an older
                 // Inhibited result that has been replaced does not count.
-                PassengerSecurityTransactions transactions = this.GetCurrentTransactions(VetSource.InteractiveVetting);
+                PassengerSecurityTransactions transactions = this.GetCurrentTransactions(VetSource.iAPI);
                 if (transactions.Count > 0)
                 {
                     return transactions.Any(x => x.VettingResponse != null && x.VettingResponse.VettingStatus == VetResult.Inhibited);
@@ -337,7 +337,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// <returns></returns>
         public bool IsInteractiveVetInhibitedForCountry(string countryEntity)
         {
-            PassengerSecurityTransaction transaction = this.GetCurrentTransaction(countryEntity, VetSource.InteractiveVetting);
+            PassengerSecurityTransaction transaction = this.GetCurrentTransaction(countryEntity, VetSource.iAPI);
             return transaction != null && transaction.VettingResponse != null && transaction.VettingResponse.VettingStatus == VetResult.Inhibited;
         }
 
@@ -348,8 +348,8 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// <returns></returns>
         public bool IsInteractiveVetInsufficientForCountry(string countryEntity)
         {
-            PassengerSecurityTransaction transaction = this.GetCurrentTransaction(countryEntity, VetSource.InteractiveVetting);
-            return transaction != null && transaction.VettingResponse != null && transaction.VettingResponse.VettingStatus == VetResult.InsufficientInformation;
+            PassengerSecurityTransaction transaction = this.GetCurrentTransaction(countryEntity, VetSource.iAPI);
+            return transaction != null && transaction.VettingResponse != null && transaction.VettingResponse.VettingStatus == VetResult.Insufficient;
         }
 
         /// <summary>
@@ -358,7 +358,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// <returns></returns>
         public bool IsInteractiveTravelDocVerificationDoNotBoardForCountry(string countryEntity)
         {
-            PassengerSecurityTransaction transaction = this.GetCurrentTransaction(countryEntity, VetSource.InteractiveVetting);
+            PassengerSecurityTransaction transaction = this.GetCurrentTransaction(countryEntity, VetSource.iAPI);
 
             // The null check covers VettingResponse, but TravelDocumentResponse is then read
             // directly.
@@ -379,7 +379,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                 if (this.Count > 0)
                 {
-                    return this.Any(x => x.Source == VetSource.WatchListMatching);
+                    return this.Any(x => x.Source == VetSource.Watchlists);
                 }
                 return false;
             }
@@ -394,7 +394,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             if (this.Count > 0)
             {
-                return this.Any(x => x.CountryEntity == countryEntity && x.Source == VetSource.WatchListMatching);
+                return this.Any(x => x.CountryEntity == countryEntity && x.Source == VetSource.Watchlists);
             }
             return false;
 
@@ -407,7 +407,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// <returns></returns>
         public bool IsWatchlistVetClearedForCountry(string countryEntity)
         {
-            PassengerSecurityTransaction transaction = this.GetCurrentTransaction(countryEntity, VetSource.WatchListMatching);
+            PassengerSecurityTransaction transaction = this.GetCurrentTransaction(countryEntity, VetSource.Watchlists);
             return transaction != null && transaction.VettingResponse != null && transaction.VettingResponse.VettingStatus == VetResult.Cleared;
         }
 
@@ -418,7 +418,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// <returns></returns>
         public bool IsWatchlistVetSelecteeForCountry(string countryEntity)
         {
-            PassengerSecurityTransaction transaction = this.GetCurrentTransaction(countryEntity, VetSource.WatchListMatching);
+            PassengerSecurityTransaction transaction = this.GetCurrentTransaction(countryEntity, VetSource.Watchlists);
             return transaction != null && transaction.VettingResponse != null && transaction.VettingResponse.VettingStatus == VetResult.Selectee;
         }
         /// <summary>
@@ -428,7 +428,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// <returns></returns>
         public bool IsWatchlistVetInhibitedForCountry(string countryEntity)
         {
-            PassengerSecurityTransaction transaction = this.GetCurrentTransaction(countryEntity, VetSource.WatchListMatching);
+            PassengerSecurityTransaction transaction = this.GetCurrentTransaction(countryEntity, VetSource.Watchlists);
             return transaction != null && transaction.VettingResponse != null && transaction.VettingResponse.VettingStatus == VetResult.Inhibited;
         }
         #endregion

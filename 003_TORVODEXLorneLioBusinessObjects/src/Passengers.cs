@@ -193,11 +193,11 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                 result = result.Where(x => !x.IsDeleted && !x.IsCheckedIn);
             }
-            if (filter.HasFlag(PassengerManifestFilter.Cleared))
+            if (filter.HasFlag(PassengerManifestFilter.ClearedToBoard))
             {
                 result = result.Where(x => !x.IsDeleted && x.IsClearedToBoard);
             }
-            if (filter.HasFlag(PassengerManifestFilter.NotCleared))
+            if (filter.HasFlag(PassengerManifestFilter.NotClearedToBoard))
             {
                 result = result.Where(x => !x.IsDeleted && !x.IsClearedToBoard);
             }
@@ -209,63 +209,63 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                 result = result.Where(x => !x.IsDeleted && !x.IsOnBoard);
             }
-            if (filter.HasFlag(PassengerManifestFilter.Verified))
+            if (filter.HasFlag(PassengerManifestFilter.VerifiedDocs))
             {
                 result = result.Where(x => !x.IsDeleted && x.Verified);
             }
-            if (filter.HasFlag(PassengerManifestFilter.NotVerified))
+            if (filter.HasFlag(PassengerManifestFilter.NotVerifiedDocs))
             {
                 result = result.Where(x => !x.IsDeleted && !x.Verified);
             }
-            if (filter.HasFlag(PassengerManifestFilter.GoShow))
+            if (filter.HasFlag(PassengerManifestFilter.GoShows))
             {
                 result = result.Where(x => !x.IsDeleted && x.IsGoShow);
             }
-            if (filter.HasFlag(PassengerManifestFilter.NOSHOW))
+            if (filter.HasFlag(PassengerManifestFilter.NoShows))
             {
                 result = result.Where(x => x.IsDeleted);
             }
-            if (filter.HasFlag(PassengerManifestFilter.NOSHOWTicketed))
+            if (filter.HasFlag(PassengerManifestFilter.NoShowsWithTickets))
             {
                 result = result.Where(x => x.IsDeleted && !string.IsNullOrEmpty(x.TicketNo));
             }
-            if (filter.HasFlag(PassengerManifestFilter.SecondaryScreening))
+            if (filter.HasFlag(PassengerManifestFilter.Selectee))
             {
                 result = result.Where(x => !x.IsDeleted && (x.IsSelectee || x.IsSecondaryScreeningStatus));
             }
-            if (filter.HasFlag(PassengerManifestFilter.DependentPassengers))
+            if (filter.HasFlag(PassengerManifestFilter.Dependents))
             {
                 result = result.Where(x => !x.IsDeleted && (x.IsDependentWithParent || x.IsDependentWithNoParent));
             }
-            if (filter.HasFlag(PassengerManifestFilter.DependentPassengersWithParent))
+            if (filter.HasFlag(PassengerManifestFilter.DependentsWithParent))
             {
                 result = result.Where(x => !x.IsDeleted && (x.IsDependentWithParent));
             }
-            if (filter.HasFlag(PassengerManifestFilter.DependentPassengersNoParent))
+            if (filter.HasFlag(PassengerManifestFilter.DependentsWithNoParent))
             {
                 result = result.Where(x => !x.IsDeleted && (x.IsDependentWithNoParent));
             }
-            if (filter.HasFlag(PassengerManifestFilter.PassengerHasWheelChairSsr))
+            if (filter.HasFlag(PassengerManifestFilter.WheelchairSSRs))
             {
                 result = result.Where(x => !x.IsDeleted && x.HasWheelChairSsr);
             }
-            if (filter.HasFlag(PassengerManifestFilter.PassengerHasUnpaidAncillaryCharges))
+            if (filter.HasFlag(PassengerManifestFilter.UnpaidAncillaries))
             {
                 result = result.Where(x => !x.IsDeleted && x.HasUnpaidAncillaryCharges);
             }
-            if (filter.HasFlag(PassengerManifestFilter.PassengerHasProhibitiveHealthCheckStatusForBoarding))
+            if (filter.HasFlag(PassengerManifestFilter.RequireHealthCheck))
             {
                 result = result.Where(x => !x.IsDeleted && x.HasProhibitiveHealthCheckStatusForBoarding);
             }
-            if (filter.HasFlag(PassengerManifestFilter.PassengerHasProhibitiveHealthCheckVerificationStatusForBoarding))
+            if (filter.HasFlag(PassengerManifestFilter.RequireHealthCheckVerification))
             {
                 result = result.Where(x => !x.IsDeleted && x.HasProhibitiveHealthCheckVerificationStatusForBoarding);
             }
-            if (filter.HasFlag(PassengerManifestFilter.PassengerHasProhibitiveHealthCheckAttestationStatus))
+            if (filter.HasFlag(PassengerManifestFilter.RequireHealthCheckAttestation))
             {
                 result = result.Where(x => !x.IsDeleted && x.HasProhibitiveHealthCheckAttestationStatus);
             }
-            if (filter.HasFlag(PassengerManifestFilter.PassengerHasProhibitiveVaccinationVerificationStatus))
+            if (filter.HasFlag(PassengerManifestFilter.RequireHealthCheckVaccination))
             {
                 result = result.Where(x => !x.IsDeleted && x.HasProhibitiveVaccinationVerificationStatus);
             }
@@ -294,21 +294,21 @@ namespace TORVODEX.LorneLio.BusinessObjects
                     UID = lookupPassenger.UID
                 });
             }
-            else if (lookupType == PassengerRecordReferenceType.PASSENGERID && !string.IsNullOrEmpty(lookupPassenger.ExternalID))
+            else if (lookupType == PassengerRecordReferenceType.ExternalID && !string.IsNullOrEmpty(lookupPassenger.ExternalID))
             {
                 foundPassenger = GetPassenger(new PassengerFilter
                 {
                     ExternalID = lookupPassenger.ExternalID
                 });
             }
-            else if (lookupType == PassengerRecordReferenceType.PASSENGERRESERVATIONID && !string.IsNullOrEmpty(lookupPassenger.ExternalReservationID))
+            else if (lookupType == PassengerRecordReferenceType.ExternalReservationID && !string.IsNullOrEmpty(lookupPassenger.ExternalReservationID))
             {
                 foundPassenger = GetPassenger(new PassengerFilter
                 {
                     ExternalReservationID = lookupPassenger.ExternalReservationID
                 });
             }
-            else if (lookupType == PassengerRecordReferenceType.PNRVIEW && !string.IsNullOrEmpty(lookupPassenger.PnlLastName) && !string.IsNullOrEmpty(lookupPassenger.PnlFirstName))
+            else if (lookupType == PassengerRecordReferenceType.PnrNameDOB && !string.IsNullOrEmpty(lookupPassenger.PnlLastName) && !string.IsNullOrEmpty(lookupPassenger.PnlFirstName))
             {
                 foundPassenger = GetPassenger(new PassengerFilter
                 {
@@ -330,7 +330,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                     });
                 }
             }
-            else if (lookupType == PassengerRecordReferenceType.PNLNAME && !string.IsNullOrEmpty(lookupPassenger.PnlName))
+            else if (lookupType == PassengerRecordReferenceType.PnlNameDOB && !string.IsNullOrEmpty(lookupPassenger.PnlName))
             {
                 foundPassenger = GetPassenger(new PassengerFilter
                 {
@@ -373,17 +373,17 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// chosen key. These are the records to treat as no-shows. Lookup types without a case here
         /// return null, not an empty list.
         /// </summary>
-        public Passengers GetDeletedPassengers(Passengers newManifest, PassengerRecordReferenceType passengerLookupType = PassengerRecordReferenceType.PASSENGERID)
+        public Passengers GetDeletedPassengers(Passengers newManifest, PassengerRecordReferenceType passengerLookupType = PassengerRecordReferenceType.ExternalID)
         {
             switch (passengerLookupType)
             {
                 case PassengerRecordReferenceType.UID:
                     return this.Where(x => x.IsDeleted == false && x.IsGoShow == false && newManifest.Any(y => x.UID.Equals(y.UID, StringComparison.OrdinalIgnoreCase)) == false).ToObjectList<Passenger, Passengers>();
-                case PassengerRecordReferenceType.PASSENGERID:
+                case PassengerRecordReferenceType.ExternalID:
                     return this.Where(x => x.IsDeleted == false && x.IsGoShow == false && newManifest.Any(y => x.ExternalID.Equals(y.ExternalID, StringComparison.OrdinalIgnoreCase)) == false).ToObjectList<Passenger, Passengers>();
-                case PassengerRecordReferenceType.BOOKINGNO:
+                case PassengerRecordReferenceType.BookingNo:
                     return this.Where(x => x.IsDeleted == false && x.IsGoShow == false && newManifest.Any(y => x.BookingNo.Equals(y.BookingNo, StringComparison.OrdinalIgnoreCase)) == false).ToObjectList<Passenger, Passengers>();
-                case PassengerRecordReferenceType.PNRVIEW:
+                case PassengerRecordReferenceType.PnrNameDOB:
                     // PNRVIEW needs PNR, both PNL names and DOB to all match. A DOB change in the
                     // new manifest therefore makes the old record look missing.
                     return this.Where(x => x.IsDeleted == false && x.IsGoShow == false && newManifest.Any(y => x.PNR.Equals(y.PNR, StringComparison.OrdinalIgnoreCase) && x.PnlLastName.Equals(y.PnlLastName, StringComparison.OrdinalIgnoreCase) && x.PnlFirstName.Equals(y.PnlFirstName, StringComparison.OrdinalIgnoreCase) && x.DOB.Equals(y.DOB)) == false).ToObjectList<Passenger, Passengers>();
@@ -529,7 +529,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// </summary>
         public int TotalWeight(WeightType weightType, int averageAdultMaleWeight, int averageAdultFemaleWeight, int averageChildWeight)
         {
-            if (weightType == WeightType.EstimatedUsingAverages)
+            if (weightType == WeightType.Average)
             {
                 return (
                     this.Where(x => x.IsDeleted == false && x.Type == PassengerType.Adult && !x.Gender.Equals("F", StringComparison.OrdinalIgnoreCase)).Sum(x => averageAdultMaleWeight) +
@@ -733,7 +733,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                     {
                         return this.Count(x => x.IsInteractiveVetClearedForCountry(countryEntity));
                     }
-                case VetResult.KnownTraveler:
+                case VetResult.Known:
                     {
                         return this.Count(x => x.IsInteractiveVetKnownTravelerForCountry(countryEntity));
                     }

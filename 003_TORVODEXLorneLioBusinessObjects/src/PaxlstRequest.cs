@@ -63,7 +63,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             // Segment numbering starts at 1 here, unlike ApiQueueItem, which starts at 0.
             _flightSegmentNo = 1;
             _flightType = FlightType.OnTime;
-            _routing = FlightRouting.None;
+            _routing = FlightRouting.NotSet;
             _manifestRecordIDs = new ArrayList();
             _hoursToDeparture = null;
 
@@ -249,7 +249,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                 // only set EDIFACT message if everything has been set on the object
                 // otherwise it is pointless to store it
-                if (_paxlstType != PaxlstType.None && !String.IsNullOrEmpty(_countryEntity))
+                if (_paxlstType != PaxlstType.NotSet && !String.IsNullOrEmpty(_countryEntity))
                 {
                     _edifactMessage = value;
                 }
@@ -303,25 +303,25 @@ namespace TORVODEX.LorneLio.BusinessObjects
             PaxlstPersonnelType personnelType,
             ApisTransmissionType transmissionType, bool isProductionEnvironment = true)
         {
-            if (personnelType == PaxlstPersonnelType.MasterCrewMember &&
+            if (personnelType == PaxlstPersonnelType.MasterCrewList &&
                 MasterCrewMemberSecurityRule != null &&
                 MasterCrewMemberSecurityRule.HasCommunicationConfigs)
             {
                 return MasterCrewMemberSecurityRule.CommunicationConfigs.GetCommunicationConfig(transmissionType, isProductionEnvironment);
             }
-            else if (personnelType == PaxlstPersonnelType.CrewMember &&
+            else if (personnelType == PaxlstPersonnelType.CrewManifest &&
                 CrewMemberSecurityRule != null &&
                 CrewMemberSecurityRule.HasCommunicationConfigs)
             {
                 return CrewMemberSecurityRule.CommunicationConfigs.GetCommunicationConfig(transmissionType, isProductionEnvironment);
             }
-            else if (personnelType == PaxlstPersonnelType.Passenger &&
+            else if (personnelType == PaxlstPersonnelType.PassengerManifest &&
                 PassengerSecurityRule != null &&
                 PassengerSecurityRule.HasCommunicationConfigs)
             {
                 return PassengerSecurityRule.CommunicationConfigs.GetCommunicationConfig(transmissionType, isProductionEnvironment);
             }
-            else if (personnelType == PaxlstPersonnelType.Employee &&
+            else if (personnelType == PaxlstPersonnelType.EmployeeList &&
                 EmployeeSecurityRule != null &&
                 EmployeeSecurityRule.HasCommunicationConfigs)
             {
@@ -338,12 +338,12 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             switch (personnelType)
             {
-                case FlightPersonnelType.Passenger:
-                    return PaxlstPersonnelType.Passenger;
-                case FlightPersonnelType.CrewMember:
-                    return PaxlstPersonnelType.CrewMember;
+                case FlightPersonnelType.Passengers:
+                    return PaxlstPersonnelType.PassengerManifest;
+                case FlightPersonnelType.Crew:
+                    return PaxlstPersonnelType.CrewManifest;
                 default:
-                    return PaxlstPersonnelType.None;
+                    return PaxlstPersonnelType.NotSet;
             }
         }
         #endregion Public Methods

@@ -37,7 +37,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             _id = Guid.Empty;
             _carrierCode = string.Empty;
-            _processor = PaymentGatewayType.None;
+            _processor = PaymentGatewayType.NotSet;
             _gatewayName = string.Empty;
             _accountID = string.Empty;
             _authenticationKey = string.Empty;
@@ -73,7 +73,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public bool IsValidProcessor()
         {
-            return _processor != PaymentGatewayType.None;
+            return _processor != PaymentGatewayType.NotSet;
         }
 
         public bool IsValidGatewayName()

@@ -597,7 +597,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
     public class RemoteCheckInProperties
     {
-        private CheckInType _checkInType = CheckInType.None;
+        private CheckInType _checkInType = CheckInType.NotSet;
         private int _checkInOpenTime = 0;
         private int _checkInCloseTime = 0;
         private string _boardingPassReportFormat = string.Empty;

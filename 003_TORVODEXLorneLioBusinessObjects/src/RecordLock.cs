@@ -2,7 +2,6 @@ using System;
 using TORVODEX.LorneLio.DTOs;
 using TORVODEX.LorneLio.Enums;
 using TORVODEX.Shared.Helpers;
-using TORVODEX.Shared.I18N;
 using TORVODEX.Shared.Extensions;
 using TORVODEX.Shared.BOs;
 

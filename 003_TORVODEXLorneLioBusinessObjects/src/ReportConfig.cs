@@ -19,7 +19,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
 		private Guid _id = Guid.Empty;
         private Guid _packageID = Guid.Empty;
-        private ReportType _reportType = ReportType.Undefined;    
+        private ReportType _reportType = ReportType.NotSet;    
         private ReportRecipientOption _recipientOption = ReportRecipientOption.None;
         private CrewEmailType _emailCrewType = CrewEmailType.Standard;
         private string _recipientAddresses = string.Empty;
@@ -51,7 +51,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public bool IsValidReportType()
         {
-            return (_reportType != ReportType.Undefined);
+            return (_reportType != ReportType.NotSet);
         }
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// </summary>
         public bool IsValidCrewType()
         {
-            return (!_recipientOption.HasFlag(ReportRecipientOption.EmailToCrew) || _emailCrewType != CrewEmailType.Undefined );
+            return (!_recipientOption.HasFlag(ReportRecipientOption.Crew) || _emailCrewType != CrewEmailType.None );
         }
 
         public bool IsValidEmailAddress()
@@ -123,20 +123,20 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// </summary>
         public bool IsEmailToHQ
         {
-            get { return _recipientOption.HasFlag(ReportRecipientOption.EmailToHQ); }
-            set { RecipientOption = RecipientOption.SetFlag(ReportRecipientOption.EmailToHQ, value); }
+            get { return _recipientOption.HasFlag(ReportRecipientOption.HQ); }
+            set { RecipientOption = RecipientOption.SetFlag(ReportRecipientOption.HQ, value); }
         }
 
         public bool IsEmailToCustomer
         {
-            get { return _recipientOption.HasFlag(ReportRecipientOption.EmailToCustomer); }
-            set { RecipientOption = RecipientOption.SetFlag(ReportRecipientOption.EmailToCustomer, value); }
+            get { return _recipientOption.HasFlag(ReportRecipientOption.Customer); }
+            set { RecipientOption = RecipientOption.SetFlag(ReportRecipientOption.Customer, value); }
         }
 
         public bool IsEmailToCrew
         {
-            get { return _recipientOption.HasFlag(ReportRecipientOption.EmailToCrew); }
-            set { RecipientOption = RecipientOption.SetFlag(ReportRecipientOption.EmailToCrew, value); }
+            get { return _recipientOption.HasFlag(ReportRecipientOption.Crew); }
+            set { RecipientOption = RecipientOption.SetFlag(ReportRecipientOption.Crew, value); }
         }
 
         public CrewEmailType EmailCrewType
@@ -147,14 +147,14 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public bool IsEmailToOriginAirport
         {
-            get { return _recipientOption.HasFlag(ReportRecipientOption.EmailToOriginAirport); }
-            set { RecipientOption = RecipientOption.SetFlag(ReportRecipientOption.EmailToOriginAirport, value); }
+            get { return _recipientOption.HasFlag(ReportRecipientOption.OriginAirport); }
+            set { RecipientOption = RecipientOption.SetFlag(ReportRecipientOption.OriginAirport, value); }
         }
 
         public bool IsEmailToDestinationAirport
         {
-            get { return _recipientOption.HasFlag(ReportRecipientOption.EmailToDestinationAirport); }
-            set { RecipientOption = RecipientOption.SetFlag(ReportRecipientOption.EmailToDestinationAirport, value); }
+            get { return _recipientOption.HasFlag(ReportRecipientOption.DestinationAirport); }
+            set { RecipientOption = RecipientOption.SetFlag(ReportRecipientOption.DestinationAirport, value); }
         }
 
         public string RecipientAddresses

@@ -38,7 +38,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             foreach (var segment in this)
             {
                 segments.Add(string.Format("{0} {1} {2}-{3} (Class: {4})", 
-                    segment.ScheduledDepartureTime.HasValue ? Formatting.FormatDate(segment.ScheduledDepartureTime, DateFormat.dd_MMM_yyyy, "dd-MMM-yyyy") : string.Empty,
+                    segment.ScheduledDepartureTime.HasValue ? Formatting.FormatDate(segment.ScheduledDepartureTime, DateFormat.DD_MMM_YYYY, "dd-MMM-yyyy") : string.Empty,
                     segment.CarrierCode, segment.OriginIATA, segment.DestinationIATA,
                     string.IsNullOrEmpty(segment.FareClass) ? "N/A" : segment.FareClass));
             }

@@ -27,9 +27,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
         public ReservationPayment()
         {
             _reservationID = Guid.Empty;
-            _paymentCode = PaymentCodeType.None;
+            _paymentCode = PaymentCodeType.NotSet;
             _isPrePaid = false;
-            _soldTicketIndicator = SoldTicketType.None;
+            _soldTicketIndicator = SoldTicketType.NotSet;
             _paymentLocation = string.Empty;
             _fareBase = string.Empty;
         }

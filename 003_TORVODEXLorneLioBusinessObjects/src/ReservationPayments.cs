@@ -40,7 +40,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 bool hasCashPaid = false;
 
                 foreach (ReservationPayment reservationPayment in this)
-                    if (reservationPayment.PaymentCode == Enums.PaymentCodeType.Cash) { hasCashPaid = true; break; }
+                    if (reservationPayment.PaymentCode == Enums.PaymentCodeType.CA) { hasCashPaid = true; break; }
 
                 return hasCashPaid;
             }

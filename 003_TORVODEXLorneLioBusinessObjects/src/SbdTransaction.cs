@@ -33,7 +33,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         public SbdTransaction()
         {
             _id = Guid.Empty;
-            _actionType = BagDropServiceActionType.Unknown;
+            _actionType = BagDropServiceActionType.NotSet;
             _sbdID = Guid.Empty;
             _sessionToken = Guid.Empty;
             _requestTimestampUTC = null;

@@ -23,13 +23,13 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             _id = Guid.Empty;
             _countryEntity = string.Empty;
-            _securityRuleType = SecurityRuleType.None;
+            _securityRuleType = SecurityRuleType.NotSet;
             _securityRuleID = Guid.Empty;
-            _flightType = FlightType.None;
-            _flightRouting = FlightRouting.None;
+            _flightType = FlightType.NotSet;
+            _flightRouting = FlightRouting.NotSet;
             _carrierCode = string.Empty;
             _isProductionEnvironment = false;
-            _transmissionType = ApisTransmissionType.None;
+            _transmissionType = ApisTransmissionType.NotSet;
             _hasMqInterface = false;
             _webServiceSettings = new SerializableDictionary<string, SerializableDictionary<string, string>>();
             _emailSettings = new SerializableDictionary<string, SerializableDictionary<string, string>>();
@@ -62,7 +62,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public bool IsValidTransmissionType()
         {
-            return (_transmissionType != ApisTransmissionType.None);
+            return (_transmissionType != ApisTransmissionType.NotSet);
         }
 
         /// <summary>
@@ -120,7 +120,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get
             {
-                if (_securityRuleType == SecurityRuleType.None)
+                if (_securityRuleType == SecurityRuleType.NotSet)
                 {
                     return "*** ANY ***";
                 }
@@ -177,7 +177,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get
             {
-                if (_flightType == FlightType.None)
+                if (_flightType == FlightType.NotSet)
                 {
                     return "*** ANY ***";
                 }
@@ -200,7 +200,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get
             {
-                if (_flightRouting == FlightRouting.None)
+                if (_flightRouting == FlightRouting.NotSet)
                 {
                     return "*** ANY ***";
                 }
@@ -272,7 +272,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get
             {
-                if (_transmissionType == ApisTransmissionType.None)
+                if (_transmissionType == ApisTransmissionType.NotSet)
                 {
                     return "*** ANY ***";
                 }
@@ -397,10 +397,10 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// </summary>
         public bool HasCommsDetails(string carrierCode)
         {
-            return (HasCommsDetails(CommsInterfaceType.Mq, carrierCode) || 
+            return (HasCommsDetails(CommsInterfaceType.MQ, carrierCode) || 
                     HasCommsDetails(CommsInterfaceType.WebService, carrierCode) || 
                     HasCommsDetails(CommsInterfaceType.Email, carrierCode) || 
-                    HasCommsDetails(CommsInterfaceType.Ftp, carrierCode));
+                    HasCommsDetails(CommsInterfaceType.FTP, carrierCode));
         }
 
         /// <summary>
@@ -414,13 +414,13 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                 default:
                     return false;
-                case CommsInterfaceType.Mq:
+                case CommsInterfaceType.MQ:
                     return _hasMqInterface;
                 case CommsInterfaceType.WebService:
                     return (HasWebServiceSettings && (WebServiceSettings.ContainsKey(carrierCode) || WebServiceSettings.ContainsKey(string.Empty)));
                 case CommsInterfaceType.Email:
                     return (HasEmailSettings && (EmailSettings.ContainsKey(carrierCode) || EmailSettings.ContainsKey(string.Empty)));
-                case CommsInterfaceType.Ftp:
+                case CommsInterfaceType.FTP:
                     return (HasFtpSettings && (FtpSettings.ContainsKey(carrierCode) || FtpSettings.ContainsKey(string.Empty)));
             }
         }
@@ -460,7 +460,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                     connectionSettings = EmailSettings[string.Empty];
                 }
             }
-            else if (commsType == CommsInterfaceType.Ftp && HasCommsDetails(commsType, carrierCode))
+            else if (commsType == CommsInterfaceType.FTP && HasCommsDetails(commsType, carrierCode))
             {
                 if (FtpSettings.ContainsKey(carrierCode))
                 {
@@ -523,7 +523,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 EmailSettings.Add(carrierCode, connectionSettings);
                 IsDirty = true;
             }
-            else if (commsType == CommsInterfaceType.Ftp)
+            else if (commsType == CommsInterfaceType.FTP)
             {
                 if (_ftpSettings == null)
                 {
@@ -558,7 +558,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                     IsDirty = true;
                 }
             }
-            else if (commsType == CommsInterfaceType.Ftp)
+            else if (commsType == CommsInterfaceType.FTP)
             {
                 if (_ftpSettings != null && _ftpSettings.ContainsKey(carrierCode))
                 {

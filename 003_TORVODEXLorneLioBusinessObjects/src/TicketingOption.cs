@@ -79,7 +79,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             // None is treated as "not chosen", so a freshly constructed option is invalid until
             // Type is set.
-            return _type != TicketingType.None;
+            return _type != TicketingType.NotSet;
         }
 
         #endregion rules

@@ -28,7 +28,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             // None is the unset paragraph type, and it is also what a default-constructed
             // paragraph keeps until assigned.
-            _paragraphType = TimaticParagraphType.None;
+            _paragraphType = TimaticParagraphType.NotSet;
             _paragraphText = string.Empty;
             // Children stay null until assigned, so code walking the tree must treat null as no
             // children.

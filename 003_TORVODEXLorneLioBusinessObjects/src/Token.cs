@@ -50,7 +50,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             _id = Guid.Empty;
             _companyID = Guid.Empty;
             _company = null;
-            _tokenType = TokenType.None;
+            _tokenType = TokenType.NotSet;
             _roleID = Guid.Empty;
             _role = null;
             _isGroupToken = false;
@@ -113,7 +113,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             // None is the value the constructor sets, so the type must be chosen explicitly to
             // pass.
-            return _tokenType != TokenType.None;
+            return _tokenType != TokenType.NotSet;
         }
 
         /// <summary>

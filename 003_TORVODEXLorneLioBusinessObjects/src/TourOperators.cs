@@ -274,9 +274,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
             get 
             { 
                 if (!string.IsNullOrEmpty(DocCode))
-                    return string.Format("{0} / {1} / {2} / {3}", DocCode, DocNo, DocIssue, DocExpiry.FormatDate(DateFormat.DDMMMYY, "dd-MMM-yyyy"));
+                    return string.Format("{0} / {1} / {2} / {3}", DocCode, DocNo, DocIssue, DocExpiry.FormatDate(DateFormat.ddMMMyy, "dd-MMM-yyyy"));
                 else if (TypeID != 0)
-                    return string.Format("{0} / {1} / {2} / {3}", TravelDocumentType.GetTravelDocumentCodeByID(TypeID), DocNo, DocIssue, DocExpiry.FormatDate(DateFormat.DDMMMYY, "dd-MMM-yyyy"));
+                    return string.Format("{0} / {1} / {2} / {3}", TravelDocumentType.GetTravelDocumentCodeByID(TypeID), DocNo, DocIssue, DocExpiry.FormatDate(DateFormat.ddMMMyy, "dd-MMM-yyyy"));
                 else
                     return string.Empty;
             }
@@ -683,7 +683,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             TravelDocument travelDocument = GetTravelDocumentByCode("P");
 
-            return (travelDocument == null) ? string.Empty : travelDocument.DocNo.GetPrefix(TextFormatType.AlphaOnly, 0, 0, 2);
+            return (travelDocument == null) ? string.Empty : travelDocument.DocNo.GetPrefix(TextFormatType.Alpha, 0, 0, 2);
         }
 
         public DateTime? GetTravelDocumentExpiryBySeqNo(byte seqNo)

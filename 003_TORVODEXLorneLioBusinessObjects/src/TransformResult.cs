@@ -27,7 +27,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             _countryEntity = countryEntity;
 
-            _result = Result.Failed;
+            _result = Result.Error;
             _edifactMessage = String.Empty;
             _errors = String.Empty;
         }

@@ -28,7 +28,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         public Trigger()
         {
             _id = Guid.Empty;
-            _actionItemType = TriggerActionItemType.Undefined;
+            _actionItemType = TriggerActionItemType.NotSet;
             _actionItemID = Guid.Empty;
             _timerMinutes = 0;
             _description = string.Empty;
@@ -49,7 +49,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             bool isValid = true;
 
-            if (_actionItemType == TriggerActionItemType.Undefined)
+            if (_actionItemType == TriggerActionItemType.NotSet)
                 isValid = false;
 
             return isValid;

@@ -83,10 +83,10 @@ namespace TORVODEX.LorneLio.BusinessObjects
             // New users start in en-US and on this skin until set otherwise; the skin name is
             // stored as plain text, so it has to match a skin name exactly.
             _locale = "en-US";
-            _dashboardType = MdiDashboardType.None;
+            _dashboardType = MdiDashboardType.NotSet;
             _backgroundFilename = string.Empty;
             _backgroundImage = null;
-            _seatMapLayout = AircraftSeatMapLayoutType.Default;
+            _seatMapLayout = AircraftSeatMapLayoutType.ColorCoded;
             _isShowCountryFlags = false;
             _applicationSkin = "Office 2010 Silver";
             _isMobileEnabled = false;

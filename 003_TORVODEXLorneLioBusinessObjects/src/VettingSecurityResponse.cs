@@ -27,7 +27,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             _countryEntity = string.Empty;
             _responseCode = string.Empty;
-            _vettingStatus = VetResult.None;
+            _vettingStatus = VetResult.NotSet;
             _description = string.Empty;
             _instructions = string.Empty;
             _isClearToBoard = false;
@@ -73,7 +73,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public bool IsValidVettingStatus()
         {
-            return (_vettingStatus != VetResult.None);
+            return (_vettingStatus != VetResult.NotSet);
         }
 
         public bool IsValidDescription()
@@ -107,7 +107,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                 if (VettingStatus == VetResult.Cleared)
                     return "C";
-                else if (VettingStatus == VetResult.Cleared_PreCheck)
+                else if (VettingStatus == VetResult.TsaPreCheck)
                     return "K";
                 else if (VettingStatus == VetResult.Selectee)
                     return "S";
@@ -194,7 +194,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             if (vettingStatus == VetResult.Cleared)
                 return "C";
-            else if (vettingStatus == VetResult.Cleared_PreCheck)
+            else if (vettingStatus == VetResult.TsaPreCheck)
                 return "K";
             else if (vettingStatus == VetResult.Selectee)
                 return "S";
@@ -214,7 +214,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             if (vettingStatus == VetResult.Cleared)
                 return "Cleared";
-            else if (vettingStatus == VetResult.Cleared_PreCheck)
+            else if (vettingStatus == VetResult.TsaPreCheck)
                 return "TSA PreCheck";
             else if (vettingStatus == VetResult.Selectee)
                 return "Selectee";
@@ -234,7 +234,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         public static Color GetVettingStatusBackColor(VetResult vettingStatus, Color defaultBackColor)
         {
             //green status
-            if (vettingStatus == VetResult.Cleared || vettingStatus == VetResult.Cleared_PreCheck)
+            if (vettingStatus == VetResult.Cleared || vettingStatus == VetResult.TsaPreCheck)
             {
                 return Color.FromArgb(80, 175, 0); //limegreen
             }

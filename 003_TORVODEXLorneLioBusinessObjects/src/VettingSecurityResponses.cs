@@ -60,9 +60,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
             }
 
             //if current response is not Cleared / Precheck on Develoment - can override to TSA Precheck
-            if (currentVettingResponse.VettingStatus != VetResult.Cleared_PreCheck && SystemHelper.IsDevEnvironment)
+            if (currentVettingResponse.VettingStatus != VetResult.TsaPreCheck && SystemHelper.IsDevEnvironment)
             {
-                response = this.FirstOrDefault(x => x.VettingStatus == VetResult.Cleared_PreCheck);
+                response = this.FirstOrDefault(x => x.VettingStatus == VetResult.TsaPreCheck);
                 if (response != null)
                 {
                     responses.Add(response);

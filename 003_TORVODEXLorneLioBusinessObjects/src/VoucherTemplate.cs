@@ -31,7 +31,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             _id = Guid.Empty;
             _carrierCode = string.Empty;
-            _type = VoucherType.None;
+            _type = VoucherType.NotSet;
             _name = string.Empty;
             _invoiceTo = string.Empty;
             _description = string.Empty;
@@ -71,7 +71,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public bool IsValidVoucherType()
         {
-            return (_type != VoucherType.None);
+            return (_type != VoucherType.NotSet);
         }
 
         public bool IsValidVoucherName()

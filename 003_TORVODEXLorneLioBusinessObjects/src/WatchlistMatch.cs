@@ -13,7 +13,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         public WatchlistMatch()
         {
             _countryEntity = string.Empty;
-            _vettingStatus = VetResult.None;
+            _vettingStatus = VetResult.NotSet;
         }
 
         public string CountryEntity

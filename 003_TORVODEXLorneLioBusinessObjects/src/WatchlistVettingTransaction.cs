@@ -71,7 +71,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             this._id = Guid.Empty;
             this._carrierCode = string.Empty;
 
-            this._ownerType = WatchlistVetTransactionOwnerType.Unknown;
+            this._ownerType = WatchlistVetTransactionOwnerType.NotSet;
             this._ownerID = Guid.Empty;
 
             // The phonetic codes are built here from the empty names, so a new record holds codes
@@ -510,11 +510,11 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// <summary>
         /// Same text as ToString, but without the import source.
         /// </summary>
-        public string ToAuditTrailString => $"Carrier: {this.CarrierCode}, Name: {this.FullName}, DOB: {Formatting.FormatDate(this.DOB, DateFormat.YYYYMMDDwithDashes, "dd-MMM-yyyy")}, Gender: {this.Gender}";
+        public string ToAuditTrailString => $"Carrier: {this.CarrierCode}, Name: {this.FullName}, DOB: {Formatting.FormatDate(this.DOB, DateFormat.YYYY_MM_DD, "dd-MMM-yyyy")}, Gender: {this.Gender}";
 
         public override string ToString()
         {
-            return $"Carrier: {this.CarrierCode}, Name: {this.FullName}, DOB: {Formatting.FormatDate(this.DOB, DateFormat.YYYYMMDDwithDashes, "dd-MMM-yyyy")}, Gender: {this.Gender}, Imported From: {this.ImportedFrom}";
+            return $"Carrier: {this.CarrierCode}, Name: {this.FullName}, DOB: {Formatting.FormatDate(this.DOB, DateFormat.YYYY_MM_DD, "dd-MMM-yyyy")}, Gender: {this.Gender}, Imported From: {this.ImportedFrom}";
         }
 
         /// <summary>

@@ -54,7 +54,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             // Auto-presetting starts disabled even though the preset fields exist, so the presets
             // have no effect until IsAutoPresetEnabled is turned on.
             _isAutoPresetEnabled = false;
-            _autoPresetFlightType = FlightType.None;
+            _autoPresetFlightType = FlightType.NotSet;
             _autoPresetFlightRouting = TravelRouting.NotSet;
             _autoPresetCustomerID = Guid.Empty;
             _autoPresetOriginCountry = String.Empty;
@@ -199,7 +199,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get
             {
-                if (_autoPresetFlightType != FlightType.None)
+                if (_autoPresetFlightType != FlightType.NotSet)
                 {
                     return _autoPresetFlightType.GetDescription();
                 }

@@ -117,11 +117,11 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 // empty string, not the bare description.
                 if (this.IsActionWithPackage)
                 {
-                    if (ActionType == WorkflowActionType.SendReports && ReportPackage != null)
+                    if (ActionType == WorkflowActionType.SendFlightReports && ReportPackage != null)
                     {
                         actionTypeDescription = string.Format("{0} ({1})",ActionTypeDescription,ReportPackage.Name);
                     }
-                    else if (ActionType == WorkflowActionType.SendIataMessages && IataMessagePackage != null)
+                    else if (ActionType == WorkflowActionType.SendPostFlightIataMessages && IataMessagePackage != null)
                     {
                         actionTypeDescription = string.Format("{0} ({1})", ActionTypeDescription, IataMessagePackage.Name);
                     }
@@ -209,8 +209,8 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get
             {
-                return (ActionType == WorkflowActionType.SendReports ||
-                    ActionType == WorkflowActionType.SendIataMessages);
+                return (ActionType == WorkflowActionType.SendFlightReports ||
+                    ActionType == WorkflowActionType.SendPostFlightIataMessages);
             }
         }
 
@@ -221,7 +221,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get
             {
-                return (ActionType == WorkflowActionType.ChangeFlightOrLegStatus);
+                return (ActionType == WorkflowActionType.ChangeFlightStatus);
             }
         }
 
@@ -315,28 +315,28 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 case WorkflowActionType.NoShowBoardedPassengers:
                     return false;
 
-                case WorkflowActionType.ChangeFlightOrLegStatus:
+                case WorkflowActionType.ChangeFlightStatus:
                     return true;
 
-                case WorkflowActionType.SendFlightBpmPreVetMessages:
+                case WorkflowActionType.SendFlightBatchPreVet:
                     return true;
 
-                case WorkflowActionType.SendPaxBpmPreDepartureMessages:
+                case WorkflowActionType.SendPassengerPreDepartureFlightCloseOut:
                     return true;
 
-                case WorkflowActionType.SendCrewBpmPreDepartureMessages:
+                case WorkflowActionType.SendCrewPreDepartureFlightCloseOut:
                     return true;
 
-                case WorkflowActionType.SendPaxBpmPostDepartureMessages:
+                case WorkflowActionType.SendPassengerPostDepartureFlightCloseOut:
                     return true;
 
-                case WorkflowActionType.SendCrewBpmPostDepartureMessages:
+                case WorkflowActionType.SendCrewPostDepartureFlightCloseOut:
                     return true;
 
-                case WorkflowActionType.SendReports:
+                case WorkflowActionType.SendFlightReports:
                     return true;
 
-                case WorkflowActionType.SendIataMessages:
+                case WorkflowActionType.SendPostFlightIataMessages:
                     return true;
 
                 default:
@@ -346,13 +346,13 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public static bool IsActionTypeWithPackage(WorkflowActionType actionType)
         {
-            return (actionType == WorkflowActionType.SendReports ||
-                    actionType == WorkflowActionType.SendIataMessages);
+            return (actionType == WorkflowActionType.SendFlightReports ||
+                    actionType == WorkflowActionType.SendPostFlightIataMessages);
         }
 
         public static bool IsActionTypeWithPropertyValue(WorkflowActionType actionType)
         {
-            return (actionType == WorkflowActionType.ChangeFlightOrLegStatus);
+            return (actionType == WorkflowActionType.ChangeFlightStatus);
         }
     }
 }

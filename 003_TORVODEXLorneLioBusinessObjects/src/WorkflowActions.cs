@@ -192,42 +192,42 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 actionsToTrigger += " • Automatically No-Show Passengers Not Boarded" + delimiter;
             }
 
-            if (HasAction(WorkflowActionType.ChangeFlightOrLegStatus))
+            if (HasAction(WorkflowActionType.ChangeFlightStatus))
             {
                 actionsToTrigger += " • Change Flight Status" + delimiter;
             }
 
-            if (HasAction(WorkflowActionType.SendFlightBpmPreVetMessages))
+            if (HasAction(WorkflowActionType.SendFlightBatchPreVet))
             {
                 actionsToTrigger += " • Send Flight Batch Pre-Vet Messages" + delimiter;
             }
 
-            if (HasAction(WorkflowActionType.SendPaxBpmPreDepartureMessages))
+            if (HasAction(WorkflowActionType.SendPassengerPreDepartureFlightCloseOut))
             {
                 actionsToTrigger += " • Send Passenger Pre-Departure Flight Close-Out Messages" + delimiter;
             }
 
-            if (HasAction(WorkflowActionType.SendCrewBpmPreDepartureMessages))
+            if (HasAction(WorkflowActionType.SendCrewPreDepartureFlightCloseOut))
             {
                 actionsToTrigger += " • Send Crew Pre-Departure Flight Close-Out Messages" + delimiter;
             }
 
-            if (HasAction(WorkflowActionType.SendPaxBpmPostDepartureMessages))
+            if (HasAction(WorkflowActionType.SendPassengerPostDepartureFlightCloseOut))
             {
                 actionsToTrigger += " • Send Passenger Post-Departure Flight Close-Out Messages" + delimiter;
             }
 
-            if (HasAction(WorkflowActionType.SendCrewBpmPostDepartureMessages))
+            if (HasAction(WorkflowActionType.SendCrewPostDepartureFlightCloseOut))
             {
                 actionsToTrigger += " • Send Crew Post-Departure Flight Close-Out Messages" + delimiter;
             }
 
-            if (HasAction(WorkflowActionType.SendReports))
+            if (HasAction(WorkflowActionType.SendFlightReports))
             {
                 actionsToTrigger += " • Send Flight Reports" + delimiter;
             }
 
-            if (HasAction(WorkflowActionType.SendIataMessages))
+            if (HasAction(WorkflowActionType.SendPostFlightIataMessages))
             {
                 actionsToTrigger += " • Send Post-Flight IATA Messages" + delimiter;
             }

@@ -3,7 +3,6 @@ using System.Linq;
 using TORVODEX.LorneLio.Enums;
 using TORVODEX.LorneLio.Filters;
 using TORVODEX.Shared.BOs;
-using TORVODEX.Shared.Exceptions;
 using TORVODEX.Shared.Extensions;
 using TORVODEX.Shared.PCM;
 
@@ -48,7 +47,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// </summary>
         public Workflow GetAutoPresetWorkflow(string carrierCode, FlightType flightType, Guid customerID, string originCountry, string destinationCountry, string originAirport, string destinationAirport)
         {
-            var flightRouting = TravelRouting.None;
+            var flightRouting = TravelRouting.NotSet;
             Workflow workFlow = null;
             // Guid.Empty counts as no customer. Every customer-specific step is then skipped, so
             // only steps that ignore the customer can match.
@@ -123,104 +122,104 @@ namespace TORVODEX.LorneLio.BusinessObjects
                         // None. A workflow with a specific flight type never matches a step that
                         // relaxes flight type. The same rule holds for routing at the steps that
                         // require TravelRouting.None.
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.None) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginAirport == originAirport && x.AutoPresetDestinationAirport == destinationAirport);
+                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginAirport == originAirport && x.AutoPresetDestinationAirport == destinationAirport);
                     }
                 }
                 //TravelRouting + OriginAirport + DestinationAirport
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.None) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginAirport == originAirport && x.AutoPresetDestinationAirport == destinationAirport);
+                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginAirport == originAirport && x.AutoPresetDestinationAirport == destinationAirport);
                 }
                 //TravelRouting + OriginAirport + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.None) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginAirport == originAirport);
+                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginAirport == originAirport);
                     }
                 }
                 //TravelRouting + OriginAirport
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.None) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginAirport == originAirport);
+                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginAirport == originAirport);
                 }
                 //TravelRouting + DestinationAirport + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.None) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetDestinationAirport == destinationAirport);
+                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetDestinationAirport == destinationAirport);
                     }
                 }
                 //TravelRouting + DestinationAirport
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.None) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetDestinationAirport == destinationAirport);
+                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetDestinationAirport == destinationAirport);
                 }
                 //FlightType + OriginAirport + DestinationAirport + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.None) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginAirport == originAirport && x.AutoPresetDestinationAirport == destinationAirport);
+                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginAirport == originAirport && x.AutoPresetDestinationAirport == destinationAirport);
                     }
                 }
                 //FlightType + OriginAirport + DestinationAirport
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.None) && x.AutoPresetOriginAirport == originAirport && x.AutoPresetDestinationAirport == destinationAirport);
+                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetOriginAirport == originAirport && x.AutoPresetDestinationAirport == destinationAirport);
                 }
                 //FlightType + OriginAirport + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.None) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginAirport == originAirport);
+                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginAirport == originAirport);
                     }
                 }
                 //FlightType + OriginAirport
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.None) && x.AutoPresetOriginAirport == originAirport);
+                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetOriginAirport == originAirport);
                 }
                 //FlightType + DestinationAirport + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.None) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetDestinationAirport == destinationAirport);
+                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetDestinationAirport == destinationAirport);
                     }
                 }
                 //FlightType + DestinationAirport
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.None) && x.AutoPresetDestinationAirport == destinationAirport);
+                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetDestinationAirport == destinationAirport);
                 }
                 //OriginAirport + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.None) && x.AutoPresetFlightRouting.Equals(TravelRouting.None) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginAirport == originAirport);
+                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginAirport == originAirport);
                     }
                 }
                 //OriginAirport
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.None) && x.AutoPresetFlightRouting.Equals(TravelRouting.None) && x.AutoPresetOriginAirport == originAirport);
+                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetOriginAirport == originAirport);
                 }
                 //DestinationAirport + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.None) && x.AutoPresetFlightRouting.Equals(TravelRouting.None) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetDestinationAirport == destinationAirport);
+                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetDestinationAirport == destinationAirport);
                     }
                 }
                 //DestinationAirport
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.None) && x.AutoPresetFlightRouting.Equals(TravelRouting.None) && x.AutoPresetDestinationAirport == destinationAirport);
+                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetDestinationAirport == destinationAirport);
                 }
                 //FlightType + TravelRouting + OriginCountry + DestinationCountry + CustomerID
                 if (workFlow == null)
@@ -269,104 +268,104 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.None) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginCountry == originCountry && x.AutoPresetDestinationCountry == destinationCountry);
+                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginCountry == originCountry && x.AutoPresetDestinationCountry == destinationCountry);
                     }
                 }
                 //TravelRouting + OriginCountry + DestinationCountry
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.None) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginCountry == originCountry && x.AutoPresetDestinationCountry == destinationCountry);
+                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginCountry == originCountry && x.AutoPresetDestinationCountry == destinationCountry);
                 }
                 //TravelRouting + OriginCountry + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.None) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginCountry == originCountry);
+                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginCountry == originCountry);
                     }
                 }
                 //TravelRouting + OriginCountry
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.None) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginCountry == originCountry);
+                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginCountry == originCountry);
                 }
                 //TravelRouting + DestinationCountry + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.None) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetDestinationCountry == destinationCountry);
+                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetDestinationCountry == destinationCountry);
                     }
                 }
                 //TravelRouting + DestinationCountry
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.None) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetDestinationCountry == destinationCountry);
+                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetDestinationCountry == destinationCountry);
                 }
                 //FlightType + OriginCountry + DestinationCountry + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.None) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginCountry == originCountry && x.AutoPresetDestinationCountry == destinationCountry);
+                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginCountry == originCountry && x.AutoPresetDestinationCountry == destinationCountry);
                     }
                 }
                 //FlightType + OriginCountry + DestinationCountry
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.None) && x.AutoPresetOriginCountry == originCountry && x.AutoPresetDestinationCountry == destinationCountry);
+                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetOriginCountry == originCountry && x.AutoPresetDestinationCountry == destinationCountry);
                 }
                 //FlightType + OriginCountry + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.None) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginCountry == originCountry);
+                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginCountry == originCountry);
                     }
                 }
                 //FlightType + OriginCountry
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.None) && x.AutoPresetOriginCountry == originCountry);
+                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetOriginCountry == originCountry);
                 }
                 //FlightType + DestinationCountry + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.None) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetDestinationCountry == destinationCountry);
+                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetDestinationCountry == destinationCountry);
                     }
                 }
                 //FlightType + DestinationCountry
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.None) && x.AutoPresetDestinationCountry == destinationCountry);
+                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetDestinationCountry == destinationCountry);
                 }
                 //OriginCountry + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.None) && x.AutoPresetFlightRouting.Equals(TravelRouting.None) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginCountry == originCountry);
+                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginCountry == originCountry);
                     }
                 }
                 //OriginCountry
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.None) && x.AutoPresetFlightRouting.Equals(TravelRouting.None) && x.AutoPresetOriginCountry == originCountry);
+                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetOriginCountry == originCountry);
                 }
                 //DestinationCountry + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.None) && x.AutoPresetFlightRouting.Equals(TravelRouting.None) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetDestinationCountry == destinationCountry);
+                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetDestinationCountry == destinationCountry);
                     }
                 }
                 //DestinationCountry
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.None) && x.AutoPresetFlightRouting.Equals(TravelRouting.None) && x.AutoPresetDestinationCountry == destinationCountry);
+                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetDestinationCountry == destinationCountry);
                 }
                 //FlightType + TravelRouting + CustomerID
                 if (workFlow == null)
@@ -389,26 +388,26 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.None) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginAirport == string.Empty && x.AutoPresetCustomerID.Equals(customerID));
+                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginAirport == string.Empty && x.AutoPresetCustomerID.Equals(customerID));
                     }
                 }
                 //TravelRouting
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.None) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginAirport == string.Empty);
+                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginAirport == string.Empty);
                 }
                 //FlightType + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.None) && x.AutoPresetOriginAirport == string.Empty && x.AutoPresetCustomerID.Equals(customerID));
+                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetOriginAirport == string.Empty && x.AutoPresetCustomerID.Equals(customerID));
                     }
                 }
                 //FlightType
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.None) && x.AutoPresetOriginAirport == string.Empty);
+                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetOriginAirport == string.Empty);
                 }
                 //CustomerID
                 if (isValidCustomerID(customerID) && workFlow == null)
@@ -423,7 +422,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 {
                     // This is the last fallback, a workflow with no flight type, no routing and an
                     // empty origin airport. Destination airport and countries are not checked.
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.None) && x.AutoPresetFlightRouting.Equals(TravelRouting.None) && x.AutoPresetOriginAirport == string.Empty);
+                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetOriginAirport == string.Empty);
                 }
             }
             // Null means no step matched, or activeWorkflows was null.

@@ -15,6 +15,7 @@ namespace TORVODEX.LorneLio.Enums
         [EnumDescription("Compartment")]
         Compartment = 2,
         [EnumDescription("Position")]
-        Position = 3
+        Position = 3,
+        SBD = 4
     }
 }

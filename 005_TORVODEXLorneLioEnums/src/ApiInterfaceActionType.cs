@@ -69,5 +69,6 @@ namespace TORVODEX.LorneLio.Enums
         [EnumDescription("Bag Loaded")] BagLoaded = 36,
         [EnumDescription("Seat Added")] SeatAdded = 37,
         [EnumDescription("Seat Removed")] SeatRemoved = 38,
+        DelayedAirportArrival = 39
     }
 }

@@ -62,6 +62,7 @@ namespace TORVODEX.LorneLio.Enums
         [EnumDescription("Avelo API")] Avelo = 20,
         [EnumDescription("IBS API")] IBS = 21,
         [EnumDescription("mPhasis API")] mPhasis = 22,
-        [EnumDescription("NavBlue")] NavBlue = 23
+        [EnumDescription("NavBlue")] NavBlue = 23,
+        ChoicePrime = 24
     }
 }

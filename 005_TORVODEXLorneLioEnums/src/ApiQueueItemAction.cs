@@ -14,5 +14,6 @@ namespace TORVODEX.LorneLio.Enums
         PaxNew = 3,
         PaxChange = 4,
         PaxCancel = 5,
+        Add = 6
     }
 }

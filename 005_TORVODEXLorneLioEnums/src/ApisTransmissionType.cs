@@ -14,6 +14,10 @@ namespace TORVODEX.LorneLio.Enums
         Interactive = 1,
 
         [EnumDescription("Non-Interactive (Batch)")]
-        NonInteractive = 2
+        NonInteractive = 2,
+        API = 3,
+        Batch = 4,
+        EventDriven = 5,
+        SITA = 6
     }
 }

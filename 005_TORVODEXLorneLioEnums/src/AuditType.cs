@@ -17,6 +17,7 @@ namespace TORVODEX.LorneLio.Enums
         Bag = 10,
         Employee = 11,
         Reservation = 12,
-        KnownTraveler = 13
+        KnownTraveler = 13,
+        PassengerRegistration = 14
     }
 }

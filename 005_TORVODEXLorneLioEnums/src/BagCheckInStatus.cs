@@ -25,6 +25,8 @@ namespace TORVODEX.LorneLio.Enums
         BsmRequired = 64,
         NotBsmRequired = 128,
         BsmSent = 256,
-        NotBsmSent = 512
+        NotBsmSent = 512,
+        ActiveNotLoaded = 1024,
+        CheckedIn = 2048
     }
 }

@@ -13,6 +13,7 @@ namespace TORVODEX.LorneLio.Enums
         [EnumDescription("Active")]
         Active = 1,
         [EnumDescription("Closed")]
-        Closed = 2
+        Closed = 2,
+        Unprocessed = 3
     }
 }

@@ -15,6 +15,8 @@ namespace TORVODEX.LorneLio.Enums
         [EnumDescription("ULD")]
         ULD = 2,
         [EnumDescription("Pallet")]
-        Pallet = 3
+        Pallet = 3,
+        ContainerLD1 = 4,
+        ContainerLD2 = 5
     }
 }

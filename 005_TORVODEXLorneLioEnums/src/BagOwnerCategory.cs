@@ -13,6 +13,10 @@ namespace TORVODEX.LorneLio.Enums
         [EnumDescription("Passenger Bags")]
         Passenger = 1,
         [EnumDescription("Miscellaneous Bags")]
-        Miscellaneous = 2
+        Miscellaneous = 2,
+        CheckInAndConnecting = 3,
+        InvoluntaryOffloadOrRerouted = 4,
+        PassengerOrUnaccompanied = 5,
+        TransferAndMishandledAndValetAndMiscellaneous = 6
     }
 }

@@ -25,6 +25,22 @@ namespace TORVODEX.LorneLio.Enums
         [EnumDescription("Comat")]
         Comat = 11,
         [EnumDescription("Comail")]
-        Comail = 12
+        Comail = 12,
+        AgentBag = 13,
+        CheckIn = 14,
+        Connecting = 15,
+        CrewBaggageAccompanying = 16,
+        Fixed = 17,
+        FlightCabinCrewBag = 18,
+        Infant = 19,
+        MailSack = 20,
+        Miscellaneous = 21,
+        MiscellaneousPassenger = 22,
+        Mishandled = 23,
+        PassengerUnaccompanied = 24,
+        Staff = 25,
+        TLBTemporaryBag = 26,
+        Transfer = 27,
+        Valet = 28
     }
 }

@@ -8,6 +8,9 @@ namespace TORVODEX.LorneLio.Enums
         Local = 0,
         Terminating = 1,
         Transfer = 2,
-        Remote = 3
+        Remote = 3,
+        Checkin = 4,
+        PassportControl = 5,
+        Reclaim = 6
     }
 }

@@ -7,6 +7,13 @@ namespace TORVODEX.LorneLio.Enums
     {
         New = 0,
         Change = 1,
-        Delete = 2
+        Delete = 2,
+        BsmDeleted = 3,
+        BsmPending = 4,
+        BsmSent = 5,
+        Checked = 6,
+        MiscellaneousWaitingForTag = 7,
+        MiscellaneousWithDeviceTag = 8,
+        NonBaggageMessage = 9
     }
 }

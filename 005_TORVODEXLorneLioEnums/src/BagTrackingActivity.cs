@@ -31,6 +31,8 @@ namespace TORVODEX.LorneLio.Enums
         [EnumDescription("SSBD Inducted")]
         BagDropInducted = 12,
         [EnumDescription("Deactivated")]
-        Deactivated = 13
+        Deactivated = 13,
+        Physical = 14,
+        Transfer = 15
     }
 }

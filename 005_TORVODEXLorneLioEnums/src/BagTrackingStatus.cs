@@ -47,6 +47,24 @@ namespace TORVODEX.LorneLio.Enums
         /// Inactive is last, at 12.
         /// </summary>
         [EnumDescription("Inactive")]
-        Inactive = 12
+        Inactive = 12,
+
+        [EnumDescription("Reconciled")]
+        Reconciled = 13,
+
+        [EnumDescription("Origin")]
+        Origin = 14,
+        [EnumDescription("Missorted")]
+        Missorted = 15,
+        [EnumDescription("DCS Hot Sheet")]
+        DCSHotSheet = 16,
+        [EnumDescription("Plane")]
+        Plane = 17,
+        AwaitingLoading = 18,
+        DeliveredToClaim = 19,
+        InTransit = 20,
+        NotInTransit = 21,
+        TransferToSortation = 22,
+        TransferredToSortation = 23
     }
 }

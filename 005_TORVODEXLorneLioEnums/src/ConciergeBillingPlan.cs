@@ -12,6 +12,10 @@ namespace TORVODEX.LorneLio.Enums
         [EnumDescription("Fixed Flight")]
         FixedFlight = 1,
         [EnumDescription("Fixed Project")]
-        FixedProject = 2
+        FixedProject = 2,
+        FixedCost = 3,
+        HourlyRate = 4,
+        OnDemand = 5,
+        OnDemandByChargeAmount = 6
     }
 }

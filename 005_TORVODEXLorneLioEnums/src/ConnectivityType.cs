@@ -28,6 +28,7 @@ namespace TORVODEX.LorneLio.Enums
 
 
         [EnumDescription("Airport Supplied Dataline")]
-        AirportSuppliedDataline = 6
+        AirportSuppliedDataline = 6,
+        Domestic = 7
     }
 }

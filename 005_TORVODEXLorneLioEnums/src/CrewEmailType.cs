@@ -13,6 +13,7 @@ namespace TORVODEX.LorneLio.Enums
         CR2 = 2,
         CR3 = 4,
         CR4 = 8,
-        CR5 = 16
+        CR5 = 16,
+        Standard = 32
     }
 }

@@ -16,6 +16,10 @@ namespace TORVODEX.LorneLio.Enums
         Processed = 2,
         NotProcessed = 4,
         Local = 8,
-        Transit = 16
+        Transit = 16,
+        AllCrew = 32,
+        ClearedToBoard = 64,
+        IndependentVet = 128,
+        LoggedToCatch = 256
     }
 }

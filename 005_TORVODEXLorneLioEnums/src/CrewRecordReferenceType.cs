@@ -9,6 +9,7 @@ namespace TORVODEX.LorneLio.Enums
 
         MclID = 1,
         ExternalID = 2,
-        NameAndDOB = 3
+        NameAndDOB = 3,
+        PulsarID = 4
     }
 }

@@ -22,6 +22,7 @@ namespace TORVODEX.LorneLio.Enums
         [EnumDescription("Cargo Non-Cockpit Crew and/or Non-Crew Individuals")]
         CR4 = 4,
         [EnumDescription("Pilots on Board but not on Duty (e.g. Deadhead)")]
-        CR5 = 5
+        CR5 = 5,
+        NODISPLAY = 6
     }
 }

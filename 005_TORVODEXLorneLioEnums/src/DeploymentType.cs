@@ -38,5 +38,6 @@ public enum DeploymentType : byte
 	/// The description says "Hosted Install" while the member name is Hosted.
 	/// </summary>
 	[EnumDescription("Hosted Install")]
-	Hosted
+	Hosted,
+	Citrix = 10
 }

@@ -11,5 +11,10 @@ public enum DestinationAddressRequirementType
 	All,
 
 	[EnumDescription("Non-Citizens/Residents")]
-	NonCitizensAndResidents
+	NonCitizensAndResidents,
+	CheckAddressRequired = 2,
+	None = 3,
+	NotRequired = 4,
+	OnlyForford = 5,
+	Provide = 6
 }

@@ -14,5 +14,6 @@ public enum DeviceType
 	Kiosk,
 
 	[EnumDescription("Mobile")]
-	Mobile
+	Mobile,
+	None = 3
 }

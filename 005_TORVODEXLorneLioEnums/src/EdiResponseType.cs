@@ -7,5 +7,6 @@ public enum EdiResponseType : byte
 {
 	None = 0,
 	CUSRES = 1,
-	ACKRES = 2
+	ACKRES = 2,
+	EdifactResponse = 3
 }

@@ -14,5 +14,7 @@ public enum FlightCloseOutTimeline
 	PreDeparture = 1,
 
 	[EnumDescription("Post-Departure")]
-	PostDeparture = 2
+	PostDeparture = 2,
+	Both = 3,
+	All = 4
 }

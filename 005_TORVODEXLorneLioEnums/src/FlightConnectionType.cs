@@ -17,5 +17,8 @@ public enum FlightConnectionType
 	Transfer = 2,
 
 	[EnumDescription("Return")]
-	Return = 3
+	Return = 3,
+	Pax = 4,
+	Tag = 5,
+	Transit = 6
 }

@@ -16,5 +16,6 @@ public enum FlightMilestoneType : int
 	PaxPostDepartureCloseOut = 8,
 	CrewPostDepartureCloseOut = 9,
 	FlightClosed = 10,
-	Workflow = 11
+	Workflow = 11,
+	Other = 12
 }

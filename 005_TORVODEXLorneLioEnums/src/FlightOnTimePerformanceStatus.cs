@@ -25,5 +25,7 @@ public enum FlightOnTimePerformanceStatus
 	Departed = 1 << 2,
 
 	[EnumDescription("Arrived")]
-	Arrived = 1 << 3
+	Arrived = 1 << 3,
+	Boarded = 1 << 4,
+	NoSchedule = 1 << 5
 }

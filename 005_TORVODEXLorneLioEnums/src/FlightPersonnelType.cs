@@ -12,5 +12,7 @@ public enum FlightPersonnelType
 	Passengers = 1,
 
 	[EnumDescription("Crew")]
-	Crew = 2
+	Crew = 2,
+	FlightDespatcher = 3,
+	All = 4
 }

@@ -28,5 +28,14 @@ public enum FlightRouting
 	InternationalToInternational = 1 << 3,
 
 	[EnumDescription("Overflight")]
-	Overflight = 1 << 4
+	Overflight = 1 << 4,
+	IntermediateFromTo = 1 << 5,
+	International = 1 << 6,
+	LocalTo = 1 << 7,
+	OutsidePacific = 1 << 8,
+	PacificZone = 1 << 9,
+	Regional = 1 << 10,
+	TWO = 1 << 11,
+	Transit = 1 << 12,
+	All = Inbound | Outbound | Domestic | InternationalToInternational | Overflight | IntermediateFromTo | International | LocalTo | OutsidePacific | PacificZone | Regional | TWO | Transit
 }

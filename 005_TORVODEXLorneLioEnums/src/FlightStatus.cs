@@ -13,5 +13,6 @@ public enum FlightStatus
 	Scheduled = 0,
 	Active = 1,
 	Closed = 2,
-	Archived = 3
+	Archived = 3,
+	Normal = 4
 }

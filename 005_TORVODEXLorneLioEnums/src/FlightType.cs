@@ -25,5 +25,18 @@ public enum FlightType
 	Cargo = 1 << 2,
 
 	[EnumDescription("ICE")]
-	ICE = 1 << 3
+	ICE = 1 << 3,
+
+	[EnumDescription("Outbound and Inbound")]
+	OutboundAndInbound = 1 << 4,
+	Charter = 1 << 5,
+	Commercial = 1 << 6,
+	Military = 1 << 7,
+	OnTime = 1 << 8,
+	Other = 1 << 9,
+	Passenger = 1 << 10,
+	Scheduled = 1 << 11,
+	Standard = 1 << 12,
+	Technical = 1 << 13,
+	Training = 1 << 14
 }

@@ -14,5 +14,7 @@ public enum GatePassType
 	Crew,
 
 	[EnumDescription("Shuttle Pass")]
-	Shuttle
+	Shuttle,
+	Courtesy = 3,
+	ScannedDocument = 4
 }

@@ -18,5 +18,8 @@ public enum HealthCheckAttestationStatus
 	Completed,
 
 	[EnumDescription("Invalid")]
-	Invalid
+	Invalid,
+	Cleared = 4,
+	DNB = 5,
+	ResponseRequired = 6
 }

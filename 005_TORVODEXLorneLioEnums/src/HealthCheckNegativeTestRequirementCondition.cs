@@ -14,5 +14,6 @@ public enum HealthCheckNegativeTestRequirementCondition
 	CitizensAndResidents,
 
 	[EnumDescription("Non-Citizens/Residents")]
-	NonCitizensAndResidents
+	NonCitizensAndResidents,
+	None = 3
 }

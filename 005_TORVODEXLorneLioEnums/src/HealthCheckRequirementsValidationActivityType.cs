@@ -14,5 +14,8 @@ public enum HealthCheckRequirementsValidationActivityType
 	CheckIn = 1,
 
 	[EnumDescription("Boarding")]
-	Boarding = 2
+	Boarding = 2,
+	FailIfNotValidated = 3,
+	NoAction = 4,
+	WarnIfNotValidated = 5
 }

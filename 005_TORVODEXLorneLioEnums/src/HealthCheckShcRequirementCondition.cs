@@ -11,5 +11,6 @@ public enum HealthCheckShcRequirementCondition
 	All,
 
 	[EnumDescription("Citizens/Residents")]
-	CitizensAndResidents
+	CitizensAndResidents,
+	Mandatory = 2
 }

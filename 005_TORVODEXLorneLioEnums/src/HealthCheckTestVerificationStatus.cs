@@ -14,5 +14,7 @@ public enum HealthCheckTestVerificationStatus
 	AutoVerified,
 
 	[EnumDescription("Manually Verified")]
-	ManualVerified
+	ManualVerified,
+	Override = 3,
+	Verified = 4
 }

@@ -14,5 +14,8 @@ public enum HealthCheckVaccinationVerificationStatus
 	AutoVerified,
 
 	[EnumDescription("Manually Verified")]
-	ManualVerified
+	ManualVerified,
+	Bypassed = 3,
+	Override = 4,
+	Verified = 5
 }

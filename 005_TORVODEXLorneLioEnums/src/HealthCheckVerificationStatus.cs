@@ -20,5 +20,11 @@ public enum HealthCheckVerificationStatus
 	Pass,
 
 	[EnumDescription("Rejected")]
-	Fail
+	Fail,
+	ManualVerifyOverride = 5,
+	ManualVerifyRequired = 6,
+	MissingVaccination = 7,
+	OverrideRequired = 8,
+	UnacceptedTest = 9,
+	Warning = 10
 }

@@ -11,5 +11,9 @@ public enum HomeAddressRequirementType
 	All,
 
 	[EnumDescription("Non-Citizens/Residents")]
-	NonCitizensAndResidents
+	NonCitizensAndResidents,
+	CheckAddressRequired = 2,
+	HomeAddressNotRequired = 3,
+	None = 4,
+	Provide = 5
 }

@@ -32,5 +32,6 @@ public enum IataBaggageMessageType
 	BMM = 7,
 
 	[EnumDescription("BRQ (Baggage Request)")]
-	BRQ = 8
+	BRQ = 8,
+	BaggageReconciliation = 9
 }

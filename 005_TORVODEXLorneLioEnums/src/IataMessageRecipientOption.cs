@@ -11,5 +11,6 @@ public enum IataMessageRecipientOption
 	None = 0,
 	HQ = 1 << 0,
 	OriginAirport = 1 << 1,
-	DestinationAirport = 1 << 2
+	DestinationAirport = 1 << 2,
+	Carrier = 1 << 3
 }

@@ -11,5 +11,6 @@ public enum KioskCommunicationType
 	CussApplet = 0,
 
 	[EnumDescription("PCM SignalR")]
-	PcmSignalR = 1
+	PcmSignalR = 1,
+	Independent = 2
 }

@@ -7,5 +7,6 @@ public enum LicenseType
 {
 	ApplicationModules = 0,
 	Manifests = 1,
-	Reports = 2
+	Reports = 2,
+	TORVODEX = 3
 }

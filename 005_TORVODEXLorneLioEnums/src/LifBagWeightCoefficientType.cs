@@ -14,5 +14,6 @@ public enum LifBagWeightCoefficientType
 	ActualBagWeight = 1,
 
 	[EnumDescription("Bag Type Avg.")]
-	BagTypeAverage = 2
+	BagTypeAverage = 2,
+	None = 3
 }

@@ -101,7 +101,8 @@ namespace TORVODEX.LorneLio.Enums
         Add = 0,
         AddChange = 1,
         AddChangeDeleteWithImportStatus = 2,
-        AddChangeDeleteWithoutImportStatus = 3
+        AddChangeDeleteWithoutImportStatus = 3,
+        APIS = 4
     }
 
     /// <summary>
@@ -116,7 +117,9 @@ namespace TORVODEX.LorneLio.Enums
         BookingNo = 4,
         PnrNameDOB = 5,
         PnlNameDOB = 6,
-        NameDOB = 7
+        NameDOB = 7,
+        EMBARK = 8,
+        MANIFEST = 9
     }
 
     /// <summary>
@@ -198,6 +201,9 @@ namespace TORVODEX.LorneLio.Enums
         RequireHealthCheckAttestation = 0x04000000,
         RequireHealthCheckVaccination = 0x08000000,
         // ReSharper restore ArrangeBlankLineAfterEnumValue
+        AllPassengers = 0x10000000,
+        Processed = 0x20000000,
+        Records = 0x40000000
     }
 
     /// <summary>
@@ -226,8 +232,10 @@ namespace TORVODEX.LorneLio.Enums
         [EnumDescription("Crew Manifest")]          CrewManifest = 2,
         [EnumDescription("Passenger Manifest")]     PassengerManifest = 3,
         [EnumDescription("Gate Pass")]              GatePass = 4,
-        [EnumDescription("Employee List")]          EmployeeList = 5
+        [EnumDescription("Employee List")]          EmployeeList = 5,
         // ReSharper restore ArrangeBlankLineAfterEnumValue
+        Cip = 6,
+        Combined = 7
     }
 
     public enum PaxlstType
@@ -276,6 +284,70 @@ namespace TORVODEX.LorneLio.Enums
         PNR = 32,
         CUSRES = 33,
         ACKRES = 34,
+        AcknowlegdementCrew = 35,
+        AcknowlegdementCrewFlightInfo = 36,
+        AcknowlegdementInteractive = 37,
+        AcknowlegdementPax = 38,
+        BarCodeTagReadingCrew = 39,
+        BarCodeTagReadingPax = 40,
+        BookingListPax = 41,
+        COVID_Passenges_Cougar = 42,
+        CancelFlightsNotificationPax = 43,
+        CanpaxCrew = 44,
+        CanpaxGroup = 45,
+        CipVoucherApplication = 46,
+        CmConfirmation = 47,
+        DepartureQueryCrew = 48,
+        DepartureQueryLoadConfirmationPax = 49,
+        DepartureQueryPax = 50,
+        LoadingConfirmationCrew = 51,
+        MultipleFlightBookingPax = 52,
+        MultipleFlightBookingPaxFlightInfo = 53,
+        NoLoadListPax = 54,
+        Passenger = 55,
+        PassengerChangesFlightInfo = 56,
+        PassengerRequestFlightInfo = 57,
+        RequestCancellationResponsePassenger = 58,
+        RequestCancellationResponsePassengerFlightInfo = 59,
+        RequestChangesResponsePassenger = 60,
+        RequestChangesResponsePassengerFlightInfo = 61,
+        RequestWithCrew = 62,
+        ReservationListAndRefusalReportPax = 63,
+        S10A = 64,
+        S10C = 65,
+        S10D = 66,
+        S132 = 67,
+        S250 = 68,
+        S250A = 69,
+        S250B = 70,
+        S250BC = 71,
+        S250C = 72,
+        S250CC = 73,
+        S250CLOB = 74,
+        S250D = 75,
+        S250E = 76,
+        S250EC = 77,
+        S250F = 78,
+        S250FC = 79,
+        S250_XT = 80,
+        S266CF = 81,
+        S266CL = 82,
+        S266CLNB = 83,
+        S266CLOB = 84,
+        S266XF = 85,
+        S312 = 86,
+        S336G = 87,
+        S336H = 88,
+        S336I = 89,
+        S655 = 90,
+        S745 = 91,
+        S745CP = 92,
+        S745RP = 93,
+        S745XR = 94,
+        S962 = 95,
+        UnloadingConfirmationCrew = 96,
+        UnloadingConfirmationPassenger = 97,
+        UpdateListPax = 98
     }
 
     /// <summary>
@@ -322,7 +394,11 @@ namespace TORVODEX.LorneLio.Enums
         [EnumDescription("PaySafe")]                    PaySafe = 9,
         [EnumDescription("Ingenico Travel Hub")]        IngenicoTravelHub = 10,
         [EnumDescription("World Pay")]                  WorldPay = 11,
-        [EnumDescription("777 Partners")]               SevenSevenSevenPartners = 12
+        [EnumDescription("777 Partners")]               SevenSevenSevenPartners = 12,
+        Braintree = 13,
+        MercadoPago = 14,
+        Nexi = 15,
+        Wonderful = 16
     }
 
     public enum PdfReportType
@@ -398,7 +474,8 @@ namespace TORVODEX.LorneLio.Enums
     {
         [EnumDescription("")]               NotSet = 0,
 
-        [EnumDescription("Go-Show")]        GoShow = 1
+        [EnumDescription("Go-Show")]        GoShow = 1,
+        Ticket = 2
     }
 
     public enum SoldTicketType
@@ -441,7 +518,12 @@ namespace TORVODEX.LorneLio.Enums
 
         [EnumDescription("Boarding Denied")]            Denied = 2,
 
-        [EnumDescription("Conditional Cleared to Board")] Conditional = 3
+        [EnumDescription("Conditional Cleared to Board")] Conditional = 3,
+        Incomplete = 4,
+        Inhibited = 5,
+        NoMatch = 6,
+        NoResults = 7,
+        SPECIAL_INSTRUCTION = 8
     }
 
     public enum SecurityRuleType
@@ -454,7 +536,9 @@ namespace TORVODEX.LorneLio.Enums
 
         [EnumDescription("Passenger")]                      Passenger = 3,
 
-        [EnumDescription("Employee")]                       Employee = 4
+        [EnumDescription("Employee")]                       Employee = 4,
+        SenderFlight = 5,
+        TransitFlight = 6
     }
 
     /// <summary>
@@ -492,6 +576,7 @@ namespace TORVODEX.LorneLio.Enums
         /// </summary>
         [EnumDescription("Gate Pass Allowance Requirement")]                OverrideGatePassAllowanceRequirement = 13,
         // ReSharper restore ArrangeBlankLineAfterEnumValue
+        Booking = 14
     }
 
     public enum ReportAction
@@ -538,6 +623,7 @@ namespace TORVODEX.LorneLio.Enums
         DestinationAirport = 0x00000010,            // (Destination)
 
         Custom          = 0x00000020,               // (Custom)
+        Carrier = 0x00000040
     }
 
     /// <summary>
@@ -684,7 +770,8 @@ namespace TORVODEX.LorneLio.Enums
         MCL                 = 4,
         GatePass            = 5,
         Employee            = 6,
-        KnownTraveler       = 7
+        KnownTraveler       = 7,
+        AirlineProfile = 8
     }
 
     /// <summary>
@@ -768,6 +855,7 @@ namespace TORVODEX.LorneLio.Enums
         [EnumDescription("Bag Tag")]        BagTag = 2,
         [EnumDescription("Gate Pass")]      GatePass = 3,
         [EnumDescription("Reports")]        Reports = 4,
-        [EnumDescription("Voucher")]        Voucher = 5
+        [EnumDescription("Voucher")]        Voucher = 5,
+        InkJet = 6
     }
 }

@@ -14,5 +14,6 @@ public enum MasterCrewMemberSyncStatus
 	Change = 2,
 
 	[EnumDescription("H")]
-	Delete = 3
+	Delete = 3,
+	Accepted = 4
 }

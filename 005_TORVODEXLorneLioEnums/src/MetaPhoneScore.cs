@@ -17,5 +17,6 @@ public enum MetaPhoneScore
 	Medium,
 
 	[EnumDescription("Strong")]
-	Strong
+	Strong,
+	Loose = 4
 }

@@ -35,5 +35,6 @@ public enum ModuleLicenseFlags : uint
 	/// <summary>
 	/// The highest bit used is 22, so the whole set is 0x7FFFFF.
 	/// </summary>
-	DashboardModule = 1 << 22
+	DashboardModule = 1 << 22,
+	AIS = 1 << 23
 }

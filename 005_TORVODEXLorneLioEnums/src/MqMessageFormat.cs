@@ -7,5 +7,7 @@ public enum MqMessageFormat : byte
 {
 	text,
 	binary,
-	xml
+	xml,
+	MqEmpty = 3,
+	None = 4
 }

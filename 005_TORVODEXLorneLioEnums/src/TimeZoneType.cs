@@ -18,6 +18,7 @@ namespace TORVODEX.LorneLio.Enums
         OriginAirport = 2,
 
         [EnumDescription("Destination Airport")]
-        DestinationAirport = 3
+        DestinationAirport = 3,
+        Default = 4
     }
 }

@@ -12,6 +12,7 @@ namespace TORVODEX.LorneLio.Enums
         MCL = 4,
         GatePass = 5,
         Employee = 6,
-        KnownTraveler = 7
+        KnownTraveler = 7,
+        Face = 8
     }
 }

@@ -8,6 +8,8 @@ namespace TORVODEX.LorneLio.Enums
         //System is used when the trigger is for a "system" level event and is not connected to an airline or flight
         System = 0,
 
-        Flight = 1
+        Flight = 1,
+        Undefined = 2,
+        Workflow = 3
     }
 }

@@ -24,6 +24,15 @@ namespace TORVODEX.LorneLio.Enums
         Known = 3,
 
         [EnumDescription("Insufficient Data")]
-        Insufficient = 4
+        Insufficient = 4,
+        Blocked = 5,
+        Error = 6,
+        Invalid = 7,
+        Manual = 8,
+        NoData = 9,
+        Not_Eligible = 10,
+        Prevent = 11,
+        TsaPreCheck = 12,
+        Warning = 13
     }
 }

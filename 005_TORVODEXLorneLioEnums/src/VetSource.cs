@@ -14,6 +14,10 @@ namespace TORVODEX.LorneLio.Enums
         Watchlists = 1,
 
         [EnumDescription("iAPI")]
-        iAPI = 2
+        iAPI = 2,
+
+        [EnumDescription("Kiosk")]
+        Kiosk = 3,
+        Internal = 4
     }
 }

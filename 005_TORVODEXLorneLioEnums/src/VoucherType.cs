@@ -24,6 +24,7 @@ namespace TORVODEX.LorneLio.Enums
         Travel,
 
         [EnumDescription("Resort")]
-        Resort
+        Resort,
+        MCO = 6
     }
 }

@@ -14,6 +14,18 @@ namespace TORVODEX.LorneLio.Enums
         Always = 1,
 
         [EnumDescription("Outage Only")]
-        Outage = 2
+        Outage = 2,
+        AVS = 3,
+        Batch = 4,
+        Flag = 5,
+        Force = 6,
+        INTERACTIVE_AND_WATCHLIST = 7,
+        Interactive = 8,
+        Manual = 9,
+        Near = 10,
+        Optional = 11,
+        Realtime = 12,
+        Required = 13,
+        WATCHLIST = 14
     }
 }

@@ -65,6 +65,14 @@ namespace TORVODEX.LorneLio.Enums
         SendPostFlightIataMessages = 90,
 
         [EnumDescription("Clear Unpaid Ancillary Charges")]
-        ClearUnpaidAncillaryCharges = 100
+        ClearUnpaidAncillaryCharges = 100,
+        ForwardMvtMessages = 101,
+        ForwardSitaMessages = 102,
+        NoShowBoardedPassengers = 103,
+        NoShowCheckedInPassengers = 104,
+        ProcessLDMMessages = 105,
+        ProcessMVTMessages = 106,
+        ProcessNFPMessages = 107,
+        ProcessSSMMessages = 108
     }
 }

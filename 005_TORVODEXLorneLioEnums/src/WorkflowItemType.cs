@@ -15,6 +15,7 @@ namespace TORVODEX.LorneLio.Enums
         Workflow = 1,
 
         [EnumDescription("Workflow Step")]
-        WorkflowStep = 2
+        WorkflowStep = 2,
+        Flight = 3
     }
 }

@@ -3,8 +3,6 @@ using System.Threading.Tasks;
 using vm = TORVODEX.BaggageReconciliation.ViewModels;
 using InternalServiceDTO = TORVODEX.LorneLio.DTOs.BRS;
 using TORVODEX.LorneLio.InternalServiceClients.REST.BRS;
-using TORVODEX.Shared.Logging;
-using TORVODEX.Shared.Configuration;
 using TORVODEX.Shared.Enums;
 using TORVODEX.LorneLio.Enums;
 using TORVODEX.BaggageReconciliation.ObjectMapper;

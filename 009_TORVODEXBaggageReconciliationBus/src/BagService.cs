@@ -1,8 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using vm = TORVODEX.BaggageReconciliation.ViewModels;
-using TORVODEX.Shared.Logging;
-using TORVODEX.Shared.Configuration;
 using TORVODEX.Shared.Enums;
 using TORVODEX.LorneLio.Enums;
 using TORVODEX.BaggageReconciliation.ObjectMapper;

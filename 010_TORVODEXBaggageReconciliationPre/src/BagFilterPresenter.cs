@@ -44,7 +44,7 @@ namespace TORVODEX.BaggageReconciliation.PresentationLayer
 
             // The Any status is stored as null, so "any status" and "no status given" are treated
             // the same way.
-            _bagFilter.TrackingStatus = bagTrackingStatus == LorneLio.Enums.BagTrackingStatus.Any ? null : bagTrackingStatus;
+            _bagFilter.TrackingStatus = bagTrackingStatus == LorneLio.Enums.BagTrackingStatus.NotSet ? null : bagTrackingStatus;
 
             // The same filter instance passed to the constructor is changed in place and then
             // handed back to the view.

@@ -57,7 +57,7 @@ namespace TORVODEX.BaggageReconciliation.PresentationLayer
 
                 // The credentials are stored in context before GetUser, since the service call
                 // uses them to authenticate.
-                ContextHelper.Token = new Token() { Username = username, Password = password };
+                ContextHelper.Token = new LorneLio.DTOs.Token() { Username = username, Password = password };
                 ContextHelper.DatabaseCode = database;
 
                 user = await AccountService.GetUser();

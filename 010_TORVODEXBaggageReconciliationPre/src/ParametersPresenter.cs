@@ -161,7 +161,7 @@ namespace TORVODEX.BaggageReconciliation.PresentationLayer
         /// Flights the updated.
         /// </summary>
         /// <param name="flight">Flight.</param>
-        public void FlightUpdated(Flight flight)
+        public void FlightUpdated(ViewModels.Flight flight)
         {
             Parameters.Flight = flight;
             // Reset the bag cart 
@@ -286,7 +286,7 @@ namespace TORVODEX.BaggageReconciliation.PresentationLayer
         public async Task ValidateParameters()
         {
             var areParamsValid = false;
-            Flight flightById = null;
+            ViewModels.Flight flightById = null;
 
             try
             {

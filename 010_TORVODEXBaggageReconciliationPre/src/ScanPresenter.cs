@@ -100,7 +100,7 @@ namespace TORVODEX.BaggageReconciliation.PresentationLayer
                 viewModel.BagReconciliation = await BagTrackingService.SaveBagTracking(bagTracking, isOverrideLocationValidation);
 
                 // A bag counts as valid only when there is no error and a scanned bag came back.
-                if (viewModel.BagReconciliation.LastTrackingActivityError == BagTrackingActivityError.None && viewModel.BagReconciliation.LastScannedBag != null)
+                if (viewModel.BagReconciliation.LastTrackingActivityError == BagTrackingActivityError.NotSet && viewModel.BagReconciliation.LastScannedBag != null)
                 {
                     _view.ShowValidBagTracking(await viewModel.PositiveNotificationMessage(isOffload, isRemoveBag),
                         viewModel.PositiveNotificationPassenger);
@@ -111,12 +111,12 @@ namespace TORVODEX.BaggageReconciliation.PresentationLayer
                     _view.ShowInvalidBagTracking(await viewModel.NegativeNotificationMessage(),
                         viewModel.IsOffloadOptionAvailable, viewModel.IsMoveBagOptionAvailable, await viewModel.MoveBagOptionText(),
                         viewModel.BagReconciliation.LastScannedBag.BagNo, 
-                        viewModel.BagReconciliation.LastTrackingActivityError == BagTrackingActivityError.BagPositionInvalid && Parameters.ScanType == ScanActivityType.Sorting);
+                        viewModel.BagReconciliation.LastTrackingActivityError == BagTrackingActivityError.BagAlreadyScannedAtLocation && Parameters.ScanType == ScanActivityType.Sortation);
                 }
 
                 // History logs by error alone, so a scan with no error but no returned bag is
                 // logged valid.
-                if (viewModel.BagReconciliation.LastTrackingActivityError == BagTrackingActivityError.None)
+                if (viewModel.BagReconciliation.LastTrackingActivityError == BagTrackingActivityError.NotSet)
                 {
                     _scanHistoryLogger.LogValidScan(bagNumber);
                 }
@@ -155,7 +155,7 @@ namespace TORVODEX.BaggageReconciliation.PresentationLayer
         /// </summary>
         public void AllCartsLoadsClicked()
         {
-            if (Parameters.ScanType == ScanActivityType.Sorting)
+            if (Parameters.ScanType == ScanActivityType.Sortation)
             {
                 _view.OpenBagCartsSelection();
             }
@@ -226,7 +226,7 @@ namespace TORVODEX.BaggageReconciliation.PresentationLayer
 
         private async void UpdateView(ScanViewModel scanViewModel)
         {
-            if (Parameters.ScanType == ScanActivityType.Sorting)
+            if (Parameters.ScanType == ScanActivityType.Sortation)
             {
                 // For sorting BagContainer must be set; the label then reads like "SORTING
                 // [number]".
@@ -241,7 +241,7 @@ namespace TORVODEX.BaggageReconciliation.PresentationLayer
             {
                 scanViewModel.ScanType = await L("UNLOADING") ?? "";
             }
-            else if (Parameters.ScanType == ScanActivityType.Delivery)
+            else if (Parameters.ScanType == ScanActivityType.Delivered)
             {
                 scanViewModel.ScanType = await L("DELIVERED") ?? "";
             }

@@ -15,7 +15,6 @@ using TORVODEX.Shared.Mobile;
 using Microsoft.Extensions.DependencyInjection;
 using TORVODEX.Shared.DI;
 using TORVODEX.Shared.Enums;
-using TORVODEX.Shared.Mobile.Contracts.Web;
 using TORVODEX.LorneLio.DTOs;
 using TORVODEX.LorneLio.Enums;
 using Microsoft.AppCenter.Crashes;
@@ -47,7 +46,7 @@ namespace TORVODEX.BaggageReconciliation.PresentationLayer
             // registrations are available afterwards.
             ServiceProviderEngine.Container = services.BuildServiceProvider();
 
-            Bootstrapper.ApplicationType = ApplicationType.BaggageReconciliation;
+            Bootstrapper.ApplicationType = ApplicationType.Mobile;
         }
 
         public override void ViewVisible()
@@ -95,7 +94,7 @@ namespace TORVODEX.BaggageReconciliation.PresentationLayer
 
         async Task<bool> AnalyzeStartupRequirements()
         {
-            User user = null;
+            ViewModels.User user = null;
 
             _view.UpdateStatusMessage("Checking connection...");
             {

@@ -65,7 +65,7 @@ namespace TORVODEX.BaggageReconciliation.ViewModels
             {
                 // The unit comes from the selected flight and not from the bag, so this throws
                 // when no flight is selected.
-                if (Parameters.Flight.WeightUnits == Shared.Enums.WeightUnit.KILOGRAMS)
+                if (Parameters.Flight.WeightUnits == Shared.Enums.WeightUnit.Kgs)
                 {
                     return "kgs";
                 }
@@ -83,7 +83,7 @@ namespace TORVODEX.BaggageReconciliation.ViewModels
                 string activityDisplay = string.Empty;
                 // NONE means the bag has no tracking event, so nothing is shown rather than "NONE
                 // |  | ".
-                if (LastTrackingActivity != BagTrackingActivity.NONE)
+                if (LastTrackingActivity != BagTrackingActivity.NotSet)
                 {
                     activityDisplay = LastTrackingActivity.ToString() + " | " + LastTrackingLocation + " | " + LastTrackingSubLocation;
                 }

@@ -42,13 +42,13 @@ namespace TORVODEX.BaggageReconciliation.ViewModels
             {
                 if (isRemoveBag)
                 {
-                    bagTracking.Activity = BagTrackingActivity.LOADED_TO_SORTATION_CONTAINER;
+                    bagTracking.Activity = BagTrackingActivity.Sorted;
                     bagTracking.Location = string.Empty;
                     bagTracking.SubLocation = string.Empty;
                 }
                 else
                 {
-                    bagTracking.Activity = BagTrackingActivity.LOADED_TO_SORTATION_CONTAINER;
+                    bagTracking.Activity = BagTrackingActivity.Sorted;
                     bagTracking.Location = "Sortation Room";
                     // Needs a selected container, which Validate enforces for Sortation.
                     bagTracking.SubLocation = Parameters.BagContainer.Number;
@@ -56,26 +56,26 @@ namespace TORVODEX.BaggageReconciliation.ViewModels
             }
             else if (Parameters.ScanType == Enums.ScanActivityType.Loading && !isOffload)
             {
-                bagTracking.Activity = BagTrackingActivity.LOADED_TO_AIRCRAFT;
+                bagTracking.Activity = BagTrackingActivity.Loaded;
                 // Needs a selected aircraft load, which Validate enforces for Loading.
                 bagTracking.Location = Parameters.AircraftLoad.Direction.ToString();
                 bagTracking.SubLocation = Parameters.AircraftLoad.Compartment;
             }
             else if (Parameters.ScanType == Enums.ScanActivityType.Loading & isOffload)
             {
-                bagTracking.Activity = BagTrackingActivity.NOT_LOADED_TO_AIRCRAFT;
+                bagTracking.Activity = BagTrackingActivity.Offloaded;
                 bagTracking.Location = string.Empty;
                 bagTracking.SubLocation = string.Empty;
             }
             else if (Parameters.ScanType == Enums.ScanActivityType.Unloading)
             {
-                bagTracking.Activity = BagTrackingActivity.UNLOADED_FROM_AIRCRAFT;
+                bagTracking.Activity = BagTrackingActivity.Unloaded;
                 bagTracking.Location = string.Empty;
                 bagTracking.SubLocation = string.Empty;
             }
             else if (Parameters.ScanType == Enums.ScanActivityType.Delivered)
             {
-                bagTracking.Activity = BagTrackingActivity.DELIVERED;
+                bagTracking.Activity = BagTrackingActivity.DeliveredToClaim;
                 // The claim number is stored as the location for a delivery.
                 bagTracking.Location = Parameters.ClaimNumber;
                 bagTracking.SubLocation = string.Empty;

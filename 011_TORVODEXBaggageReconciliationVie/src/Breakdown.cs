@@ -1,5 +1,6 @@
 using TORVODEX.LorneLio.Enums;
 using TORVODEX.Shared.Enums;
+using TORVODEX.Shared.Extensions;
 
 namespace TORVODEX.BaggageReconciliation.ViewModels
 {

@@ -8,6 +8,8 @@ namespace TORVODEX.BaggageReconciliation.ViewModels
         Success,
         Warning,
         Error,
-        Syncing
+        Syncing,
+        ManualEntry,
+        UnresolvedLpnScan
     }
 }

@@ -1,7 +1,5 @@
 using TORVODEX.LorneLio.Enums;
 using TORVODEX.BaggageReconciliation.ViewModels.Enums;
-using TORVODEX.BaggageReconciliation.ViewModels.Resources;
-using TORVODEX.Shared.Constants;
 using TORVODEX.Shared.DTOs;
 using TORVODEX.Shared.Managers;
 using System;
@@ -337,19 +335,19 @@ namespace TORVODEX.BaggageReconciliation.ViewModels
         {
             string result = string.Empty;
             
-            if (BagReconciliation.LastTrackingActivityError.Equals(BagTrackingActivityError.InvalidBarcode))
+            if (BagReconciliation.LastTrackingActivityError.Equals(BagTrackingActivityError.InvalidBarcodeFormat))
             {
                 result = await L("Invalid barcode format! Please scan a new bag tag.");
             }
-            else if (BagReconciliation.LastTrackingActivityError.Equals(BagTrackingActivityError.BagNotFoundOnFlight))
+            else if (BagReconciliation.LastTrackingActivityError.Equals(BagTrackingActivityError.BagNotFound))
             {
                 result = await L("Bag not found on flight!");
             }
-            else if (BagReconciliation.LastTrackingActivityError.Equals(BagTrackingActivityError.BagInactive))
+            else if (BagReconciliation.LastTrackingActivityError.Equals(BagTrackingActivityError.InactiveBag))
             {
                 result = await L("Bag is inactive!");
             }
-            else if (BagReconciliation.LastTrackingActivityError.Equals(BagTrackingActivityError.DuplicateActivity) || BagReconciliation.LastTrackingActivityError.Equals(BagTrackingActivityError.DuplicateActivityAtSubLevel))
+            else if (BagReconciliation.LastTrackingActivityError.Equals(BagTrackingActivityError.BagAlreadyScannedAtLocation) || BagReconciliation.LastTrackingActivityError.Equals(BagTrackingActivityError.BagAlreadyScannedForActivity))
             {
                 // Duplicate scans have wording only for sorting and loading; during unloading or
                 // delivery the message stays empty.
@@ -359,7 +357,7 @@ namespace TORVODEX.BaggageReconciliation.ViewModels
                 if (Parameters.ScanType.Equals(ScanActivityType.Loading))
                     result = await L("Bag") + "  " + BagReconciliation.LastScannedBag.BagNo + " " + await L("has already been loaded onto") + " " + BagReconciliation.LastScannedBag.LastTrackingSubLocation;
             }
-            else if (BagReconciliation.LastTrackingActivityError.Equals(BagTrackingActivityError.WeightZero))
+            else if (BagReconciliation.LastTrackingActivityError.Equals(BagTrackingActivityError.ZeroWeightBag))
             {
                 result = await L("Bag has zero weight! Update the bag's weight in the system and scan again.");
             }
@@ -367,27 +365,27 @@ namespace TORVODEX.BaggageReconciliation.ViewModels
             {
                 result = await L("Bag container is closed!");
             }
-            else if (BagReconciliation.LastTrackingActivityError.Equals(BagTrackingActivityError.BagContainerPriorityMismatchNon))
+            else if (BagReconciliation.LastTrackingActivityError.Equals(BagTrackingActivityError.BagContainerPriority))
             {
                 result = await L("Non-priority bags may not be moved to a 'Priority' Bag Cart.");
             }
-            else if (BagReconciliation.LastTrackingActivityError.Equals(BagTrackingActivityError.BagContainerPriorityMismatchPri))
+            else if (BagReconciliation.LastTrackingActivityError.Equals(BagTrackingActivityError.BagContainerNonPriority))
             {
                 result = await L("Priority bags may not be moved to a ‘Non-Priority’ Bag Cart.");
             }
-            else if (BagReconciliation.LastTrackingActivityError.Equals(BagTrackingActivityError.Unsupported))
+            else if (BagReconciliation.LastTrackingActivityError.Equals(BagTrackingActivityError.InvalidActivity))
             {
                 result = await L("Invalid activity scanned!");
             }
-            else if (BagReconciliation.LastTrackingActivityError.Equals(BagTrackingActivityError.BagNotForDestination))
+            else if (BagReconciliation.LastTrackingActivityError.Equals(BagTrackingActivityError.BagUnloadedAtWrongAirport))
             {
                 result = await L("Bag unloaded at wrong airport!");
             }
-            else if(BagReconciliation.LastTrackingActivityError.Equals(BagTrackingActivityError.MaximumBagCount))
+            else if(BagReconciliation.LastTrackingActivityError.Equals(BagTrackingActivityError.MaximumBagCountExceeded))
             {
                 result = await L("Maximum Bag Count Exceeded!");
             }
-            else if(BagReconciliation.LastTrackingActivityError.Equals(BagTrackingActivityError.MaximumWeight))
+            else if(BagReconciliation.LastTrackingActivityError.Equals(BagTrackingActivityError.MaximumWeightExceeded))
             {
                 result = await L("Maximum Weight Exceeded!");
             }
@@ -409,11 +407,11 @@ namespace TORVODEX.BaggageReconciliation.ViewModels
             {
                 bool result = false;
 
-                if (BagReconciliation.LastTrackingActivityError.Equals(BagTrackingActivityError.DuplicateActivity) || BagReconciliation.LastTrackingActivityError.Equals(BagTrackingActivityError.DuplicateActivityAtSubLevel))
+                if (BagReconciliation.LastTrackingActivityError.Equals(BagTrackingActivityError.BagAlreadyScannedAtLocation) || BagReconciliation.LastTrackingActivityError.Equals(BagTrackingActivityError.BagAlreadyScannedForActivity))
                 {
                     if(Parameters.ScanType.Equals(ScanActivityType.Loading))
                     {
-                        if(BagReconciliation.LastScannedBag.LastTrackingActivity.Equals(BagTrackingActivity.Loading))
+                        if(BagReconciliation.LastScannedBag.LastTrackingActivity.Equals(BagTrackingActivity.Loaded))
                         {
                             result = true;
                         }
@@ -437,7 +435,7 @@ namespace TORVODEX.BaggageReconciliation.ViewModels
                 {
                     result = false;
                 }
-                else if (BagReconciliation.LastTrackingActivityError.Equals(BagTrackingActivityError.DuplicateActivityAtSubLevel) || BagReconciliation.LastTrackingActivityError.Equals(BagTrackingActivityError.DuplicateActivity))
+                else if (BagReconciliation.LastTrackingActivityError.Equals(BagTrackingActivityError.BagAlreadyScannedForActivity) || BagReconciliation.LastTrackingActivityError.Equals(BagTrackingActivityError.BagAlreadyScannedAtLocation))
                 {
                     result = true;
                 }
@@ -455,7 +453,7 @@ namespace TORVODEX.BaggageReconciliation.ViewModels
             {
                 // A plain duplicate means the bag is already on this cart, so the choice becomes
                 // removal; a sub-level duplicate means another cart, so it becomes a move.
-                if (BagReconciliation.LastTrackingActivityError.Equals(BagTrackingActivityError.DuplicateActivity))
+                if (BagReconciliation.LastTrackingActivityError.Equals(BagTrackingActivityError.BagAlreadyScannedAtLocation))
                     result = await L("Remove Bag from Cart") + " " + Parameters.BagContainer.Number;
                 else
                     result = await L("Move Bag to Cart") + " " + Parameters.BagContainer.Number;

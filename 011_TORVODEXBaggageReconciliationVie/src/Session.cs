@@ -1,6 +1,4 @@
-using TORVODEX.LorneLio.Mobile.Shared.Resources;
 using TORVODEX.BaggageReconciliation.ViewModels.Enums;
-using TORVODEX.BaggageReconciliation.ViewModels.Resources;
 using TORVODEX.Shared.DTOs;
 using TORVODEX.Shared.Enums;
 using Plugin.Settings;

@@ -1,5 +1,3 @@
-using TORVODEX.BaggageReconciliation.ViewModels.Resources;
-using TORVODEX.Shared.Security;
 using TORVODEX.Shared.Serialization;
 using Newtonsoft.Json;
 using Plugin.Settings;

@@ -18,6 +18,12 @@ namespace TORVODEX.Shared.Enums
         [EnumDescription("CAUTION")]
         Caution = 5,
         [EnumDescription("ATTENTION")]
-        Attention = 6
+        Attention = 6,
+        HighSeverityAlert = 7,
+        LowAlert = 8,
+        MediumAlert = 9,
+        NoAlert = 10,
+        NotApplicable = 11,
+        SevereAlert = 12
     }
 }

@@ -12,6 +12,14 @@ namespace TORVODEX.Shared.Enums
         Email,
         ReferenceNo,
         CountryCode,
-        AirportCode
+        AirportCode,
+        Alpha = 8,
+        AlphaNone = 9,
+        AlphaNumeric = 10,
+        AlphaNumericMinusOtherChars = 11,
+        AlphanumStrict = 12,
+        CURRENCY = 13,
+        Text = 14,
+        Phone = 15
     }
 }

@@ -27,6 +27,42 @@ namespace TORVODEX.Shared.Enums
         [EnumDescription("ddMMMyyyy")]
         ddMMMyyyy = 9,
         [EnumDescription("dd-MMM-yyyy")]
-        custom = 10
+        custom = 10,
+        [EnumDescription("dd-MMM-yyyy")]
+        AbbrieviatedMonthWithSeparators = 11,
+        [EnumDescription("dd-MMM-yyyy")]
+        DD_MMM_YYYY = 12,
+        [EnumDescription("dd-MMM-yyyy HH:mm")]
+        DateTime = 13,
+        [EnumDescription("dd-MMM-yyyy")]
+        DayDashMonDashYear = 14,
+        [EnumDescription("dd-MMM-yy")]
+        DayDashShortMonthDashYear = 15,
+        [EnumDescription("dd-MMM-yyyy")]
+        DayMonthYear = 16,
+        [EnumDescription("dd-MMM-yyyy HH:mm")]
+        DayMonthYearHM = 17,
+        [EnumDescription("dd MMMM yyyy")]
+        DayMonthYearString = 18,
+        [EnumDescription("dd-MMM-yyyy")]
+        StandardDate = 19,
+        [EnumDescription("dd-MMM-yyyy HH:mm")]
+        SyETA = 20,
+        [EnumDescription("MM/dd/yyyy")]
+        USDate = 21,
+        [EnumDescription("yyyy-MM-dd")]
+        YMD = 22,
+        [EnumDescription("yy-MM-dd")]
+        YMD_abbr = 23,
+        [EnumDescription("yyyy-MM-dd")]
+        YYYY_MM_DD = 24,
+        [EnumDescription("ddMMyyyy")]
+        ddMMyyyy = 25,
+        [EnumDescription("d/M/yy")]
+        dmyy = 26,
+        [EnumDescription("ddMMM-yyyy")]
+        fmt_ddMMM_yyyy = 27,
+        [EnumDescription("MMMyyyy")]
+        mmmYYYY = 28
     }
 }

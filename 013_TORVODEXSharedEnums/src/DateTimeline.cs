@@ -9,6 +9,9 @@ namespace TORVODEX.Shared.Enums
         date_past,
         [EnumDescription("after")]
         date_future,
-        date_any
+        date_any,
+        Actual = 3,
+        ForceFuture = 4,
+        Local = 5
     }
 }

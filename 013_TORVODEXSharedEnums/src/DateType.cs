@@ -8,6 +8,9 @@ namespace TORVODEX.Shared.Enums
         any,
         dob,
         travelDocIssue,
-        travelDocExpiry
+        travelDocExpiry,
+        EdifactDate = 4,
+        ShortDate = 5,
+        StartDate = 6
     }
 }

@@ -7,6 +7,9 @@ namespace TORVODEX.Shared.Enums
     {
         NotSet = 0,
         Apostrophe = 1,
-        Newline = 2
+        Newline = 2,
+        CRLF = 3,
+        Multiple = 4,
+        Single = 5
     }
 }

@@ -13,5 +13,6 @@ namespace TORVODEX.Shared.Enums
         EmailSubject = 2,
         [EnumDescription("Filename")]
         Filename = 3,
+        IsImageOnly = 4
     }
 }

@@ -9,6 +9,7 @@ namespace TORVODEX.Shared.Enums
         Error,
         Fatal,
         Debug,
-        Trace
+        Trace,
+        Warning
     }
 }

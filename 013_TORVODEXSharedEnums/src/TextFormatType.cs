@@ -12,6 +12,7 @@ namespace TORVODEX.Shared.Enums
         Decimal = 2,
         Alpha = 3,
         AlphaNumeric = 4,
-        Date = 5
+        Date = 5,
+        NoSpecialCharacters = 6
     }
 }

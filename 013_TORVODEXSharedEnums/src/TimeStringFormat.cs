@@ -8,6 +8,9 @@ namespace TORVODEX.Shared.Enums
         hh_mm_ss = 0,
         hhmmss,
         hh_mm,
-        hhmm
+        hhmm,
+        LOCATION1 = 4,
+        Short24h = 5,
+        hh24mi = 6
     }
 }

@@ -8,6 +8,8 @@ namespace TORVODEX.Shared.Enums
         [EnumDescription("Actual")]
         Actual = 0,
         [EnumDescription("Average")]
-        Average = 1
+        Average = 1,
+        Fixed = 2,
+        Gross = 3
     }
 }

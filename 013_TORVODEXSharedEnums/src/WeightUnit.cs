@@ -8,6 +8,7 @@ namespace TORVODEX.Shared.Enums
         [EnumDescription("lbs")]
         Lbs = 0,
         [EnumDescription("kgs")]
-        Kgs = 1
+        Kgs = 1,
+        None = 2
     }
 }

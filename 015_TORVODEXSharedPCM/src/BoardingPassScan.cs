@@ -213,7 +213,7 @@ namespace TORVODEX.Shared.PCM
             catch (Exception)
             {
                 _isValid = false;
-                Logger.Log(LoggerLevel.Normal, $"Invalid BCBP data format: {barcode}");
+                Logger.Log(LoggerLevel.Info, $"Invalid BCBP data format: {barcode}");
             }
         }
 

@@ -150,22 +150,22 @@ namespace TORVODEX.Shared.PCM
                 //White Light Images
                 if (GetSettingValueOrDefault(DocumentReaderSettingKey.IsWhiteLightImageExportEnabled, false))
                 {
-                    SaveTravelDocumentImageToFile(travelDocument.LastName, travelDocument.FirstName, travelDocument.WhiteLightImageFront, LightSpectrum.WhiteLight, PositionSide.Page1);
-                    SaveTravelDocumentImageToFile(travelDocument.LastName, travelDocument.FirstName, travelDocument.WhiteLightImageBack, LightSpectrum.WhiteLight, PositionSide.Page2);
+                    SaveTravelDocumentImageToFile(travelDocument.LastName, travelDocument.FirstName, travelDocument.WhiteLightImageFront, LightSpectrum.Whitelight, PositionSide.Front);
+                    SaveTravelDocumentImageToFile(travelDocument.LastName, travelDocument.FirstName, travelDocument.WhiteLightImageBack, LightSpectrum.Whitelight, PositionSide.Back);
                 }
 
                 //Infrared Images
                 if (GetSettingValueOrDefault(DocumentReaderSettingKey.IsInfraredLightImageExportEnabled, false))
                 {
-                    SaveTravelDocumentImageToFile(travelDocument.LastName, travelDocument.FirstName, travelDocument.InfraredLightImageFront, LightSpectrum.Infrared, PositionSide.Page1);
-                    SaveTravelDocumentImageToFile(travelDocument.LastName, travelDocument.FirstName, travelDocument.InfraredLightImageBack, LightSpectrum.Infrared, PositionSide.Page2);
+                    SaveTravelDocumentImageToFile(travelDocument.LastName, travelDocument.FirstName, travelDocument.InfraredLightImageFront, LightSpectrum.Infrared, PositionSide.Front);
+                    SaveTravelDocumentImageToFile(travelDocument.LastName, travelDocument.FirstName, travelDocument.InfraredLightImageBack, LightSpectrum.Infrared, PositionSide.Back);
                 }
 
                 //Ultraviolet Images
                 if (GetSettingValueOrDefault(DocumentReaderSettingKey.IsUltravioletLightImageExportEnabled, false))
                 {
-                    SaveTravelDocumentImageToFile(travelDocument.LastName, travelDocument.FirstName, travelDocument.UltravioletLightImageFront, LightSpectrum.Ultraviolet, PositionSide.Page1);
-                    SaveTravelDocumentImageToFile(travelDocument.LastName, travelDocument.FirstName, travelDocument.UltravioletLightImageBack, LightSpectrum.Ultraviolet, PositionSide.Page2);
+                    SaveTravelDocumentImageToFile(travelDocument.LastName, travelDocument.FirstName, travelDocument.UltravioletLightImageFront, LightSpectrum.Ultraviolet, PositionSide.Front);
+                    SaveTravelDocumentImageToFile(travelDocument.LastName, travelDocument.FirstName, travelDocument.UltravioletLightImageBack, LightSpectrum.Ultraviolet, PositionSide.Back);
                 }
             }
 
@@ -224,7 +224,7 @@ namespace TORVODEX.Shared.PCM
             }
             catch (Exception ex)
             {
-                Logger.Log(LoggerLevel.Normal, $"Error saving travel document face photo.", ex);
+                Logger.Log(LoggerLevel.Info, $"Error saving travel document face photo.", ex);
             }
         }
 
@@ -242,14 +242,14 @@ namespace TORVODEX.Shared.PCM
                 // White light images go straight into the export location. Infrared and
                 // ultraviolet images go into a subfolder named by the spectrum's description.
                 filePath = Path.Combine(GetSettingValueOrDefault(DocumentReaderSettingKey.LocalStorageImageExportLocation, default(string)),
-                                        spectrum == LightSpectrum.WhiteLight ? "" : spectrum.GetDescription());
+                                        spectrum == LightSpectrum.Whitelight ? "" : spectrum.GetDescription());
                 FileHelper.SilentDirectoryCreate(filePath);
 
                 FileHelper.WriteByteArrayToFile(GenerateImageFilename(filePath, lastName, firstName, side), imageBytes);
             }
             catch (Exception ex)
             {
-                Logger.Log(LoggerLevel.Normal, $"Error saving travel document image.", ex);
+                Logger.Log(LoggerLevel.Info, $"Error saving travel document image.", ex);
             }
         }
 

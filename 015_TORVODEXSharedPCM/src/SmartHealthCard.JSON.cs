@@ -89,7 +89,7 @@ namespace TORVODEX.Shared.PCM
                                                     // DOB and the name fields are only set when a
                                                     // Patient entry with a name exists; otherwise they
                                                     // keep their earlier values.
-                                                    DOB = Formatting.ParseDate(patient.Resource.BirthDate);
+                                                    DOB = Helpers.Formatting.ParseDate(patient.Resource.BirthDate);
                                                 }
                                             }
                                         }
@@ -113,7 +113,7 @@ namespace TORVODEX.Shared.PCM
                                                 {
                                                     Status = entry.Resource.Status,
                                                     VaccineCode = entry.Resource.VaccineCode.Coding[0].Code,
-                                                    OccurrenceDateTime = Formatting.ParseDate(entry.Resource.OccurrenceDateTime),
+                                                    OccurrenceDateTime = Helpers.Formatting.ParseDate(entry.Resource.OccurrenceDateTime),
                                                     LotNumber = entry.Resource.LotNumber != null ? entry.Resource.LotNumber : string.Empty
                                                 });
                                             }

@@ -22,13 +22,13 @@ namespace TORVODEX.Shared.PCM
         private string _instructions;
         
         /// <summary>
-        /// A new alert has empty text and NotDone until its properties are set.
+        /// A new alert has empty text and NotSet until its properties are set.
         /// </summary>
         public TravelDocumentAuthenticationAlert()
         {
             _type = string.Empty;
             _documentElement = string.Empty;
-            _result = AuthenticationResult.NotDone;
+            _result = AuthenticationResult.NotSet;
             _displayName = string.Empty;
             _description = string.Empty;
             _instructions = string.Empty;

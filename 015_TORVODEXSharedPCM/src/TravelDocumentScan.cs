@@ -652,32 +652,32 @@ namespace TORVODEX.Shared.PCM
                 {
                     this.DocumentIssue = ValidateMrzField(_match.Groups["DocIssue"].Value, TextFormatType.NoSpecialCharacters);
 
-                    _docNo = ValidateMrzField(_match.Groups["DocNo"].Value, TextFormatType.AlphaNumericOnly);
+                    _docNo = ValidateMrzField(_match.Groups["DocNo"].Value, TextFormatType.AlphaNumeric);
                     this.DocumentNo = _docNo;
 
-                    _docNoChecksum = ValidateMrzField(_match.Groups["DocNoChecksum"].Value, TextFormatType.IntegerOnly);
-                    _optionalData1 = ValidateMrzField(_match.Groups["OptionalData1"].Value, TextFormatType.AlphaNumericOnly);
+                    _docNoChecksum = ValidateMrzField(_match.Groups["DocNoChecksum"].Value, TextFormatType.Numeric);
+                    _optionalData1 = ValidateMrzField(_match.Groups["OptionalData1"].Value, TextFormatType.AlphaNumeric);
                 }
 
                 _match = DecodeResidentAlienCardMrz_regMrzLine2.Match(mrzLines[1]);
                 if (_match.Success)
                 {
-                    _dob = ValidateMrzField(_match.Groups["DOB"].Value, TextFormatType.IntegerOnly);
-                    this.DOB = Formatting.ParseMrzDate(_dob, out _isExpired, DateTimeline.Past);
-                    _dobChecksum = ValidateMrzField(_match.Groups["DobChecksum"].Value, TextFormatType.IntegerOnly);
+                    _dob = ValidateMrzField(_match.Groups["DOB"].Value, TextFormatType.Numeric);
+                    this.DOB = Helpers.Formatting.ParseMrzDate(_dob, out _isExpired, DateTimeline.date_past);
+                    _dobChecksum = ValidateMrzField(_match.Groups["DobChecksum"].Value, TextFormatType.Numeric);
 
                     this.Gender = ValidateMrzField(_match.Groups["Gender"].Value, TextFormatType.NoSpecialCharacters);
 
-                    _docExpiry = ValidateMrzField(_match.Groups["DocExpiry"].Value, TextFormatType.IntegerOnly);
+                    _docExpiry = ValidateMrzField(_match.Groups["DocExpiry"].Value, TextFormatType.Numeric);
                     // Runs after the birth-date parse, which writes the same _isExpired, so the
                     // value left there comes from this expiry parse.
-                    this.DocumentExpiry = Formatting.ParseMrzDate(_docExpiry, out _isExpired, DateTimeline.Future);
-                    _docExpiryChecksum = ValidateMrzField(_match.Groups["DocExpiryChecksum"].Value, TextFormatType.IntegerOnly);
+                    this.DocumentExpiry = Helpers.Formatting.ParseMrzDate(_docExpiry, out _isExpired, DateTimeline.date_future);
+                    _docExpiryChecksum = ValidateMrzField(_match.Groups["DocExpiryChecksum"].Value, TextFormatType.Numeric);
 
                     this.Nationality = ValidateMrzField(_match.Groups["Nationality"].Value, TextFormatType.NoSpecialCharacters);
 
-                    _optionalData2 = ValidateMrzField(_match.Groups["OptionalData2"].Value, TextFormatType.AlphaNumericOnly);
-                    _compositeChecksum = ValidateMrzField(_match.Groups["CompositeChecksum"].Value, TextFormatType.IntegerOnly);
+                    _optionalData2 = ValidateMrzField(_match.Groups["OptionalData2"].Value, TextFormatType.AlphaNumeric);
+                    _compositeChecksum = ValidateMrzField(_match.Groups["CompositeChecksum"].Value, TextFormatType.Numeric);
                 }
 
                 //Checksum verification
@@ -748,27 +748,27 @@ namespace TORVODEX.Shared.PCM
                 _match = DecodePassportMrz_regMrzLine2.Match(mrzLines[1]);
                 if (_match.Success)
                 {
-                    _docNo = ValidateMrzField(_match.Groups["DocNo"].Value, TextFormatType.AlphaNumericOnly);
+                    _docNo = ValidateMrzField(_match.Groups["DocNo"].Value, TextFormatType.AlphaNumeric);
                     this.DocumentNo = _docNo;
-                    _docNoChecksum = ValidateMrzField(_match.Groups["DocNoChecksum"].Value, TextFormatType.IntegerOnly);
+                    _docNoChecksum = ValidateMrzField(_match.Groups["DocNoChecksum"].Value, TextFormatType.Numeric);
 
                     this.Nationality = ValidateMrzField(_match.Groups["Nationality"].Value, TextFormatType.NoSpecialCharacters);
 
-                    _dob = ValidateMrzField(_match.Groups["DOB"].Value, TextFormatType.IntegerOnly);
-                    this.DOB = Formatting.ParseMrzDate(_dob, out _isExpired, DateTimeline.Past);
-                    _dobChecksum = ValidateMrzField(_match.Groups["DobChecksum"].Value, TextFormatType.IntegerOnly);
+                    _dob = ValidateMrzField(_match.Groups["DOB"].Value, TextFormatType.Numeric);
+                    this.DOB = Helpers.Formatting.ParseMrzDate(_dob, out _isExpired, DateTimeline.date_past);
+                    _dobChecksum = ValidateMrzField(_match.Groups["DobChecksum"].Value, TextFormatType.Numeric);
 
                     this.Gender = ValidateMrzField(_match.Groups["Gender"].Value, TextFormatType.NoSpecialCharacters);
 
-                    _docExpiry = ValidateMrzField(_match.Groups["DocExpiry"].Value, TextFormatType.IntegerOnly);
+                    _docExpiry = ValidateMrzField(_match.Groups["DocExpiry"].Value, TextFormatType.Numeric);
                     // As with birth date above, this later call decides the final _isExpired.
-                    this.DocumentExpiry = Formatting.ParseMrzDate(_docExpiry, out _isExpired, DateTimeline.Future);
-                    _docExpiryChecksum = ValidateMrzField(_match.Groups["DocExpiryChecksum"].Value, TextFormatType.IntegerOnly);
+                    this.DocumentExpiry = Helpers.Formatting.ParseMrzDate(_docExpiry, out _isExpired, DateTimeline.date_future);
+                    _docExpiryChecksum = ValidateMrzField(_match.Groups["DocExpiryChecksum"].Value, TextFormatType.Numeric);
 
-                    _optionalData = ValidateMrzField(_match.Groups["OptionalData"].Value, TextFormatType.AlphaNumericOnly);
-                    _optionalDataChecksum = ValidateMrzField(_match.Groups["OptionalDataChecksum"].Value, TextFormatType.IntegerOnly);
+                    _optionalData = ValidateMrzField(_match.Groups["OptionalData"].Value, TextFormatType.AlphaNumeric);
+                    _optionalDataChecksum = ValidateMrzField(_match.Groups["OptionalDataChecksum"].Value, TextFormatType.Numeric);
 
-                    _compositeChecksum = ValidateMrzField(_match.Groups["CompositeChecksum"].Value, TextFormatType.IntegerOnly);
+                    _compositeChecksum = ValidateMrzField(_match.Groups["CompositeChecksum"].Value, TextFormatType.Numeric);
 
                     //Checksum verification
                     if (!IsValidMrzChecksum(_docNo.PadRight(9, '0'), _docNoChecksum))
@@ -836,24 +836,24 @@ namespace TORVODEX.Shared.PCM
                 _match = DecodeVisaMrz_regMrzLine2.Match(mrzLines[1]);
                 if (_match.Success)
                 {
-                    _docNo = ValidateMrzField(_match.Groups["DocNo"].Value, TextFormatType.AlphaNumericOnly);
+                    _docNo = ValidateMrzField(_match.Groups["DocNo"].Value, TextFormatType.AlphaNumeric);
                     this.DocumentNo = _docNo;
-                    _docNoChecksum = ValidateMrzField(_match.Groups["DocNoChecksum"].Value, TextFormatType.IntegerOnly);
+                    _docNoChecksum = ValidateMrzField(_match.Groups["DocNoChecksum"].Value, TextFormatType.Numeric);
 
                     this.Nationality = ValidateMrzField(_match.Groups["Nationality"].Value, TextFormatType.NoSpecialCharacters);
 
-                    _dob = ValidateMrzField(_match.Groups["DOB"].Value, TextFormatType.IntegerOnly);
-                    this.DOB = Formatting.ParseMrzDate(_dob, out _isExpired, DateTimeline.Past);
-                    _dobChecksum = ValidateMrzField(_match.Groups["DobChecksum"].Value, TextFormatType.IntegerOnly);
+                    _dob = ValidateMrzField(_match.Groups["DOB"].Value, TextFormatType.Numeric);
+                    this.DOB = Helpers.Formatting.ParseMrzDate(_dob, out _isExpired, DateTimeline.date_past);
+                    _dobChecksum = ValidateMrzField(_match.Groups["DobChecksum"].Value, TextFormatType.Numeric);
 
                     this.Gender = ValidateMrzField(_match.Groups["Gender"].Value, TextFormatType.NoSpecialCharacters);
 
-                    _docExpiry = ValidateMrzField(_match.Groups["DocExpiry"].Value, TextFormatType.IntegerOnly);
+                    _docExpiry = ValidateMrzField(_match.Groups["DocExpiry"].Value, TextFormatType.Numeric);
                     // As with birth date above, this later call decides the final _isExpired.
-                    this.DocumentExpiry = Formatting.ParseMrzDate(_docExpiry, out _isExpired, DateTimeline.Future);
-                    _docExpiryChecksum = ValidateMrzField(_match.Groups["DocExpiryChecksum"].Value, TextFormatType.IntegerOnly);
+                    this.DocumentExpiry = Helpers.Formatting.ParseMrzDate(_docExpiry, out _isExpired, DateTimeline.date_future);
+                    _docExpiryChecksum = ValidateMrzField(_match.Groups["DocExpiryChecksum"].Value, TextFormatType.Numeric);
 
-                    _optionalData = ValidateMrzField(_match.Groups["OptionalData"].Value, TextFormatType.AlphaNumericOnly);
+                    _optionalData = ValidateMrzField(_match.Groups["OptionalData"].Value, TextFormatType.AlphaNumeric);
 
                     //Checksum verification
                     if (!IsValidMrzChecksum(_docNo.PadRight(9, '0'), _docNoChecksum))

@@ -1,12 +1,10 @@
 using System;
 using System.Xml.Serialization;
 
-using TORVODEX.Shared.BOs.Contracts;
 using TORVODEX.Shared.BOs;
 using TORVODEX.Shared.Enums;
 using TORVODEX.Shared.Helpers;
 using TORVODEX.Shared;
-using TORVODEX.Shared.PCM.Attributes;
 using TORVODEX.LorneLio.Enums;
 using TORVODEX.LorneLio.DTOs;
 using TORVODEX.Shared.Extensions;
@@ -1087,7 +1085,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.Dashboard
                     }
                     else
                     {
-                        onTimePerformance |= FlightOnTimePerformanceStatus.Late;
+                        onTimePerformance |= FlightOnTimePerformanceStatus.Delayed;
                     }                    
                 }
                 else
@@ -1108,7 +1106,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.Dashboard
                     }
                     else
                     {
-                        onTimePerformance |= FlightOnTimePerformanceStatus.Late;
+                        onTimePerformance |= FlightOnTimePerformanceStatus.Delayed;
                     }
                 }
 
@@ -1141,9 +1139,9 @@ namespace TORVODEX.LorneLio.BusinessObjects.Dashboard
                 {
                     desc += FlightOnTimePerformanceStatus.OnTime.GetDescription();
                 }
-                else if (flightOnTimePerformance.HasFlag(FlightOnTimePerformanceStatus.Late))
+                else if (flightOnTimePerformance.HasFlag(FlightOnTimePerformanceStatus.Delayed))
                 {
-                    desc += FlightOnTimePerformanceStatus.Late.GetDescription();
+                    desc += FlightOnTimePerformanceStatus.Delayed.GetDescription();
                 }
 
                 return desc;

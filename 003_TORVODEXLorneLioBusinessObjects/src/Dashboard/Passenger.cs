@@ -1,6 +1,5 @@
 using System;
 
-using TORVODEX.Shared.BOs.Contracts;
 using TORVODEX.Shared.BOs;
 using TORVODEX.Shared.Enums;
 using TORVODEX.Shared.Helpers;

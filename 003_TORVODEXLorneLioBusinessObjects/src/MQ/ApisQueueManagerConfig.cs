@@ -54,7 +54,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.MQ
             _unsolicitedMessageListenerQueue = string.Empty;
             _unsolicitedMessageAcknowledgementQueue = string.Empty;
             // By default the acknowledgement response queue follows the message priority.
-            _ackresMessageResponseQueueType = MqAckresResponseQueueType.MessagePriority;
+            _ackresMessageResponseQueueType = MqAckresResponseQueueType.SameAsRequest;
             _isActive = false;
         }
         #endregion
@@ -208,10 +208,10 @@ namespace TORVODEX.LorneLio.BusinessObjects.MQ
             if (responseType == EdiResponseType.EdifactResponse)
                 return GetResponseQueueByMessagePriority(isHighPriority);
 
-            if (AckresMessageResponseQueueType == MqAckresResponseQueueType.MessagePriority)
+            if (AckresMessageResponseQueueType == MqAckresResponseQueueType.SameAsRequest)
                 return GetResponseQueueByMessagePriority(isHighPriority);
 
-            if (AckresMessageResponseQueueType == MqAckresResponseQueueType.ForceHighPriority)
+            if (AckresMessageResponseQueueType == MqAckresResponseQueueType.HighPriority)
                 return HighPriorityResponseQueue;
 
             return LowPriorityResponseQueue;

@@ -35,7 +35,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.MQ
             _lowPriorityRecordLimit = 0;
             // Starts at Unknown so an instance that was never configured can be told apart from
             // one with a real response type.
-            _responseType = EdiResponseType.Unknown;
+            _responseType = EdiResponseType.None;
             _isWaitForResponse = false;
         }
 
@@ -176,7 +176,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.MQ
                 case PaxlstType.S132: return "132";
                 case PaxlstType.S312: return "312";
                 case PaxlstType.S962: return "962";
-                case PaxlstType.SACKRES: return "ACKRES";
+                case PaxlstType.ACKRES: return "ACKRES";
                 default: return String.Empty;
             }
         }
@@ -225,8 +225,8 @@ namespace TORVODEX.LorneLio.BusinessObjects.MQ
                 case "132": return PaxlstType.S132;
                 case "312": return PaxlstType.S312;
                 case "962": return PaxlstType.S962;
-                case "ACKRES": return PaxlstType.SACKRES;
-                default: return PaxlstType.None;
+                case "ACKRES": return PaxlstType.ACKRES;
+                default: return PaxlstType.NotSet;
             }
         }
 

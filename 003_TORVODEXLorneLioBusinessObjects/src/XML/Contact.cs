@@ -10,7 +10,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.XML
     {
         #region Private Members
         private string _name;
-        private TORVODEX.Shared.Enums.CommunicationType _type;
+        private CommunicationType _type;
         private string _details;
         #endregion
         #region Constructor
@@ -20,7 +20,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.XML
         public Contact()
         {
             _name = string.Empty;
-            _type = Shared.Enums.CommunicationType.NotSet;
+            _type = CommunicationType.NotSet;
             _details = string.Empty;
         }
         #endregion
@@ -33,7 +33,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.XML
         }
 
         [XmlElement(ElementName = "Type")]
-        public TORVODEX.Shared.Enums.CommunicationType Type
+        public CommunicationType Type
         {
             get { return _type; }
             set { _type = value; }

@@ -20,7 +20,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.XML
         private string _firstName;
         private string _middleName;
         private string _dob;
-        private TORVODEX.Shared.Enums.PassengerType _type;
+        private PassengerType _type;
         private string _gender;
         private string _seatNo;
         private string _nationality;
@@ -47,7 +47,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.XML
             _dob = string.Empty;
             // NotSet is the starting value, so an untouched reservation serializes that enum
             // member by name rather than any real passenger type.
-            _type = Shared.Enums.PassengerType.NotSet;
+            _type = PassengerType.NotSet;
             _gender = string.Empty;
             _seatNo = string.Empty;
             _nationality = string.Empty;
@@ -102,7 +102,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.XML
             set { _dob = value; }
         }
         [XmlElement(ElementName = "Type")]
-        public TORVODEX.Shared.Enums.PassengerType Type
+        public PassengerType Type
         {
             get { return _type; }
             set { _type = value; }

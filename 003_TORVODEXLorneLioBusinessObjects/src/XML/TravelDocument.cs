@@ -10,7 +10,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.XML
     public class TravelDocument
     {
         #region Private Members
-        private TORVODEX.Shared.Enums.TravelDocType _type;
+        private TravelDocType _type;
         private string _number;
         private string _expiry;
         private string _issueCountry;
@@ -19,7 +19,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.XML
         public TravelDocument()
         {
             // NotSet is the starting value until a caller assigns a real document type.
-            _type = Shared.Enums.TravelDocType.NotSet;
+            _type = TravelDocType.NotSet;
             _number = string.Empty;
             _expiry = string.Empty;
             _issueCountry = string.Empty;
@@ -27,7 +27,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.XML
         #endregion
         #region Properties
         [XmlElement(ElementName = "Type")]
-        public TORVODEX.Shared.Enums.TravelDocType Type
+        public TravelDocType Type
         {
             get { return _type; }
             set { _type = value; }

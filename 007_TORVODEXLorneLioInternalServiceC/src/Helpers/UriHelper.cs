@@ -1,3 +1,4 @@
+using System;
 using TORVODEX.LorneLio.DTOs;
 using TORVODEX.LorneLio.Enums;
 
@@ -9,11 +10,19 @@ namespace TORVODEX.LorneLio.InternalServiceClients.Helpers
         {
             string uriString = string.Empty;
 
-            if (ContextHelper.DeploymentEnvironment == DeploymentEnvironment.ApiDevelopment || ContextHelper.DatabaseCode == "DEV")
+            // A base URL in the environment (e.g. http://127.0.0.1:5080/rest/) takes precedence
+            // over the per-environment URLs below.
+            string environmentUriString = Environment.GetEnvironmentVariable("LORNELIO_WEBAPI_URL");
+
+            if (!string.IsNullOrEmpty(environmentUriString))
+            {
+                uriString = environmentUriString;
+            }
+            else if (ContextHelper.DeploymentEnvironment == DeploymentEnvironment.Development || ContextHelper.DatabaseCode == "DEV")
             {
                 uriString = "https://api-dev.webservice.example/rest/";
             }
-            else if (ContextHelper.DeploymentEnvironment == DeploymentEnvironment.DatabaseTesting || ContextHelper.DatabaseCode == "QA")
+            else if (ContextHelper.DeploymentEnvironment == DeploymentEnvironment.Test || ContextHelper.DatabaseCode == "QA")
             {
                 uriString = "https://api-test.webservice.example/rest/";
             }

@@ -90,9 +90,9 @@ namespace TORVODEX.LorneLio.InternalServiceClients.REST
                 HttpClient client = InitClient(isAuthenticationRequired);
 
                 HttpResponseMessage res;
-                // Mobility awaits the request; other application types block on .Result, so they
+                // Mobile awaits the request; other application types block on .Result, so they
                 // wrap failures in AggregateException, which the catch below unwraps.
-                if (ContextHelper.ApplicationType == ApplicationType.Mobility)
+                if (ContextHelper.ApplicationType == ApplicationType.Mobile)
                 {
                     res = await client.GetAsync(uri);
                 }
@@ -134,7 +134,7 @@ namespace TORVODEX.LorneLio.InternalServiceClients.REST
                 var content = new StringContent(JsonSerialization.Serialize(data, DateFormatHandling.IsoDateFormat, DateTimeZoneHandling.Unspecified, NullValueHandling.Ignore), Encoding.UTF8, "application/json");
 
                 HttpResponseMessage res;
-                if (ContextHelper.ApplicationType == ApplicationType.Mobility)
+                if (ContextHelper.ApplicationType == ApplicationType.Mobile)
                 {
                     res = await client.PostAsync(uri, content);
                 }
@@ -160,6 +160,14 @@ namespace TORVODEX.LorneLio.InternalServiceClients.REST
             return result;
         }
 
+        /// <summary>
+        /// A post with no body; the request carries its arguments in the query string.
+        /// </summary>
+        public static async Task<T> PostDataAsync<T>(string uriSuffix)
+        {
+            return await PostDataAsync<T>(uriSuffix, null);
+        }
+
         public static async Task<T> PutDataAsync<T>(string uriSuffix, object data, bool isAuthenticationRequired = true)
         {
             T result = default(T);
@@ -174,7 +182,7 @@ namespace TORVODEX.LorneLio.InternalServiceClients.REST
                 var content = new StringContent(JsonSerialization.Serialize(data, DateFormatHandling.IsoDateFormat, DateTimeZoneHandling.Unspecified, NullValueHandling.Ignore), Encoding.UTF8, "application/json");
 
                 HttpResponseMessage res;
-                if (ContextHelper.ApplicationType == ApplicationType.Mobility)
+                if (ContextHelper.ApplicationType == ApplicationType.Mobile)
                 {
                     res = await client.PutAsync(uri, content);
                 }
@@ -211,7 +219,7 @@ namespace TORVODEX.LorneLio.InternalServiceClients.REST
                 HttpClient client = InitClient(isAuthenticationRequired);
 
                 HttpResponseMessage res;
-                if (ContextHelper.ApplicationType == ApplicationType.Mobility)
+                if (ContextHelper.ApplicationType == ApplicationType.Mobile)
                 {
                     res = await client.DeleteAsync(uri);
                 }
@@ -408,11 +416,11 @@ namespace TORVODEX.LorneLio.InternalServiceClients.REST
             }
 
             // These two checks run even when authentication is skipped.
-            if (ContextHelper.ApplicationType == ApplicationType.None)
+            if (ContextHelper.ApplicationType == ApplicationType.NotSet)
                 throw new Exception("The application type was not set in the ContextManager. An application type is required for proper usage of Internal Service Clients." +
                     "Please set the ApplicationType in the ContextManager and try your call again.");
 
-            if (ContextHelper.DeploymentEnvironment == Enums.DeploymentEnvironment.None)
+            if (ContextHelper.DeploymentEnvironment == Enums.DeploymentEnvironment.NotSet)
                 throw new Exception("The deployment environment was not set in the ContextManager. A deployment environment is required for proper usage of Internal Service Clients." +
                    "Please set the Deployment Environment in the ContextManager and try your call again.");
         }

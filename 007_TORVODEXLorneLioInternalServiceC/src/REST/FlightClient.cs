@@ -107,16 +107,16 @@ namespace TORVODEX.LorneLio.InternalServiceClients.REST
         /// when it is set.
         /// </summary>
         public static async Task<Flights> GetFlights(DateTime? scheduledDepartureStartDate, DateTime? scheduledDepartureEndDate,
-                                                     FlightType type = FlightType.OutboundAndInbound, FlightStatus status = FlightStatus.None,
+                                                     FlightType type = FlightType.OutboundAndInbound, FlightStatus status = FlightStatus.NotSet,
                                                      string carrierCode = null, string flightNo = null, string tailNo = null, string originIATA = null, string destinationIATA = null)
         {
             string queryString = string.Empty;
 
             queryString = $"flights?scheduledDepartureStartDate={scheduledDepartureStartDate.ToIsoFormatString()}&scheduledDepartureEndDate={scheduledDepartureEndDate.ToIsoFormatString()}&type={type}";
 
-            // FlightStatus.None means no status filter, so that parameter is left out instead of
-            // being sent as None.
-            if (status != FlightStatus.None)
+            // FlightStatus.NotSet means no status filter, so that parameter is left out instead of
+            // being sent as NotSet.
+            if (status != FlightStatus.NotSet)
             {
                 queryString += $"&status={status}";
             }

@@ -45,15 +45,15 @@ namespace TORVODEX.LorneLio.InternalServiceClients.SOAP
                 // null with nothing sent or logged. Callers must handle a null response.
                 switch (request.ActionType)
                 {
-                    case ApiInterfaceActionType.AirportFlightActivated:
+                    case ApiInterfaceActionType.FlightActivated:
                         response = this.OnFlightActivatedTrigger(request);
                         break;
 
-                    case ApiInterfaceActionType.AirportBoardingPassScanned:
+                    case ApiInterfaceActionType.BoardingPassScanned:
                         response = this.OnBoardingPassScannedTrigger(request);
                         break;
 
-                    case ApiInterfaceActionType.AirportScreenStatusChanged:
+                    case ApiInterfaceActionType.ScreenStatusChanged:
                         response = this.OnScreenStatusChangedTrigger(request);
                         break;
 
@@ -148,12 +148,12 @@ namespace TORVODEX.LorneLio.InternalServiceClients.SOAP
 
             // Cleared and NotCleared both map to state 1, meaning a verdict has been given.
             // SentForScreening maps to 2. Any other status is sent as 0 (unknown), not rejected.
-            if ((request.Passenger.ScreeningStatus == PassengerScreenStatus.NotCleared) ||
-                (request.Passenger.ScreeningStatus == PassengerScreenStatus.Cleared))
+            if ((request.Passenger.ScreeningStatus == PassengerScreenStatus.Denied) ||
+                (request.Passenger.ScreeningStatus == PassengerScreenStatus.Regular))
             {
                 verificationState = 1;
             }
-            else if (request.Passenger.ScreeningStatus == PassengerScreenStatus.SentForScreening)
+            else if (request.Passenger.ScreeningStatus == PassengerScreenStatus.Secondary)
             {
                 verificationState = 2;
             }
@@ -190,14 +190,14 @@ namespace TORVODEX.LorneLio.InternalServiceClients.SOAP
             switch (response.ResponseCode.ToNullSafeInt())
             {
                 case 0:           // Success
-                    apiInterfaceResponse.Status = ApiInterfaceResponseStatus.OK;
+                    apiInterfaceResponse.Status = ApiInterfaceResponseStatus.Success;
                     break;
                 case 1:           // Authentication Failure
-                    apiInterfaceResponse.Status = ApiInterfaceResponseStatus.AuthenticationFailed;
+                    apiInterfaceResponse.Status = ApiInterfaceResponseStatus.UserAuthenticationError;
                     apiInterfaceResponse.Message = "Authentication Failure – Check Username / Password.";
                     break;
                 case 2:           // Invalid Parameters
-                    apiInterfaceResponse.Status = ApiInterfaceResponseStatus.InvalidParameters;
+                    apiInterfaceResponse.Status = ApiInterfaceResponseStatus.InvalidArgumentError;
                     apiInterfaceResponse.Message = "Invalid Parameters – One of the provided parameters is invalid, most likely format issue.";
                     break;
                 case 3:           // Temporary Error
@@ -209,15 +209,15 @@ namespace TORVODEX.LorneLio.InternalServiceClients.SOAP
                     apiInterfaceResponse.Message = "Permanent Error - An unexpected error has occurred.";
                     break;
                 case 5:           // Passenger does not exist
-                    apiInterfaceResponse.Status = ApiInterfaceResponseStatus.DataNotFound;
+                    apiInterfaceResponse.Status = ApiInterfaceResponseStatus.ObjectNotFoundError;
                     apiInterfaceResponse.Message = "Passenger does not exist.";
                     break;
                 case 6:           // Flight does not exist
-                    apiInterfaceResponse.Status = ApiInterfaceResponseStatus.DataNotFound;
+                    apiInterfaceResponse.Status = ApiInterfaceResponseStatus.ObjectNotFoundError;
                     apiInterfaceResponse.Message = "Flight does not exist.";
                     break;
                 default:          // Anything else?
-                    apiInterfaceResponse.Status = ApiInterfaceResponseStatus.Failed;
+                    apiInterfaceResponse.Status = ApiInterfaceResponseStatus.GenericError;
                     break;
             }
 

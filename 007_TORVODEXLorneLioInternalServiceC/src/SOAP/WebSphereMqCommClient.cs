@@ -77,7 +77,7 @@ namespace TORVODEX.LorneLio.InternalServiceClients.SOAP
 
                     cusresResponse.CusresMessage = mqServiceResponse.Message;
                     cusresResponse.PaxlstMessage = paxlstRequest.EdifactMessage;
-                    cusresResponse.Result = Shared.Enums.Result.Success;
+                    cusresResponse.Result = Shared.Enums.Result.OK;
                 }
             }
             catch (TimeoutException ex)
@@ -166,7 +166,7 @@ namespace TORVODEX.LorneLio.InternalServiceClients.SOAP
                         cusresResponse.CusresStatuses.Add(cusaResult);
                     }
 
-                    cusresResponse.Result = Shared.Enums.Result.Success;
+                    cusresResponse.Result = Shared.Enums.Result.OK;
                 }
             }
             catch (Exception ex)
@@ -251,7 +251,7 @@ namespace TORVODEX.LorneLio.InternalServiceClients.SOAP
 
                     cusresResponse.CusresMessage = mqServiceResponse.Message;
 
-                    cusresResponse.Result = Shared.Enums.Result.Success;
+                    cusresResponse.Result = Shared.Enums.Result.OK;
                 }
             }
             catch (TimeoutException ex)

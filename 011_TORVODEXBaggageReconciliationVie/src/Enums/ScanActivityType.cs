@@ -16,6 +16,10 @@ namespace TORVODEX.BaggageReconciliation.ViewModels.Enums
         [EnumIgnore]
         Offload,
         Unloading,
-        Delivered
+        Delivered,
+        [EnumIgnore]
+        ByCargoAircraftLoad,
+        [EnumIgnore]
+        ByLooseUldLoad
     }
 }

@@ -220,7 +220,7 @@ namespace TORVODEX.Shared.Helpers {
         /// <param name="characterSet">Tells the algorithm which characters are to selected from</param>
         /// <param name="textCasing">Whether you want the generated Password to be all uppercase or lowercase or mixed cased</param>
         /// <returns>Random Password</returns>
-        public static string GetUniqueKey(int size = 6 , TORVODEX.Shared.Enums.TextFormatType characterSet = Enums.TextFormatType.Alphanumeric, TORVODEX.Shared.Enums.TextCasingType textCasing = Enums.TextCasingType.Uppercase) {
+        public static string GetUniqueKey(int size = 6 , TORVODEX.Shared.Enums.TextFormatType characterSet = Enums.TextFormatType.AlphaNumeric, TORVODEX.Shared.Enums.TextCasingType textCasing = Enums.TextCasingType.Upper) {
             string allowedChars = string.Empty;
             char[] chars           = null; 
             string alpha           = "abcdefghijklmnopqrstuvwxyz"; 
@@ -231,21 +231,21 @@ namespace TORVODEX.Shared.Helpers {
             StringBuilder sb       = new StringBuilder(size); 
             switch (characterSet) { 
                 case Enums.TextFormatType.Alpha: 
-                    if (textCasing == Enums.TextCasingType.Uppercase) {
+                    if (textCasing == Enums.TextCasingType.Upper) {
                         allowedChars = upperAlpha; 
-                    } else if (textCasing == Enums.TextCasingType.Lowercase) {
+                    } else if (textCasing == Enums.TextCasingType.Lower) {
                         allowedChars = alpha; 
                     } else {
                         allowedChars = alpha + upperAlpha; 
                     } 
                     break; 
-                case Enums.TextFormatType.Number: 
+                case Enums.TextFormatType.Numeric: 
                     allowedChars = numeric; 
                     break; 
-                case Enums.TextFormatType.Alphanumeric: 
-                    if (textCasing == Enums.TextCasingType.Uppercase) {
+                case Enums.TextFormatType.AlphaNumeric: 
+                    if (textCasing == Enums.TextCasingType.Upper) {
                         allowedChars = upperAlpha; 
-                    } else if (textCasing == Enums.TextCasingType.Lowercase) {
+                    } else if (textCasing == Enums.TextCasingType.Lower) {
                         allowedChars = alpha; 
                     } else {
                         allowedChars = alpha + upperAlpha; 

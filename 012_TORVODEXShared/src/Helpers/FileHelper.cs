@@ -703,7 +703,7 @@ namespace TORVODEX.Shared.Helpers
             }
         }
 
-        private static void ZipFileProgressEventHandler(object sender, ProgressEventArgs e)
+        private static void ZipFileProgressEventHandler(object sender, ICSharpCode.SharpZipLib.Core.ProgressEventArgs e)
         {
             // PercentComplete is cast to int, which drops the fraction, so 99.9 reports 99.
             ProgressChanged?.Invoke((int)e.PercentComplete);
@@ -763,12 +763,12 @@ namespace TORVODEX.Shared.Helpers
         {
             // compare file size.
             if (lastVersionFileSize != remoteFileSize || !File.Exists(localFileName))
-                return FileComparisonResult.Download;
+                return FileComparisonResult.Different;
             else
             {
                 // compare file sizes (original vs uploaded).
                 return (new FileInfo(localFileName).Length == remoteFileSize) ?
-                    FileComparisonResult.NoUpdate : FileComparisonResult.DownloadNoSizeMatch;
+                    FileComparisonResult.Same : FileComparisonResult.Incomplete;
             }
         }
     }

@@ -8,7 +8,8 @@ namespace TORVODEX.Shared.Managers
         public enum ContextType
         {
             Local,
-            Global
+            Global,
+            Mobile
         }
 
         [ThreadStatic]
@@ -29,6 +30,7 @@ namespace TORVODEX.Shared.Managers
                         context = localContext;
                         break;
                     case ContextType.Global:
+                    case ContextType.Mobile:
                         if (globalContext == null)
                             globalContext = new Context();
                         context = globalContext;
@@ -37,7 +39,7 @@ namespace TORVODEX.Shared.Managers
                 return context;
             }
         }
-        public static object Properties
+        public static dynamic Properties
         {
             get
             {
@@ -60,6 +62,7 @@ namespace TORVODEX.Shared.Managers
                         localContext = ctx;
                         break;
                     case ContextType.Global:
+                    case ContextType.Mobile:
                         globalContext = ctx;
                         break;
                 }

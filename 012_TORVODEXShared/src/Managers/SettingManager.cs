@@ -46,7 +46,7 @@ namespace TORVODEX.Shared.Managers
         /// <summary>
         /// Application Type read from Context Manager
         /// </summary>
-        private static Enums.ApplicationType ApplicationType => Context.ApplicationType != null ? (Enums.ApplicationType)Context.ApplicationType : Enums.ApplicationType.None;
+        private static Enums.ApplicationType ApplicationType => Context.ApplicationType != null ? (Enums.ApplicationType)Context.ApplicationType : Enums.ApplicationType.NotSet;
         
         //Place holder for setting objects
         private static Settings cache = new Settings();
@@ -86,7 +86,7 @@ namespace TORVODEX.Shared.Managers
         /// <param name="entityType">Enum EntityType from TORVODEX.Shared.Enums namespace</param>        
         /// <param name="itemKeys">Params array of entity nullable GUIDs (Item Keys as string objects)</param>
         /// <returns>Collection of setting objects <see cref="Settings"/> </returns>
-        public static Settings GetSettings(Enums.EntityType entityType = Enums.EntityType.None, params string[] itemKeys)
+        public static Settings GetSettings(Enums.EntityType entityType = Enums.EntityType.NotSet, params string[] itemKeys)
         {
             Filters.SettingFilter filter = null;
             Settings settings = null;
@@ -136,7 +136,7 @@ namespace TORVODEX.Shared.Managers
         /// <param name="entityType">Enum EntityType defined in TORVODEX.Shared.Enums namespace, default is set to 0 - None</param>        
         /// <param name="itemKeys">an array of item keys that combined with EntityType and SettingName one is able to retrieve a setting value</param>
         /// <returns>The setting value converted to type T</returns>
-        public static T GetValue<T>(string settingName, Enums.EntityType entityType = Enums.EntityType.None, params object[] itemKeys)
+        public static T GetValue<T>(string settingName, Enums.EntityType entityType = Enums.EntityType.NotSet, params object[] itemKeys)
         {
             string itemKey;
             T value = default(T);
@@ -178,7 +178,7 @@ namespace TORVODEX.Shared.Managers
         /// <param name="entityType">Enum EntityType defined in TORVODEX.Shared.Enums namespace, default is set to 0 - None</param>        
         /// <param name="itemKeys">an array of item keys that combined with EntityType and SettingName one is able to retrieve a setting value</param>
         /// <returns>A boolean value that indicates whether setting variable was found</returns>
-        public static bool TryGetValue<T>(out T value, string settingName, Enums.EntityType entityType = Enums.EntityType.None, params object[] itemKeys)
+        public static bool TryGetValue<T>(out T value, string settingName, Enums.EntityType entityType = Enums.EntityType.NotSet, params object[] itemKeys)
         {
             string itemKey;
             SettingValue settingValue = null;
@@ -231,7 +231,7 @@ namespace TORVODEX.Shared.Managers
         /// <param name="settingName">Name of the setting, does not include nullable object types</param>
         /// <param name="entityType">Enum EntityType defined in TORVODEX.Shared.Enums namespace</param>        
         /// <returns>Return a T value (or null) cached value for settingName and entityType;</returns>
-        public static T GetValue<T>(Settings settings, string settingName, Enums.EntityType entityType = Enums.EntityType.None)
+        public static T GetValue<T>(Settings settings, string settingName, Enums.EntityType entityType = Enums.EntityType.NotSet)
         {
             Setting setting = null;
             string value = string.Empty;
@@ -283,7 +283,7 @@ namespace TORVODEX.Shared.Managers
         /// <param name="settingName">Name of the setting, does not include nullable object types</param>
         /// <param name="entityType">Enum EntityType defined in TORVODEX.Shared.Enums namespace</param>        
         /// <returns>A boolean value that indicates whether setting value was found</returns>
-        public static bool TryGetValue<T>(out T value, Settings settings, string settingName, Enums.EntityType entityType = Enums.EntityType.None)
+        public static bool TryGetValue<T>(out T value, Settings settings, string settingName, Enums.EntityType entityType = Enums.EntityType.NotSet)
         {
             bool tryGetValueResult = false;
 
@@ -564,7 +564,7 @@ namespace TORVODEX.Shared.Managers
             //Get setting Object based on input parameters
             setting = cache.SingleOrNull(s =>
                 s.Name.Equals(settingName, StringComparison.OrdinalIgnoreCase) &&
-                (entityType == Enums.EntityType.None || s.EntityType == Enums.EntityType.None || s.EntityType.Equals(entityType)) &&
+                (entityType == Enums.EntityType.NotSet || s.EntityType == Enums.EntityType.NotSet || s.EntityType.Equals(entityType)) &&
                 (string.IsNullOrEmpty(itemKey) || (s.SettingValues != null && s.SettingValues.SingleOrNull(sv => sv.ItemKey.Equals(itemKey, StringComparison.OrdinalIgnoreCase)) != null))
             );
 
@@ -575,7 +575,7 @@ namespace TORVODEX.Shared.Managers
             {
                 //If a setting wasn't found try to find a setting for which all item keys have been fetched from the database
                 setting = cache.SingleOrNull(s => s.Name.Equals(settingName, StringComparison.OrdinalIgnoreCase) &&
-                            (entityType == Enums.EntityType.None || s.EntityType == Enums.EntityType.None || s.EntityType.Equals(entityType)) &&
+                            (entityType == Enums.EntityType.NotSet || s.EntityType == Enums.EntityType.NotSet || s.EntityType.Equals(entityType)) &&
                             HasAllItemKeysFlag(s)
                 );
             }
@@ -647,7 +647,7 @@ namespace TORVODEX.Shared.Managers
             try
             {
                 //Try to fetch a setting from cache with passed setting Name and EntityType (so that we don't get complete setting collection but single setting DTO);
-                cacheSetting = cache.SingleOrNull(s => s != null && s.Name.Equals(setting.Name, StringComparison.OrdinalIgnoreCase) && (setting.EntityType == Enums.EntityType.None || s.EntityType == Enums.EntityType.None || s.EntityType.Equals(setting.EntityType)));
+                cacheSetting = cache.SingleOrNull(s => s != null && s.Name.Equals(setting.Name, StringComparison.OrdinalIgnoreCase) && (setting.EntityType == Enums.EntityType.NotSet || s.EntityType == Enums.EntityType.NotSet || s.EntityType.Equals(setting.EntityType)));
             }
             catch (Exception ex)
             {
@@ -698,7 +698,7 @@ namespace TORVODEX.Shared.Managers
                 {
                     //Remove object from cache list
                     cache.RemoveAll(s => s.Name.Equals(settingName, StringComparison.OrdinalIgnoreCase) &&
-                        (entityType == Enums.EntityType.None || s.EntityType == Enums.EntityType.None || s.EntityType.Equals(entityType)) &&
+                        (entityType == Enums.EntityType.NotSet || s.EntityType == Enums.EntityType.NotSet || s.EntityType.Equals(entityType)) &&
                         (s.SettingValues != null && s.SettingValues.SingleOrNull(sv => sv.ItemKey.Equals(itemKey, StringComparison.OrdinalIgnoreCase)) != null)
                     );
                 }
@@ -714,7 +714,7 @@ namespace TORVODEX.Shared.Managers
         /// </summary>
         /// <param name="settingName">Remove a setting from cache based only on setting name and (optionally) entity type</param>
         /// <param name="entityType">Optional parameter that has 0 (None) value by default</param>
-        public static void RemoveFromCache(string settingName, Enums.EntityType entityType = Enums.EntityType.None)
+        public static void RemoveFromCache(string settingName, Enums.EntityType entityType = Enums.EntityType.NotSet)
         {
             if (IsCacheEnabled)
             {
@@ -722,7 +722,7 @@ namespace TORVODEX.Shared.Managers
                 {
                     //Remove object from cache list
                     cache.RemoveAll(s => s.Name.Equals(settingName, StringComparison.OrdinalIgnoreCase) &&
-                        (entityType == Enums.EntityType.None || s.EntityType == Enums.EntityType.None || s.EntityType.Equals(entityType))
+                        (entityType == Enums.EntityType.NotSet || s.EntityType == Enums.EntityType.NotSet || s.EntityType.Equals(entityType))
                     );
                 }
             }
@@ -752,7 +752,7 @@ namespace TORVODEX.Shared.Managers
                         // Reloads every setting of every entity type in one service call and flags
                         // each as holding all item keys. If this throws, the cache stays empty and
                         // the method returns false.
-                        GetSettings(Enums.EntityType.None);
+                        GetSettings(Enums.EntityType.NotSet);
                     }
                 }
 

@@ -96,14 +96,14 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
             // Cleaning runs through the property setters, which trim again, and cascades into the
             // three addresses and every travel document; all of these must be non-null or this
             // throws.
-            LastName = LastName.CleanString(DataElementType.GEN);
-            FirstName = FirstName.CleanString(DataElementType.GEN);
-            MiddleName = MiddleName.CleanString(DataElementType.GEN);
-            Nationality = Nationality.CleanString(DataElementType.IATACountryCode);
-            Residence = Residence.CleanString(DataElementType.IATACountryCode);
-            Origin = Origin.CleanString(DataElementType.IATAAirport);
-            Destination = Destination.CleanString(DataElementType.IATAAirport);
-            Clearance = Clearance.CleanString(DataElementType.IATAAirport);
+            LastName = LastName.CleanString(DataElementType.Text);
+            FirstName = FirstName.CleanString(DataElementType.Text);
+            MiddleName = MiddleName.CleanString(DataElementType.Text);
+            Nationality = Nationality.CleanString(DataElementType.CountryCode);
+            Residence = Residence.CleanString(DataElementType.CountryCode);
+            Origin = Origin.CleanString(DataElementType.AirportCode);
+            Destination = Destination.CleanString(DataElementType.AirportCode);
+            Clearance = Clearance.CleanString(DataElementType.AirportCode);
 
             ResidenceAddress.CleanPaxlstAddressRecord();
             DestinationAddress.CleanPaxlstAddressRecord();
@@ -165,7 +165,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
             {
                 // DOB must parse as a past date via ParseDate; the REGEX_Date constant is not
                 // applied here.
-                if (!DOB.ParseDate(DateTimeline.Past).HasValue)
+                if (!DOB.ParseDate(DateTimeline.date_past).HasValue)
                 {
                     _validationErrors.Add("Invalid Date of Birth format");
                     isValid = false;
@@ -325,7 +325,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
             {
                 if (paxlstRequest.IsPreVet ? paxlstRequest.CrewMemberSecurityRule.IsBatchDobRequired.IsTrueNullableBool() : paxlstRequest.CrewMemberSecurityRule.IsCheckInDobRequired.IsTrueNullableBool())
                 {
-                    if (!DOB.ParseDate(DateTimeline.Past).HasValue)
+                    if (!DOB.ParseDate(DateTimeline.date_past).HasValue)
                     {
                         _validationErrors.Add("Invalid Date of Birth format");
                         isValid = false;
@@ -451,7 +451,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
                                 // With condition Always the address is required for everyone; with
                                 // any other condition it is required only for crew who are not
                                 // nationals or US permanent residents of the reporting country.
-                                if (paxlstRequest.CrewMemberSecurityRule.BatchDestinationAddressCondition == DestinationAddressRequirementType.Always || !IsNationalOrPermanentResident(paxlstRequest.CountryEntity))
+                                if (paxlstRequest.CrewMemberSecurityRule.BatchDestinationAddressCondition == DestinationAddressRequirementType.All || !IsNationalOrPermanentResident(paxlstRequest.CountryEntity))
                                 {
                                     if (!ValidateDestinationAddress())
                                     {
@@ -462,7 +462,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
 
                             if (!paxlstRequest.IsPreVet && paxlstRequest.CrewMemberSecurityRule != null && paxlstRequest.CrewMemberSecurityRule.IsCheckInDestinationAddressRequired.IsTrueNullableBool())
                             {
-                                if (paxlstRequest.CrewMemberSecurityRule.CheckInDestinationAddressCondition == DestinationAddressRequirementType.Always || !IsNationalOrPermanentResident(paxlstRequest.CountryEntity))
+                                if (paxlstRequest.CrewMemberSecurityRule.CheckInDestinationAddressCondition == DestinationAddressRequirementType.All || !IsNationalOrPermanentResident(paxlstRequest.CountryEntity))
                                 {
                                     if (!ValidateDestinationAddress())
                                     {

@@ -5,10 +5,8 @@ using System.Xml.Serialization;
 using System;
 
 using TORVODEX.Shared.Extensions;
-using TORVODEX.Shared.Exceptions;
 using TORVODEX.Shared.Enums;
 using TORVODEX.Shared.Helpers;
-using TORVODEX.Shared.Log;
 using TORVODEX.LorneLio.DTOs;
 using TORVODEX.LorneLio.Enums;
 
@@ -69,7 +67,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
         public void CleanPaxlstEmployeeRecord()
         {
             // Reassigning through the setter trims again after cleaning.
-            UID = UID.CleanString(DataElementType.String);
+            UID = UID.CleanString(DataElementType.Text);
             LastName = LastName.CleanString();
             FirstName = FirstName.CleanString();
             MiddleName = MiddleName.CleanString();
@@ -131,7 +129,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
                 if (paxlstRequest.EmployeeSecurityRule.IsDobRequired.IsTrueNullableBool())
                 {
                     // DOB is checked only by parsing it, not by REGEX_Date.
-                    if (!Formatting.ParseDate(DOB, DateTimeline.None, DateType.DateOfBirth).HasValue)
+                    if (!Formatting.ParseDate(DOB, DateTimeline.date_any, DateType.dob).HasValue)
                     {
                         _validationErrors.Add("Invalid Date of Birth format");
                         isvalid = false;

@@ -5,10 +5,8 @@ using System.Xml.Serialization;
 using System;
 
 using TORVODEX.Shared.Extensions;
-using TORVODEX.Shared.Exceptions;
 using TORVODEX.Shared.Enums;
 using TORVODEX.Shared.Helpers;
-using TORVODEX.Shared.Log;
 using TORVODEX.LorneLio.DTOs;
 using TORVODEX.LorneLio.Enums;
 
@@ -127,7 +125,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
 
             // The regex accepts "2024-01-05" or "20240105". The value must also parse under the
             // ForceFuture timeline.
-            if (!Regex.IsMatch(STDDate, REGEX_Date) || !Formatting.ParseDate(STDDate, DateTimeline.ForceFuture, DateType.DateOnly).HasValue)
+            if (!Regex.IsMatch(STDDate, REGEX_Date) || !Formatting.ParseDate(STDDate, DateTimeline.ForceFuture, DateType.any).HasValue)
             {
                 _validationErrors.Add("Invalid Scheduled Departure Date format");
                 isvalid = false;
@@ -141,7 +139,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
 
             // With no estimate set, ETD reads back the scheduled date, so the STD value is checked
             // again here.
-            if (!Regex.IsMatch(ETDDate, REGEX_Date) || !Formatting.ParseDate(ETDDate, DateTimeline.ForceFuture, DateType.DateOnly).HasValue)
+            if (!Regex.IsMatch(ETDDate, REGEX_Date) || !Formatting.ParseDate(ETDDate, DateTimeline.ForceFuture, DateType.any).HasValue)
             {
                 _validationErrors.Add("Invalid Estimated Departure Date format");
                 isvalid = false;
@@ -153,7 +151,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
                 isvalid = false;
             }
 
-            if (!Regex.IsMatch(STADate, REGEX_Date) || !Formatting.ParseDate(STADate, DateTimeline.ForceFuture, DateType.DateOnly).HasValue)
+            if (!Regex.IsMatch(STADate, REGEX_Date) || !Formatting.ParseDate(STADate, DateTimeline.ForceFuture, DateType.any).HasValue)
             {
                 _validationErrors.Add("Invalid Scheduled Arrival Date format");
                 isvalid = false;
@@ -165,7 +163,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
                 isvalid = false;
             }
 
-            if (!Regex.IsMatch(ETADate, REGEX_Date) || !Formatting.ParseDate(ETADate, DateTimeline.ForceFuture, DateType.DateOnly).HasValue)
+            if (!Regex.IsMatch(ETADate, REGEX_Date) || !Formatting.ParseDate(ETADate, DateTimeline.ForceFuture, DateType.any).HasValue)
             {
                 _validationErrors.Add("Invalid Estimated Arrival Date format");
                 isvalid = false;
@@ -224,8 +222,8 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
                 isvalid = false;
             }
 
-            if (!Regex.IsMatch(STDDate, REGEX_Date) || !Formatting.ParseDate(STDDate, DateTimeline.ForceFuture, DateType.DateOnly).HasValue ||
-                !Regex.IsMatch(STADate, REGEX_Date) || !Formatting.ParseDate(STADate, DateTimeline.ForceFuture, DateType.DateOnly).HasValue)
+            if (!Regex.IsMatch(STDDate, REGEX_Date) || !Formatting.ParseDate(STDDate, DateTimeline.ForceFuture, DateType.any).HasValue ||
+                !Regex.IsMatch(STADate, REGEX_Date) || !Formatting.ParseDate(STADate, DateTimeline.ForceFuture, DateType.any).HasValue)
             {
                 _validationErrors.Add("Invalid Master Crew List Filing Date format");
                 isvalid = false;
@@ -328,20 +326,20 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
                         // Uses the custom mask with standard .NET format strings, which are
                         // case-sensitive ("MM" is month, "mm" is minutes, "dd" is day). An
                         // exception falls back to the default format below.
-                        dateValue = Formatting.ParseDate(STDDate, DateTimeline.ForceFuture, DateType.DateOnly).Value.ToString(dateMask);
+                        dateValue = Formatting.ParseDate(STDDate, DateTimeline.ForceFuture, DateType.any).Value.ToString(dateMask);
                         mask = mask.Replace("%STDDate%", dateValue.ToUpper());
                     }
                     catch (Exception)
                     {
                         // The default rendering, e.g. 05-JAN-2024 after upper-casing.
-                        mask = mask.Replace("%STDDate%", Formatting.FormatDate(Formatting.ParseDate(STDDate, DateTimeline.ForceFuture, DateType.DateOnly), DateFormat.AbbrieviatedMonthWithSeparators, "dd-MMM-yyyy").ToUpper());
+                        mask = mask.Replace("%STDDate%", Formatting.FormatDate(Formatting.ParseDate(STDDate, DateTimeline.ForceFuture, DateType.any), DateFormat.AbbrieviatedMonthWithSeparators, "dd-MMM-yyyy").ToUpper());
                     }
                 }
                 else
                 {
                     // Unlike the catch branch, this calls .Value. An STDDate that will not parse
                     // throws here instead of being passed on as null.
-                    mask = mask.Replace("%STDDate%", Formatting.FormatDate(Formatting.ParseDate(STDDate, DateTimeline.ForceFuture, DateType.DateOnly).Value, DateFormat.AbbrieviatedMonthWithSeparators, "dd-MMM-yyyy").ToUpper());
+                    mask = mask.Replace("%STDDate%", Formatting.FormatDate(Formatting.ParseDate(STDDate, DateTimeline.ForceFuture, DateType.any).Value, DateFormat.AbbrieviatedMonthWithSeparators, "dd-MMM-yyyy").ToUpper());
                 }
             }
 
@@ -354,17 +352,17 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
                 {
                     try
                     {
-                        dateValue = Formatting.ParseDate(STADate, DateTimeline.ForceFuture, DateType.DateOnly).Value.ToString(dateMask);
+                        dateValue = Formatting.ParseDate(STADate, DateTimeline.ForceFuture, DateType.any).Value.ToString(dateMask);
                         mask = mask.Replace("%STADate%", dateValue.ToUpper());
                     }
                     catch (Exception)
                     {
-                        mask = mask.Replace("%STADate%", Formatting.FormatDate(Formatting.ParseDate(STADate, DateTimeline.ForceFuture, DateType.DateOnly), DateFormat.AbbrieviatedMonthWithSeparators, "dd-MMM-yyyy").ToUpper());
+                        mask = mask.Replace("%STADate%", Formatting.FormatDate(Formatting.ParseDate(STADate, DateTimeline.ForceFuture, DateType.any), DateFormat.AbbrieviatedMonthWithSeparators, "dd-MMM-yyyy").ToUpper());
                     }
                 }
                 else
                 {
-                    mask = mask.Replace("%STADate%", Formatting.FormatDate(Formatting.ParseDate(STADate, DateTimeline.ForceFuture, DateType.DateOnly), DateFormat.AbbrieviatedMonthWithSeparators, "dd-MMM-yyyy").ToUpper());
+                    mask = mask.Replace("%STADate%", Formatting.FormatDate(Formatting.ParseDate(STADate, DateTimeline.ForceFuture, DateType.any), DateFormat.AbbrieviatedMonthWithSeparators, "dd-MMM-yyyy").ToUpper());
                 }
             }
 

@@ -70,8 +70,8 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
 
         public void CleanPaxlstGatePassRecord()
         {
-            UID = UID.CleanString(DataElementType.Alphanumeric);
-            PNR = PNR.CleanString(DataElementType.Alphanumeric);
+            UID = UID.CleanString(DataElementType.AlphaNumeric);
+            PNR = PNR.CleanString(DataElementType.AlphaNumeric);
             LastName = LastName.CleanString(DataElementType.Text);
             FirstName = FirstName.CleanString(DataElementType.Text);
             MiddleName = MiddleName.CleanString(DataElementType.Text);
@@ -152,7 +152,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
                 // any text, including an empty one, is accepted.
                 if ((paxlstRequest.IsPreVet ? paxlstRequest.PassengerSecurityRule.IsBatchDobRequired.IsTrueNullableBool() : paxlstRequest.PassengerSecurityRule.IsCheckInDobRequired.IsTrueNullableBool()))
                 {
-                    if (Formatting.ParseDate(DOB, DateTimeline.Unspecified, DateType.System).HasValue == false)
+                    if (Formatting.ParseDate(DOB, DateTimeline.date_any, DateType.any).HasValue == false)
                     {
                         _validationErrors.Add("Invalid Date of Birth format");
                         inValidated = false;
@@ -179,7 +179,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
                 {
                     // A PaxlstType of None is reported as missing documents even if documents are
                     // present. Each invalid document adds its own error list.
-                    if (paxlstRequest.PaxlstType != PaxlstType.None && TravelDocuments != null && TravelDocuments.Count > 0)
+                    if (paxlstRequest.PaxlstType != PaxlstType.NotSet && TravelDocuments != null && TravelDocuments.Count > 0)
                     {
                         foreach (TravelDocument td in TravelDocuments)
                         {

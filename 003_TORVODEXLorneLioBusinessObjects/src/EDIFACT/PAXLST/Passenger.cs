@@ -118,18 +118,18 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
 		/// </summary>
 		public void CleanPaxlstPassengerRecord()
 		{
-			this.UID = StringExtension.CleanString(this.UID, SharedEnums.DataElementType.ALPHANUM);
-			this.PNR = StringExtension.CleanString(this.PNR, SharedEnums.DataElementType.ALPHANUM);
-			this.TravelCategory = StringExtension.CleanString(this.TravelCategory, SharedEnums.DataElementType.ALPHANUM);
-			this.OfacCode = StringExtension.CleanString(this.OfacCode, SharedEnums.DataElementType.ALPHANUM);
-			this.RedressNo = StringExtension.CleanString(this.RedressNo, SharedEnums.DataElementType.ALPHANUM);
-			this.TravelerNo = StringExtension.CleanString(this.TravelerNo, SharedEnums.DataElementType.ALPHANUM);
-			this.LastName = StringExtension.CleanString(this.LastName, SharedEnums.DataElementType.ALPHA);
-			this.FirstName = StringExtension.CleanString(this.FirstName, SharedEnums.DataElementType.ALPHA);
-			this.MiddleName = StringExtension.CleanString(this.MiddleName, SharedEnums.DataElementType.ALPHA);
-			this.Seat = StringExtension.CleanString(this.Seat, SharedEnums.DataElementType.ALPHANUM);
-			this.Nationality = StringExtension.CleanString(this.Nationality, SharedEnums.DataElementType.ALLCHAR);
-			this.Residence = StringExtension.CleanString(this.Residence, SharedEnums.DataElementType.ALLCHAR);
+			this.UID = StringExtension.CleanString(this.UID, SharedEnums.DataElementType.AlphaNumeric);
+			this.PNR = StringExtension.CleanString(this.PNR, SharedEnums.DataElementType.AlphaNumeric);
+			this.TravelCategory = StringExtension.CleanString(this.TravelCategory, SharedEnums.DataElementType.AlphaNumeric);
+			this.OfacCode = StringExtension.CleanString(this.OfacCode, SharedEnums.DataElementType.AlphaNumeric);
+			this.RedressNo = StringExtension.CleanString(this.RedressNo, SharedEnums.DataElementType.AlphaNumeric);
+			this.TravelerNo = StringExtension.CleanString(this.TravelerNo, SharedEnums.DataElementType.AlphaNumeric);
+			this.LastName = StringExtension.CleanString(this.LastName, SharedEnums.DataElementType.Alpha);
+			this.FirstName = StringExtension.CleanString(this.FirstName, SharedEnums.DataElementType.Alpha);
+			this.MiddleName = StringExtension.CleanString(this.MiddleName, SharedEnums.DataElementType.Alpha);
+			this.Seat = StringExtension.CleanString(this.Seat, SharedEnums.DataElementType.AlphaNumeric);
+			this.Nationality = StringExtension.CleanString(this.Nationality, SharedEnums.DataElementType.Text);
+			this.Residence = StringExtension.CleanString(this.Residence, SharedEnums.DataElementType.Text);
 			// Airport codes are cleaned with the CURRENCY element type, the same class used for
 			// three-character currency codes.
 			this.Origin = StringExtension.CleanString(this.Origin, SharedEnums.DataElementType.CURRENCY);
@@ -152,7 +152,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
 		/// only the unconditional format checks (type, UID, PNR, redress, traveler number, names)
 		/// apply.
 		/// </summary>
-		public bool IsValidPaxlstPassengerRecord(LorneLio.BusinessObjects.DTOs.PaxlstRequest paxlstRequest)
+		public bool IsValidPaxlstPassengerRecord(PaxlstRequest paxlstRequest)
 		{
 			bool isValid = true;
 			// Errors from any earlier validation call are dropped, so the list only ever reflects
@@ -226,7 +226,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
 			{
 				// A date that does not parse is reported as a format error, and so is an empty
 				// one, because this branch does not test for empty first.
-				if (!Frmt.ParseDate(this.DOB, SharedEnums.DateTimeline.Past, SharedEnums.DateType.UIDPAXDOB).HasValue)
+				if (!Frmt.ParseDate(this.DOB, SharedEnums.DateTimeline.date_past, SharedEnums.DateType.dob).HasValue)
 				{
 					_validationErrors.Add("Invalid Date of Birth format");
 					isValid = false;
@@ -447,7 +447,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
 
 			if (!string.IsNullOrEmpty(this.DOB))
 			{
-				if (!Frmt.ParseDate(this.DOB, SharedEnums.DateTimeline.Past, SharedEnums.DateType.UIDPAXDOB).HasValue)
+				if (!Frmt.ParseDate(this.DOB, SharedEnums.DateTimeline.date_past, SharedEnums.DateType.dob).HasValue)
 				{
 					_dob = string.Empty;
 				}

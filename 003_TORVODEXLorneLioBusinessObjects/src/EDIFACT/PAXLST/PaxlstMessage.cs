@@ -271,7 +271,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
             bool _result = true;
 
             // The regex screens the format before the date is parsed, and both checks must pass.
-            if (!Regex.IsMatch(this.InterchangeDate, REGEX_Date) || !Formatting.ParseDate(this.InterchangeDate, DateTimeline.Actual, DateType.ShortDate).HasValue)
+            if (!Regex.IsMatch(this.InterchangeDate, REGEX_Date) || !TORVODEX.Shared.Helpers.Formatting.ParseDate(this.InterchangeDate, DateTimeline.Actual, DateType.ShortDate).HasValue)
             {
                 _validationErrors.Add("Invalid Interchange Date");
                 _result = false;
@@ -460,9 +460,9 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
                     // Each personnel type has its own flight rule. Combined and CrewList share the
                     // full IsValid check.
                     if ((_paxlstPersonnel == PaxlstPersonnelType.Combined && !_flight.IsValid()) ||
-                        (_paxlstPersonnel == PaxlstPersonnelType.CrewList && !_flight.IsValid()) ||
-                        (_paxlstPersonnel == PaxlstPersonnelType.McCrew && !_flight.IsValidMclFlight()) ||
-                        (_paxlstPersonnel == PaxlstPersonnelType.Employee && !_flight.IsValidEmployeeListFlight()) ||
+                        (_paxlstPersonnel == PaxlstPersonnelType.CrewManifest && !_flight.IsValid()) ||
+                        (_paxlstPersonnel == PaxlstPersonnelType.MasterCrewList && !_flight.IsValidMclFlight()) ||
+                        (_paxlstPersonnel == PaxlstPersonnelType.EmployeeList && !_flight.IsValidEmployeeListFlight()) ||
                         (_paxlstPersonnel == PaxlstPersonnelType.GatePass && !_flight.IsValidGatePassFlight()))
                     {
                         _validationErrors.Add("");
@@ -512,7 +512,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
                     }
                 }
             }
-            else if (_paxlstPersonnel == PaxlstPersonnelType.McCrew)
+            else if (_paxlstPersonnel == PaxlstPersonnelType.MasterCrewList)
             {
                 if (!this.HasCrewMemberDetails)
                 {
@@ -533,7 +533,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
                     }
                 }
             }
-            else if (_paxlstPersonnel == PaxlstPersonnelType.CrewList)
+            else if (_paxlstPersonnel == PaxlstPersonnelType.CrewManifest)
             {
                 // CrewList applies the same checks and error text as the master crew list.
                 if (!this.HasCrewMemberDetails)
@@ -577,7 +577,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
                 }
             }
 
-            else if (_paxlstPersonnel == PaxlstPersonnelType.Employee)
+            else if (_paxlstPersonnel == PaxlstPersonnelType.EmployeeList)
             {
                 if (!this.HasEmployeeDetails)
                 {
@@ -1026,8 +1026,8 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
         {
             // Cleaning runs before validation, so DocNo is reduced to alphanumerics before
             // REGEX_DocNo is applied.
-            this.DocNo = this.DocNo.CleanString(DataElementType.Alphanumeric);
-            this.DocIssue = this.DocIssue.CleanString(DataElementType.Lettersonly);
+            this.DocNo = this.DocNo.CleanString(DataElementType.AlphaNumeric);
+            this.DocIssue = this.DocIssue.CleanString(DataElementType.Alpha);
         }
 
         public bool IsValidPaxlstTravelDocRecord(bool validateExpiryDate = true)
@@ -1051,7 +1051,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
             // and by default it must be in the future.
             if (!string.IsNullOrWhiteSpace(this.DocExpiry))
             {
-                if (!Formatting.ParseDate(this.DocExpiry, (validateExpiryDate ? DateTimeline.Future : DateTimeline.Actual), DateType.EdifactDate).HasValue)
+                if (!TORVODEX.Shared.Helpers.Formatting.ParseDate(this.DocExpiry, (validateExpiryDate ? DateTimeline.date_future : DateTimeline.Actual), DateType.EdifactDate).HasValue)
                 {
                     _validationErrors.Add("Invalid Travel Document Expiry format");
                     _result = false;
@@ -1088,7 +1088,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
 
             if (!string.IsNullOrWhiteSpace(this.DocExpiry))
             {
-                if (!Formatting.ParseDate(this.DocExpiry, DateTimeline.Future, DateType.EdifactDate).HasValue)
+                if (!TORVODEX.Shared.Helpers.Formatting.ParseDate(this.DocExpiry, DateTimeline.date_future, DateType.EdifactDate).HasValue)
                 {
                     this._docExpiry = string.Empty;
                 }

@@ -144,7 +144,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PNR
             get { return _bookingCreatedDate; }
             set
             {
-                ChangeProperty("BookingCreatedDate", ref _bookingCreatedDate, Formatting.ParseDate(value, DateTimeline.PastPresent, DateType.StartDate));
+                ChangeProperty("BookingCreatedDate", ref _bookingCreatedDate, Formatting.ParseDate(value, DateTimeline.date_past, DateType.StartDate));
             }
         }
 
@@ -727,7 +727,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PNR
             {
                 // Arrival and departure times go through the same date parsing as the booking
                 // date, with the same past and present timeline options.
-                ChangeProperty("ScheduledDepartureTime", ref _scheduledDepartureTime, Formatting.ParseDate(value, DateTimeline.PastPresent, DateType.StartDate));
+                ChangeProperty("ScheduledDepartureTime", ref _scheduledDepartureTime, Formatting.ParseDate(value, DateTimeline.date_past, DateType.StartDate));
             }
         }
 
@@ -739,7 +739,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PNR
             get { return _scheduledArrivalTime; }
             set
             {
-                ChangeProperty("ScheduledArrivalTime", ref _scheduledArrivalTime, Formatting.ParseDate(value, DateTimeline.PastPresent, DateType.StartDate));
+                ChangeProperty("ScheduledArrivalTime", ref _scheduledArrivalTime, Formatting.ParseDate(value, DateTimeline.date_past, DateType.StartDate));
             }
         }
 
@@ -1037,7 +1037,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PNR
             get { return _dob; }
             set
             {
-                ChangeProperty("DOB", ref _dob, Formatting.ParseDate(value, DateTimeline.PastPresent, DateType.StartDate));
+                ChangeProperty("DOB", ref _dob, Formatting.ParseDate(value, DateTimeline.date_past, DateType.StartDate));
             }
         }
 
@@ -1113,7 +1113,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PNR
             {
                 // Expiry is parsed with the same past and present timeline options as the birth
                 // date.
-                ChangeProperty("TravelDocExpiry", ref _travelDocExpiry, Formatting.ParseDate(value, DateTimeline.PastPresent, DateType.StartDate));
+                ChangeProperty("TravelDocExpiry", ref _travelDocExpiry, Formatting.ParseDate(value, DateTimeline.date_past, DateType.StartDate));
             }
         }
 

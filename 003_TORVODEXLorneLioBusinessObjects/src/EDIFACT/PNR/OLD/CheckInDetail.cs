@@ -3,9 +3,7 @@ using System.Xml.Serialization;
 using System.Text.RegularExpressions;
 
 using System.Collections.Generic;
-using TORVODEX.Shared.Attributes.Display;
 using TORVODEX.Shared.Attributes;
-using TORVODEX.Shared.Attributes.Validation;
 
 
 namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PNR.OLD

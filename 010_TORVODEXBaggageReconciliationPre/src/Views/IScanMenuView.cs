@@ -1,0 +1,8 @@
+namespace TORVODEX.BaggageReconciliation.Views
+{
+    public interface IScanMenuView : IBaseView
+    {
+        void InitializeView();
+        void ExitApplication();
+    }
+}

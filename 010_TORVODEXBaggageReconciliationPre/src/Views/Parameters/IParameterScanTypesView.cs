@@ -1,0 +1,8 @@
+namespace TORVODEX.BaggageReconciliation.Views.Parameters
+{
+    public interface IParameterScanTypesView : IBaseView
+    {
+        void InitializeView();
+        void InitializeTable();
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace TORVODEX.LorneLio.DTOs
+{
+    public class ActivateBagRequest
+    {
+        public BagInfo Bag { get; set; }
+        public PassengerInfo Passenger { get; set; }
+        public Guid SessionToken { get; set; }
+    }
+}

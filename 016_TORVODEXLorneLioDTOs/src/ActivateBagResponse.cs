@@ -1,0 +1,6 @@
+namespace TORVODEX.LorneLio.DTOs
+{
+    public class ActivateBagResponse
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace TORVODEX.LorneLio.DTOs
+{
+    public class AircraftConfiguration
+    {
+        public Guid ID { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace TORVODEX.LorneLio.DTOs
+{
+    public class ApiError
+    {
+        public string Message { get; set; }
+    }
+}

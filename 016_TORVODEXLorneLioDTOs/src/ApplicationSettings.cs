@@ -1,0 +1,7 @@
+namespace TORVODEX.LorneLio.DTOs
+{
+    public class ApplicationSettings
+    {
+        public bool IsAutoWatchlistVetEnvironment { get; set; }
+    }
+}

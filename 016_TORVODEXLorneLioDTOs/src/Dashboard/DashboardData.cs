@@ -1,0 +1,6 @@
+namespace TORVODEX.LorneLio.DTOs.Dashboard
+{
+    public class DashboardData
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace TORVODEX.LorneLio.DTOs
+{
+    public class HeartBeatRequest
+    {
+        public Guid SessionToken { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace TORVODEX.LorneLio.DTOs
+{
+    public class LuggageLogisticsServiceReply
+    {
+        public string ResponseCode { get; set; }
+        public string ResponseMessage { get; set; }
+    }
+}

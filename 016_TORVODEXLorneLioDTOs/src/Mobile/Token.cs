@@ -1,0 +1,6 @@
+namespace TORVODEX.LorneLio.DTOs.Mobile
+{
+    public class Token
+    {
+    }
+}

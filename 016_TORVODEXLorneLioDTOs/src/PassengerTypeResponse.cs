@@ -1,0 +1,9 @@
+using TORVODEX.LorneLio.Enums;
+
+namespace TORVODEX.LorneLio.DTOs
+{
+    public class PassengerTypeResponse
+    {
+        public PassengerType PassengerType { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace TORVODEX.LorneLio.DTOs
+{
+    public class PnrMessageReply
+    {
+        public string CountryEntity { get; set; }
+        public string Message { get; set; }
+    }
+}

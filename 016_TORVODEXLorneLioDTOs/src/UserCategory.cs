@@ -1,0 +1,7 @@
+namespace TORVODEX.LorneLio.DTOs
+{
+    public class UserCategory
+    {
+        public UserRestrictions Restrictions { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace TORVODEX.LorneLio.DTOs
+{
+    public class WatchlistNoFly
+    {
+        public string CountryCode { get; set; }
+    }
+}

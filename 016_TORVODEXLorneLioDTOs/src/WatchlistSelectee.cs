@@ -1,0 +1,7 @@
+namespace TORVODEX.LorneLio.DTOs
+{
+    public class WatchlistSelectee
+    {
+        public string CountryCode { get; set; }
+    }
+}

@@ -1,0 +1,647 @@
+// Stand-in for Android.Widget of Mono.Android: text views and edit texts (with input filters), buttons, switches,
+// images, progress bars, lists with adapters (list, expandable list, spinner), search view and toasts. Lists show
+// their rows by asking the adapter, as a phone draws them.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.Content;
+using Android.Content.Res;
+using Android.Graphics;
+using Android.Graphics.Drawables;
+using Android.Text;
+using Android.Util;
+using Android.Views;
+using AndroidHost;
+
+namespace Android.Widget
+{
+    public class TextView : View
+    {
+        string _text = "";
+
+        public TextView(Context context) : base(context)
+        {
+        }
+
+        public TextView(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+
+        public virtual string Text
+        {
+            get { return _text; }
+            set { _text = value ?? ""; Device.Current?.Touch(); }
+        }
+
+        public string Hint { get; set; }
+
+        internal Color? TextColor;
+
+        public void SetTextColor(Color color)
+        {
+            TextColor = color;
+        }
+    }
+
+    public class EditText : TextView
+    {
+        IInputFilter[] _filters = new IInputFilter[0];
+
+        public EditText(Context context) : base(context)
+        {
+        }
+
+        public EditText(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+
+        public InputTypes InputType { get; set; } = InputTypes.ClassText;
+
+        /// <summary>The filters apply to any text set from now on, as on Android.</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                string text = value ?? "";
+                foreach (var filter in _filters)
+                {
+                    text = filter.Filter(text);
+                }
+                base.Text = text;
+            }
+        }
+
+        public void SetFilters(IInputFilter[] filters)
+        {
+            _filters = filters ?? new IInputFilter[0];
+        }
+    }
+
+    public class Button : TextView
+    {
+        public Button(Context context) : base(context)
+        {
+            Clickable = true;
+        }
+
+        public Button(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+            Clickable = true;
+        }
+    }
+
+    public class CompoundButton : Button
+    {
+        bool _checked;
+
+        public CompoundButton(Context context) : base(context)
+        {
+        }
+
+        public CompoundButton(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+
+        /// <summary>Changing the state raises CheckedChange, also when the app sets it.</summary>
+        public bool Checked
+        {
+            get { return _checked; }
+            set
+            {
+                if (_checked == value)
+                {
+                    return;
+                }
+                _checked = value;
+                Device.Current?.Touch();
+                CheckedChange?.Invoke(this, new CheckedChangeEventArgs(value));
+            }
+        }
+
+        public event EventHandler<CheckedChangeEventArgs> CheckedChange;
+
+        internal override void OnPerformClick()
+        {
+            Checked = !Checked;
+        }
+
+        public class CheckedChangeEventArgs : EventArgs
+        {
+            public CheckedChangeEventArgs(bool isChecked)
+            {
+                IsChecked = isChecked;
+            }
+
+            public bool IsChecked { get; }
+        }
+    }
+
+    public class Switch : CompoundButton
+    {
+        public Switch(Context context) : base(context)
+        {
+        }
+
+        public Switch(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+    }
+
+    public class RelativeLayout : ViewGroup
+    {
+        public RelativeLayout(Context context) : base(context)
+        {
+        }
+
+        public RelativeLayout(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+    }
+
+    public class ImageView : View
+    {
+        internal string ImageName;
+
+        public ImageView(Context context) : base(context)
+        {
+        }
+
+        public ImageView(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+
+        public ColorStateList ImageTintList { get; set; }
+
+        public void SetImageResource(int resId)
+        {
+            ImageName = Device.Current.Res.NameOfAny(resId, "Drawable", "Mipmap") ?? resId.ToString();
+            Device.Current.Touch();
+        }
+
+        public void SetImageDrawable(Drawable drawable)
+        {
+            ImageName = drawable?.Name;
+        }
+    }
+
+    public class ProgressBar : View
+    {
+        public ProgressBar(Context context) : base(context)
+        {
+        }
+
+        public ProgressBar(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+
+        public int Max { get; set; } = 100;
+
+        public int Progress { get; set; }
+
+        public bool Indeterminate { get; set; }
+    }
+
+    public interface IAdapter
+    {
+        int Count { get; }
+
+        Java.Lang.Object GetItem(int position);
+
+        long GetItemId(int position);
+
+        View GetView(int position, View convertView, ViewGroup parent);
+    }
+
+    public interface IListAdapter : IAdapter
+    {
+    }
+
+    public interface ISpinnerAdapter : IAdapter
+    {
+    }
+
+    public interface IExpandableListAdapter
+    {
+        int GroupCount { get; }
+
+        int GetChildrenCount(int groupPosition);
+
+        long GetGroupId(int groupPosition);
+
+        long GetChildId(int groupPosition, int childPosition);
+
+        View GetGroupView(int groupPosition, bool isExpanded, View convertView, ViewGroup parent);
+
+        View GetChildView(int groupPosition, int childPosition, bool isLastChild, View convertView, ViewGroup parent);
+
+        bool IsChildSelectable(int groupPosition, int childPosition);
+    }
+
+    public abstract class BaseAdapter : Java.Lang.Object, IListAdapter, ISpinnerAdapter
+    {
+        public abstract int Count { get; }
+
+        public abstract Java.Lang.Object GetItem(int position);
+
+        public abstract long GetItemId(int position);
+
+        public abstract View GetView(int position, View convertView, ViewGroup parent);
+
+        /// <summary>Lists draw their rows from the adapter each time the screen is read, so this only marks a change.</summary>
+        public void NotifyDataSetChanged()
+        {
+            Device.Current?.Touch();
+        }
+    }
+
+    public abstract class BaseAdapter<T> : BaseAdapter
+    {
+        public abstract T this[int position] { get; }
+
+        public override Java.Lang.Object GetItem(int position)
+        {
+            return Java.Lang.Object.Wrap(this[position]);
+        }
+    }
+
+    public class ArrayAdapter<T> : BaseAdapter<T>
+    {
+        readonly Context _context;
+        readonly int _resource;
+        readonly IList<T> _objects;
+
+        public ArrayAdapter(Context context, int textViewResourceId, IList<T> objects)
+        {
+            _context = context;
+            _resource = textViewResourceId;
+            _objects = objects;
+        }
+
+        public override T this[int position] => _objects[position];
+
+        public override int Count => _objects.Count;
+
+        public override long GetItemId(int position)
+        {
+            return position;
+        }
+
+        public int GetPosition(T item)
+        {
+            return _objects.IndexOf(item);
+        }
+
+        public override View GetView(int position, View convertView, ViewGroup parent)
+        {
+            var view = convertView ?? LayoutInflater.From(_context).Inflate(_resource, parent, false);
+            var text = view as TextView ?? throw new InvalidOperationException("ArrayAdapter requires the resource ID to be a TextView");
+            text.Text = _objects[position]?.ToString();
+            return view;
+        }
+    }
+
+    public abstract class BaseExpandableListAdapter : Java.Lang.Object, IExpandableListAdapter
+    {
+        public abstract bool HasStableIds { get; }
+
+        public abstract int GroupCount { get; }
+
+        public abstract long GetGroupId(int groupPosition);
+
+        public abstract Java.Lang.Object GetGroup(int groupPosition);
+
+        public abstract View GetGroupView(int groupPosition, bool isExpanded, View convertView, ViewGroup parent);
+
+        public abstract Java.Lang.Object GetChild(int groupPosition, int childPosition);
+
+        public abstract long GetChildId(int groupPosition, int childPosition);
+
+        public abstract int GetChildrenCount(int groupPosition);
+
+        public abstract bool IsChildSelectable(int groupPosition, int childPosition);
+
+        public abstract View GetChildView(int groupPosition, int childPosition, bool isLastChild, View convertView, ViewGroup parent);
+
+        public void NotifyDataSetChanged()
+        {
+            Device.Current?.Touch();
+        }
+    }
+
+    public class AdapterView : ViewGroup
+    {
+        public AdapterView(Context context) : base(context)
+        {
+        }
+
+        public AdapterView(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+
+        public event EventHandler<ItemClickEventArgs> ItemClick;
+
+        internal virtual IAdapter RowAdapter => null;
+
+        public int SelectedItemPosition { get; protected set; } = -1;
+
+        public virtual Java.Lang.Object SelectedItem => RowAdapter != null && SelectedItemPosition >= 0 && SelectedItemPosition < RowAdapter.Count ? RowAdapter.GetItem(SelectedItemPosition) : null;
+
+        internal bool PerformItemClick(View view, int position, long id)
+        {
+            var handler = ItemClick;
+            if (handler == null)
+            {
+                return false;
+            }
+            handler(this, new ItemClickEventArgs(this, view, position, id));
+            return true;
+        }
+
+        public class ItemClickEventArgs : EventArgs
+        {
+            public ItemClickEventArgs(AdapterView parent, View view, int position, long id)
+            {
+                Parent = parent;
+                View = view;
+                Position = position;
+                Id = id;
+            }
+
+            public AdapterView Parent { get; }
+
+            public View View { get; }
+
+            public int Position { get; }
+
+            public long Id { get; }
+        }
+    }
+
+    public class ListView : AdapterView
+    {
+        IListAdapter _adapter;
+
+        public ListView(Context context) : base(context)
+        {
+        }
+
+        public ListView(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+
+        public virtual IListAdapter Adapter
+        {
+            get { return _adapter; }
+            set { _adapter = value; Device.Current?.Touch(); }
+        }
+
+        internal override IAdapter RowAdapter => _adapter;
+
+        public Drawable Divider { get; set; }
+
+        public int DividerHeight { get; set; }
+    }
+
+    public class ExpandableListView : ListView
+    {
+        IExpandableListAdapter _expandableAdapter;
+        readonly HashSet<int> _expanded = new HashSet<int>();
+
+        public ExpandableListView(Context context) : base(context)
+        {
+        }
+
+        public ExpandableListView(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+
+        public IExpandableListAdapter ExpandableListAdapter => _expandableAdapter;
+
+        public void SetAdapter(IExpandableListAdapter adapter)
+        {
+            _expandableAdapter = adapter;
+            _expanded.Clear();
+            Device.Current?.Touch();
+        }
+
+        public void SetGroupIndicator(Drawable groupIndicator)
+        {
+        }
+
+        public bool IsGroupExpanded(int groupPosition)
+        {
+            return _expanded.Contains(groupPosition);
+        }
+
+        public bool ExpandGroup(int groupPosition)
+        {
+            if (!_expanded.Add(groupPosition))
+            {
+                return false;
+            }
+            GroupExpand?.Invoke(this, new GroupExpandEventArgs(groupPosition));
+            return true;
+        }
+
+        public bool CollapseGroup(int groupPosition)
+        {
+            if (!_expanded.Remove(groupPosition))
+            {
+                return false;
+            }
+            GroupCollapse?.Invoke(this, new GroupCollapseEventArgs(groupPosition));
+            return true;
+        }
+
+        public event EventHandler<GroupClickEventArgs> GroupClick;
+        public event EventHandler<ChildClickEventArgs> ChildClick;
+        public event EventHandler<GroupExpandEventArgs> GroupExpand;
+        public event EventHandler<GroupCollapseEventArgs> GroupCollapse;
+
+        /// <summary>A tap on a group: the handler may take it (Handled, the default when one is attached); else the group opens or closes.</summary>
+        internal void PerformGroupClick(View view, int groupPosition)
+        {
+            var handler = GroupClick;
+            if (handler != null)
+            {
+                var args = new GroupClickEventArgs(this, view, groupPosition, _expandableAdapter.GetGroupId(groupPosition));
+                handler(this, args);
+                if (args.Handled)
+                {
+                    return;
+                }
+            }
+            if (IsGroupExpanded(groupPosition))
+            {
+                CollapseGroup(groupPosition);
+            }
+            else
+            {
+                ExpandGroup(groupPosition);
+            }
+        }
+
+        internal void PerformChildClick(View view, int groupPosition, int childPosition)
+        {
+            ChildClick?.Invoke(this, new ChildClickEventArgs(this, view, groupPosition, childPosition, _expandableAdapter.GetChildId(groupPosition, childPosition)));
+        }
+
+        public class GroupClickEventArgs : EventArgs
+        {
+            public GroupClickEventArgs(ExpandableListView parent, View clickedView, int groupPosition, long id)
+            {
+                Parent = parent;
+                ClickedView = clickedView;
+                GroupPosition = groupPosition;
+                Id = id;
+            }
+
+            public bool Handled { get; set; } = true;
+
+            public ExpandableListView Parent { get; }
+
+            public View ClickedView { get; }
+
+            public int GroupPosition { get; }
+
+            public long Id { get; }
+        }
+
+        public class ChildClickEventArgs : EventArgs
+        {
+            public ChildClickEventArgs(ExpandableListView parent, View clickedView, int groupPosition, int childPosition, long id)
+            {
+                Parent = parent;
+                ClickedView = clickedView;
+                GroupPosition = groupPosition;
+                ChildPosition = childPosition;
+                Id = id;
+            }
+
+            public bool Handled { get; set; } = true;
+
+            public ExpandableListView Parent { get; }
+
+            public View ClickedView { get; }
+
+            public int GroupPosition { get; }
+
+            public int ChildPosition { get; }
+
+            public long Id { get; }
+        }
+
+        public class GroupExpandEventArgs : EventArgs
+        {
+            public GroupExpandEventArgs(int groupPosition)
+            {
+                GroupPosition = groupPosition;
+            }
+
+            public int GroupPosition { get; }
+        }
+
+        public class GroupCollapseEventArgs : EventArgs
+        {
+            public GroupCollapseEventArgs(int groupPosition)
+            {
+                GroupPosition = groupPosition;
+            }
+
+            public int GroupPosition { get; }
+        }
+    }
+
+    public class Spinner : AdapterView
+    {
+        ISpinnerAdapter _adapter;
+
+        public Spinner(Context context) : base(context)
+        {
+        }
+
+        public Spinner(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+
+        /// <summary>A spinner with items shows the first one until another is chosen.</summary>
+        public ISpinnerAdapter Adapter
+        {
+            get { return _adapter; }
+            set
+            {
+                _adapter = value;
+                SelectedItemPosition = value != null && value.Count > 0 ? 0 : -1;
+                Device.Current?.Touch();
+            }
+        }
+
+        internal override IAdapter RowAdapter => _adapter;
+
+        public void SetSelection(int position)
+        {
+            SelectedItemPosition = position;
+            Device.Current?.Touch();
+        }
+    }
+
+    public class SearchView : ViewGroup
+    {
+        string _query = "";
+
+        public SearchView(Context context) : base(context)
+        {
+        }
+
+        public SearchView(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+
+        public string Query => _query;
+
+        public string QueryHint { get; set; }
+
+        public void SetQuery(string query, bool submit)
+        {
+            _query = query ?? "";
+            QueryTextChange?.Invoke(this, new QueryTextChangeEventArgs(true, _query));
+        }
+
+        public event EventHandler<QueryTextChangeEventArgs> QueryTextChange;
+
+        public class QueryTextChangeEventArgs : EventArgs
+        {
+            public QueryTextChangeEventArgs(bool handled, string newText)
+            {
+                Handled = handled;
+                NewText = newText;
+            }
+
+            public bool Handled { get; set; }
+
+            public string NewText { get; }
+        }
+    }
+
+    public enum ToastLength
+    {
+        Short = 0,
+        Long = 1
+    }
+
+    public class Toast : Java.Lang.Object
+    {
+        string _text;
+
+        public static Toast MakeText(Context context, string text, ToastLength duration)
+        {
+            return new Toast { _text = text };
+        }
+
+        public void Show()
+        {
+            Device.Current.Note("toast: \"" + _text + "\"");
+        }
+    }
+}
