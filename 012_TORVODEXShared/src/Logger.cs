@@ -73,6 +73,9 @@ namespace TORVODEX.Shared
                 case LoggerLevel.Trace:
                     logMessage.Level = NLog.LogLevel.Trace;
                     break;
+                case LoggerLevel.Warning:
+                    logMessage.Level = NLog.LogLevel.Warn;
+                    break;
             }
 
             try

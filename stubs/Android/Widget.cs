@@ -240,6 +240,8 @@ namespace Android.Widget
 
     public abstract class BaseAdapter : Java.Lang.Object, IListAdapter, ISpinnerAdapter
     {
+        internal readonly List<AdapterView> Observers = new List<AdapterView>();
+
         public abstract int Count { get; }
 
         public abstract Java.Lang.Object GetItem(int position);
@@ -248,9 +250,13 @@ namespace Android.Widget
 
         public abstract View GetView(int position, View convertView, ViewGroup parent);
 
-        /// <summary>Lists draw their rows from the adapter each time the screen is read, so this only marks a change.</summary>
+        /// <summary>The lists showing this adapter lay out their rows again.</summary>
         public void NotifyDataSetChanged()
         {
+            foreach (var observer in Observers.ToList())
+            {
+                observer.ScheduleLayout();
+            }
             Device.Current?.Touch();
         }
     }
@@ -303,6 +309,8 @@ namespace Android.Widget
 
     public abstract class BaseExpandableListAdapter : Java.Lang.Object, IExpandableListAdapter
     {
+        internal readonly List<AdapterView> Observers = new List<AdapterView>();
+
         public abstract bool HasStableIds { get; }
 
         public abstract int GroupCount { get; }
@@ -325,6 +333,10 @@ namespace Android.Widget
 
         public void NotifyDataSetChanged()
         {
+            foreach (var observer in Observers.ToList())
+            {
+                observer.ScheduleLayout();
+            }
             Device.Current?.Touch();
         }
     }
@@ -342,6 +354,59 @@ namespace Android.Widget
         public event EventHandler<ItemClickEventArgs> ItemClick;
 
         internal virtual IAdapter RowAdapter => null;
+
+        /// <summary>The row views as last laid out (a phone keeps them and hands them back to the adapter as convertView).</summary>
+        internal List<View> RowViews = new List<View>();
+        bool _layoutPending;
+
+        /// <summary>A layout pass after the current UI work, as a phone does after the adapter is set or changed.</summary>
+        internal void ScheduleLayout()
+        {
+            if (_layoutPending || Device.Current == null)
+            {
+                return;
+            }
+            _layoutPending = true;
+            Device.Current.Ui.Post(() =>
+            {
+                _layoutPending = false;
+                LayoutRows();
+            });
+        }
+
+        internal virtual void LayoutRows()
+        {
+            var adapter = RowAdapter;
+            var rows = new List<View>();
+            if (adapter != null)
+            {
+                for (int i = 0; i < adapter.Count; i++)
+                {
+                    rows.Add(adapter.GetView(i, i < RowViews.Count ? RowViews[i] : null, this));
+                }
+            }
+            RowViews = rows;
+        }
+
+        internal static void Observe(object adapter, AdapterView view, bool add)
+        {
+            var observers = (adapter as BaseAdapter)?.Observers ?? (adapter as BaseExpandableListAdapter)?.Observers;
+            if (observers == null)
+            {
+                return;
+            }
+            if (add)
+            {
+                if (!observers.Contains(view))
+                {
+                    observers.Add(view);
+                }
+            }
+            else
+            {
+                observers.Remove(view);
+            }
+        }
 
         public int SelectedItemPosition { get; protected set; } = -1;
 
@@ -393,7 +458,15 @@ namespace Android.Widget
         public virtual IListAdapter Adapter
         {
             get { return _adapter; }
-            set { _adapter = value; Device.Current?.Touch(); }
+            set
+            {
+                Observe(_adapter, this, false);
+                _adapter = value;
+                Observe(_adapter, this, true);
+                RowViews = new List<View>();
+                ScheduleLayout();
+                Device.Current?.Touch();
+            }
         }
 
         internal override IAdapter RowAdapter => _adapter;
@@ -420,9 +493,46 @@ namespace Android.Widget
 
         public void SetAdapter(IExpandableListAdapter adapter)
         {
+            Observe(_expandableAdapter, this, false);
             _expandableAdapter = adapter;
+            Observe(_expandableAdapter, this, true);
             _expanded.Clear();
+            GroupViews = new List<View>();
+            ChildViews = new Dictionary<int, List<View>>();
+            ScheduleLayout();
             Device.Current?.Touch();
+        }
+
+        internal List<View> GroupViews = new List<View>();
+        internal Dictionary<int, List<View>> ChildViews = new Dictionary<int, List<View>>();
+
+        internal override void LayoutRows()
+        {
+            var adapter = _expandableAdapter;
+            var groups = new List<View>();
+            var children = new Dictionary<int, List<View>>();
+            if (adapter != null)
+            {
+                for (int group = 0; group < adapter.GroupCount; group++)
+                {
+                    bool expanded = _expanded.Contains(group);
+                    groups.Add(adapter.GetGroupView(group, expanded, group < GroupViews.Count ? GroupViews[group] : null, this));
+                    if (!expanded)
+                    {
+                        continue;
+                    }
+                    ChildViews.TryGetValue(group, out var old);
+                    var list = new List<View>();
+                    int count = adapter.GetChildrenCount(group);
+                    for (int child = 0; child < count; child++)
+                    {
+                        list.Add(adapter.GetChildView(group, child, child == count - 1, old != null && child < old.Count ? old[child] : null, this));
+                    }
+                    children[group] = list;
+                }
+            }
+            GroupViews = groups;
+            ChildViews = children;
         }
 
         public void SetGroupIndicator(Drawable groupIndicator)
@@ -440,6 +550,7 @@ namespace Android.Widget
             {
                 return false;
             }
+            ScheduleLayout();
             GroupExpand?.Invoke(this, new GroupExpandEventArgs(groupPosition));
             return true;
         }
@@ -450,6 +561,7 @@ namespace Android.Widget
             {
                 return false;
             }
+            ScheduleLayout();
             GroupCollapse?.Invoke(this, new GroupCollapseEventArgs(groupPosition));
             return true;
         }

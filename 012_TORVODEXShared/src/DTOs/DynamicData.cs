@@ -1,17 +1,40 @@
 using System;
 using System.Collections.Generic;
 using System.Dynamic;
+using System.Runtime.Serialization;
 
 namespace TORVODEX.Shared.DTOs
 {
     /// <summary>
     /// A bag of named values read and written as dynamic members (data.Name) or by key (data["Name"],
     /// data[SomeEnum.Name]). A member that was never set reads as null instead of throwing.
+    /// Binary serialization writes each value under its name (DynamicObject itself is not
+    /// serializable).
     /// </summary>
     [Serializable]
-    public class DynamicData : DynamicObject
+    public class DynamicData : DynamicObject, ISerializable
     {
         private readonly Dictionary<string, DynamicDataValue> properties = new Dictionary<string, DynamicDataValue>();
+
+        public DynamicData()
+        {
+        }
+
+        protected DynamicData(SerializationInfo info, StreamingContext context)
+        {
+            foreach (SerializationEntry entry in info)
+            {
+                SetValue(entry.Name, entry.Value);
+            }
+        }
+
+        public void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            foreach (KeyValuePair<string, DynamicDataValue> property in properties)
+            {
+                info.AddValue(property.Key, property.Value.Value);
+            }
+        }
 
         /// <summary>
         /// The values in the order they were first set.

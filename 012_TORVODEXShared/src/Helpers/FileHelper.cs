@@ -634,7 +634,7 @@ namespace TORVODEX.Shared.Helpers
                 /* compress the file using a filename filter.
                  * ^ start of a new line in regex is uncommon only searches strings.
                  * $ is end of a string. */
-                filter = String.Format(@"\\\\{0}$", Path.GetFileName(sourceFileName));
+                filter = String.Format(@"{0}{1}$", Regex.Escape(Path.DirectorySeparatorChar.ToString()), Regex.Escape(Path.GetFileName(sourceFileName)));
 
                 // construct the directory where the *.ZIP file will be placed.
                 zipFileDir = Path.GetDirectoryName(sourceFileName);

@@ -292,7 +292,7 @@ namespace AndroidHost
                     }
                     if (parts.Length == 1)
                     {
-                        var groupView = adapter.GetGroupView(group, expandable.IsGroupExpanded(group), null, expandable);
+                        var groupView = group < expandable.GroupViews.Count ? expandable.GroupViews[group] : adapter.GetGroupView(group, expandable.IsGroupExpanded(group), null, expandable);
                         expandable.PerformGroupClick(groupView, group);
                         return null;
                     }
@@ -305,7 +305,7 @@ namespace AndroidHost
                     {
                         throw new CommandException("no row " + indexText + " (" + count + " rows in group " + group + ")");
                     }
-                    var childView = adapter.GetChildView(group, child, child == count - 1, null, expandable);
+                    var childView = expandable.ChildViews.TryGetValue(group, out var childViews) && child < childViews.Count ? childViews[child] : adapter.GetChildView(group, child, child == count - 1, null, expandable);
                     expandable.PerformChildClick(childView, group, child);
                     return null;
                 }
@@ -313,7 +313,7 @@ namespace AndroidHost
                 {
                     var adapter = list.Adapter ?? throw new CommandException(idName + " has no rows");
                     int index = ParseIndex(indexText, adapter.Count);
-                    var rowView = adapter.GetView(index, null, list);
+                    var rowView = index < list.RowViews.Count ? list.RowViews[index] : adapter.GetView(index, null, list);
                     list.PerformItemClick(rowView, index, adapter.GetItemId(index));
                     return null;
                 }

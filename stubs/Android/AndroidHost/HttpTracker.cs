@@ -1,5 +1,6 @@
 // Part of the Android stand-in device: counts the app's HTTP requests in flight (through HttpClient's diagnostic
-// events), so that a command's answer waits while the app is still talking to the server, as a person would.
+// events), so that a command's answer waits while the app is still talking to the server, as a person would; and
+// fails them while the device's network is off.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -37,6 +38,11 @@ namespace AndroidHost
         {
             if (value.Key == "System.Net.Http.HttpRequestOut.Start")
             {
+                if (!DeviceState.NetworkOn)
+                {
+                    // No radio: the request fails before it leaves the phone.
+                    throw new System.Net.Http.HttpRequestException("Network is unreachable", new System.Net.Sockets.SocketException(101));
+                }
                 Interlocked.Increment(ref _inFlight);
             }
             else if (value.Key == "System.Net.Http.HttpRequestOut.Stop")

@@ -289,40 +289,43 @@ namespace AndroidHost
         void PrintRows(ListView list, int depth, StringBuilder sb)
         {
             var adapter = list.Adapter;
-            if (adapter == null)
+            if (adapter != null && list.RowViews.Count != adapter.Count)
             {
-                sb.Append(' ', depth * 2).AppendLine("(no rows)");
-                return;
+                list.LayoutRows();
             }
-            int count = adapter.Count;
-            sb.Append(' ', depth * 2).AppendLine(count == 0 ? "(no rows)" : "rows: " + count);
-            for (int i = 0; i < count; i++)
+            var rows = list.RowViews;
+            sb.Append(' ', depth * 2).AppendLine(rows.Count == 0 ? "(no rows)" : "rows: " + rows.Count);
+            for (int i = 0; i < rows.Count; i++)
             {
-                sb.Append(' ', depth * 2).AppendLine("[" + i + "] " + RowText(adapter.GetView(i, null, list)));
+                sb.Append(' ', depth * 2).AppendLine("[" + i + "] " + RowText(rows[i]));
             }
         }
 
         void PrintGroups(ExpandableListView list, int depth, StringBuilder sb)
         {
             var adapter = list.ExpandableListAdapter;
-            if (adapter == null || adapter.GroupCount == 0)
+            if (adapter != null && list.GroupViews.Count != adapter.GroupCount)
+            {
+                list.LayoutRows();
+            }
+            var groups = list.GroupViews;
+            if (groups.Count == 0)
             {
                 sb.Append(' ', depth * 2).AppendLine("(no rows)");
                 return;
             }
-            sb.Append(' ', depth * 2).AppendLine("groups: " + adapter.GroupCount);
-            for (int group = 0; group < adapter.GroupCount; group++)
+            sb.Append(' ', depth * 2).AppendLine("groups: " + groups.Count);
+            for (int group = 0; group < groups.Count; group++)
             {
                 bool expanded = list.IsGroupExpanded(group);
-                sb.Append(' ', depth * 2).AppendLine("[" + group + "] " + (expanded ? "(open) " : "") + RowText(adapter.GetGroupView(group, expanded, null, list)));
-                if (!expanded)
+                sb.Append(' ', depth * 2).AppendLine("[" + group + "] " + (expanded ? "(open) " : "") + RowText(groups[group]));
+                if (!expanded || !list.ChildViews.TryGetValue(group, out var children))
                 {
                     continue;
                 }
-                int children = adapter.GetChildrenCount(group);
-                for (int child = 0; child < children; child++)
+                for (int child = 0; child < children.Count; child++)
                 {
-                    sb.Append(' ', (depth + 1) * 2).AppendLine("[" + group + "." + child + "] " + RowText(adapter.GetChildView(group, child, child == children - 1, null, list)));
+                    sb.Append(' ', (depth + 1) * 2).AppendLine("[" + group + "." + child + "] " + RowText(children[child]));
                 }
             }
         }
