@@ -53,6 +53,7 @@ namespace App.Tests
         /// <summary>Taps the first row of the list that shows the text.</summary>
         public string Row(string listId, string text)
         {
+            Assert.True(Screen.Contains(listId + ":"), $"no list {listId}:\n{Screen}");
             string list = Screen.Substring(Screen.IndexOf(listId + ":", StringComparison.Ordinal));
             Match row = Regex.Match(list, @"\[(\d+(?:\.\d+)?)\][^\n]*" + Regex.Escape(text));
             Assert.True(row.Success, $"no row '{text}' in {listId}:\n{Screen}");
