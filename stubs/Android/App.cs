@@ -18,13 +18,11 @@ namespace Android.App
         public string Theme { get; set; }
         public Android.Content.PM.ScreenOrientation ScreenOrientation { get; set; }
         public string Icon { get; set; }
-        public string Name { get; set; }
     }
 
     public enum Result
     {
         Canceled = 0,
-        FirstUser = 1,
         Ok = -1
     }
 
@@ -70,8 +68,6 @@ namespace Android.App
         public LayoutInflater LayoutInflater => LayoutInflater.From(this);
 
         public MenuInflater MenuInflater => new MenuInflater(this);
-
-        public bool IsFinishing => Finishing;
 
         protected virtual void OnCreate(Bundle savedInstanceState)
         {
@@ -120,12 +116,6 @@ namespace Android.App
             LayoutInflater.Inflate(layoutResID, Content, true);
         }
 
-        public void SetContentView(View view)
-        {
-            Content.RemoveAllViews();
-            Content.AddView(view);
-        }
-
         public bool RequestWindowFeature(WindowFeatures featureId)
         {
             if (featureId == WindowFeatures.NoTitle)
@@ -145,7 +135,7 @@ namespace Android.App
             return (T)FindViewById(id);
         }
 
-        public override void StartActivity(Intent intent)
+        public void StartActivity(Intent intent)
         {
             Device.Current.StartActivity(this, intent, -1);
         }
@@ -158,12 +148,6 @@ namespace Android.App
         public void StartActivityForResult(Intent intent, int requestCode)
         {
             Device.Current.StartActivity(this, intent, requestCode);
-        }
-
-        public void SetResult(Result resultCode)
-        {
-            ResultCode = resultCode;
-            ResultData = null;
         }
 
         public void SetResult(Result resultCode, Intent data)
@@ -224,7 +208,7 @@ namespace Android.App
             OwnerContext = context;
         }
 
-        public bool IsShowing { get; internal set; }
+        internal bool IsShowing { get; set; }
 
         public void SetTitle(string title)
         {
@@ -265,11 +249,6 @@ namespace Android.App
             Device.Current.Touch();
         }
 
-        public void SetView(View view)
-        {
-            ContentView = view;
-        }
-
         public void SetIcon(Android.Graphics.Drawables.Drawable icon)
         {
             Icon = icon;
@@ -302,12 +281,6 @@ namespace Android.App
                 return this;
             }
 
-            public Builder SetIcon(Android.Graphics.Drawables.Drawable icon)
-            {
-                _dialog.Icon = icon;
-                return this;
-            }
-
             public Builder SetCancelable(bool cancelable)
             {
                 _dialog.CancelableFlag = cancelable;
@@ -322,11 +295,6 @@ namespace Android.App
             public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler)
             {
                 return SetButton(-2, text, handler);
-            }
-
-            public Builder SetNeutralButton(string text, EventHandler<DialogClickEventArgs> handler)
-            {
-                return SetButton(-3, text, handler);
             }
 
             Builder SetButton(int which, string text, EventHandler<DialogClickEventArgs> handler)

@@ -19,8 +19,6 @@ namespace Android.Content
 
         public virtual Android.Content.Res.Resources Resources => new Android.Content.Res.Resources();
 
-        public virtual Context ApplicationContext => ApplicationOwnContext.Instance;
-
         public virtual Java.Lang.Object GetSystemService(string name)
         {
             switch (name)
@@ -45,15 +43,6 @@ namespace Android.Content
             Device.Current.UnregisterReceiver(receiver);
         }
 
-        public virtual void SendBroadcast(Intent intent)
-        {
-            Device.Current.SendBroadcast(intent);
-        }
-
-        public virtual void StartActivity(Intent intent)
-        {
-            Device.Current.StartActivity(null, intent, -1);
-        }
     }
 
     public class Intent : Java.Lang.Object
@@ -66,7 +55,7 @@ namespace Android.Content
         {
         }
 
-        public Intent(string action)
+        internal Intent(string action)
         {
             Action = action;
         }
@@ -76,7 +65,7 @@ namespace Android.Content
             ComponentType = type;
         }
 
-        public string Action { get; set; }
+        internal string Action { get; set; }
 
         public Intent PutExtra(string name, string value)
         {
@@ -105,25 +94,25 @@ namespace Android.Content
 
     public class ComponentName : Java.Lang.Object
     {
-        public ComponentName(string pkg, string cls)
+        internal ComponentName(string pkg, string cls)
         {
             PackageName = pkg;
             ClassName = cls;
         }
 
-        public string PackageName { get; }
+        internal string PackageName { get; }
 
-        public string ClassName { get; }
+        internal string ClassName { get; }
     }
 
     public class DialogClickEventArgs : EventArgs
     {
-        public DialogClickEventArgs(int which)
+        internal DialogClickEventArgs(int which)
         {
             Which = which;
         }
 
-        public int Which { get; }
+        internal int Which { get; }
     }
 
     public abstract class BroadcastReceiver : Java.Lang.Object
@@ -135,21 +124,12 @@ namespace Android.Content
     {
         readonly List<string> _actions = new List<string>();
 
-        public IntentFilter()
-        {
-        }
-
         public IntentFilter(string action)
         {
             _actions.Add(action);
         }
 
-        public void AddAction(string action)
-        {
-            _actions.Add(action);
-        }
-
-        public bool HasAction(string action)
+        internal bool HasAction(string action)
         {
             return _actions.Contains(action);
         }
@@ -160,15 +140,11 @@ namespace Android.Content.PM
 {
     public enum ScreenOrientation
     {
-        Unspecified = -1,
-        Landscape = 0,
         Portrait = 1
     }
 
-    [Flags]
     public enum PackageInfoFlags
     {
-        Activities = 1
     }
 
     public class PackageManager : Java.Lang.Object
@@ -177,14 +153,12 @@ namespace Android.Content.PM
         public PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags)
         {
             var res = Device.Current.Res;
-            return new PackageInfo { PackageName = packageName, VersionName = res.VersionName, VersionCode = res.VersionCode };
+            return new PackageInfo { VersionName = res.VersionName, VersionCode = res.VersionCode };
         }
     }
 
     public class PackageInfo : Java.Lang.Object
     {
-        public string PackageName { get; internal set; }
-
         public string VersionName { get; internal set; }
 
         public int VersionCode { get; internal set; }

@@ -1,13 +1,11 @@
 // Stand-in for the Java.Lang types of Mono.Android that the app uses: Object (the root of every Android type here)
 // and Runnable.
-using System;
-
 namespace Java.Lang
 {
     /// <summary>
     /// Root of the Android types. Wrap() carries a plain .NET value (adapter items, spinner selection).
     /// </summary>
-    public class Object : IDisposable
+    public class Object
     {
         internal object Value;
 
@@ -27,10 +25,6 @@ namespace Java.Lang
         public override string ToString()
         {
             return Value != null ? Value.ToString() : base.ToString();
-        }
-
-        public void Dispose()
-        {
         }
     }
 

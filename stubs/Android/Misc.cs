@@ -54,32 +54,25 @@ namespace Android.Util
 {
     public enum ComplexUnitType
     {
-        Px = 0,
-        Dip = 1,
-        Sp = 2
+        Dip = 1
     }
 
     public class DisplayMetrics : Java.Lang.Object
     {
-        public float Density { get; set; } = 2f;
-
-        public int WidthPixels { get; set; } = 720;
-
-        public int HeightPixels { get; set; } = 1280;
+        internal float Density { get; set; } = 2f;
     }
 
     public static class TypedValue
     {
         public static float ApplyDimension(ComplexUnitType unit, float value, DisplayMetrics metrics)
         {
-            return unit == ComplexUnitType.Px ? value : value * metrics.Density;
+            return unit == ComplexUnitType.Dip ? value * metrics.Density : value;
         }
     }
 
     /// <summary>The attributes a layout file gives a view.</summary>
     public interface IAttributeSet
     {
-        string GetAttributeValue(string namespaceUri, string name);
     }
 }
 
@@ -87,11 +80,11 @@ namespace Android.Graphics
 {
     public struct Color
     {
-        public Color(int r, int g, int b) : this(r, g, b, 255)
+        internal Color(int r, int g, int b) : this(r, g, b, 255)
         {
         }
 
-        public Color(int r, int g, int b, int a)
+        internal Color(int r, int g, int b, int a)
         {
             R = (byte)r;
             G = (byte)g;
@@ -99,16 +92,13 @@ namespace Android.Graphics
             A = (byte)a;
         }
 
-        public byte R { get; }
-        public byte G { get; }
-        public byte B { get; }
-        public byte A { get; }
+        internal byte R { get; }
+        internal byte G { get; }
+        internal byte B { get; }
+        internal byte A { get; }
 
         public static Color Black => new Color(0, 0, 0);
-        public static Color White => new Color(255, 255, 255);
         public static Color Red => new Color(255, 0, 0);
-        public static Color Green => new Color(0, 255, 0);
-        public static Color Transparent => new Color(0, 0, 0, 0);
 
         public override string ToString()
         {

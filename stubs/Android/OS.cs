@@ -11,7 +11,7 @@ namespace Android.OS
     {
         readonly Dictionary<string, string> _values = new Dictionary<string, string>();
 
-        public Bundle()
+        internal Bundle()
         {
         }
 
@@ -32,22 +32,10 @@ namespace Android.OS
         {
             return _values.TryGetValue(key, out var value) ? value : null;
         }
-
-        public void PutString(string key, string value)
-        {
-            _values[key] = value;
-        }
     }
 
     public class Vibrator : Java.Lang.Object
     {
-        public bool HasVibrator => true;
-
-        public void Vibrate(long milliseconds)
-        {
-            Device.Current.Note("vibrate: " + milliseconds + " ms");
-        }
-
         public void Vibrate(long[] pattern, int repeat)
         {
             Device.Current.Note("vibrate: pattern " + string.Join(",", pattern ?? new long[0]) + " ms");
@@ -74,8 +62,6 @@ namespace Android.Net
     public class NetworkInfo : Java.Lang.Object
     {
         public bool IsConnected => DeviceState.NetworkOn;
-
-        public bool IsAvailable => DeviceState.NetworkOn;
     }
 }
 
@@ -99,10 +85,6 @@ namespace Android.Media
         }
 
         public event EventHandler Completion;
-
-        public void Stop()
-        {
-        }
 
         public void Release()
         {

@@ -36,9 +36,7 @@ namespace Android.Support.V4.App
     {
         public FragmentActivity Activity { get; internal set; }
 
-        public Context Context => Activity;
-
-        public Android.Views.View View { get; internal set; }
+        internal Android.Views.View View { get; set; }
 
         public virtual void OnCreate(Bundle savedInstanceState)
         {
@@ -153,18 +151,15 @@ namespace Android.Support.V4.View
             }
         }
 
-        public int CurrentItem
+        internal int CurrentItem
         {
             get { return _currentItem; }
             set
             {
                 _currentItem = value;
                 Populate();
-                PageSelected?.Invoke(this, new PageSelectedEventArgs(value));
             }
         }
-
-        public event EventHandler<PageSelectedEventArgs> PageSelected;
 
         /// <summary>Makes the current page (and its neighbours, as a pager keeps them ready) after the current UI work.</summary>
         internal void Populate()
@@ -208,16 +203,6 @@ namespace Android.Support.V4.View
         }
 
         internal override IEnumerable<Android.Views.View> AllChildren => ShownChildren;
-
-        public class PageSelectedEventArgs : EventArgs
-        {
-            public PageSelectedEventArgs(int position)
-            {
-                Position = position;
-            }
-
-            public int Position { get; }
-        }
     }
 }
 
@@ -237,7 +222,7 @@ namespace Android.Support.V4.Widget
 
         public bool Refreshing
         {
-            get { return _refreshing; }
+            internal get { return _refreshing; }
             set { _refreshing = value; Device.Current?.Touch(); }
         }
 
@@ -274,11 +259,6 @@ namespace Android.Support.V4.Widget
         {
             _open.Clear();
             Device.Current?.Touch();
-        }
-
-        public bool IsDrawerOpen(Android.Views.View drawerView)
-        {
-            return _open.Contains(drawerView);
         }
 
         internal bool AnyDrawerOpen => _open.Count > 0;
@@ -356,13 +336,13 @@ namespace Android.Support.Design.Widget
 
         public class NavigationItemSelectedEventArgs : EventArgs
         {
-            public NavigationItemSelectedEventArgs(bool handled, IMenuItem menuItem)
+            internal NavigationItemSelectedEventArgs(bool handled, IMenuItem menuItem)
             {
                 Handled = handled;
                 MenuItem = menuItem;
             }
 
-            public bool Handled { get; set; }
+            internal bool Handled { get; set; }
 
             public IMenuItem MenuItem { get; }
         }
@@ -409,7 +389,7 @@ namespace Android.Support.Design.Widget
             return null;
         }
 
-        public string Hint { get; set; }
+        public string Hint { internal get; set; }
     }
 
     public class TabLayout : ViewGroup
@@ -425,23 +405,13 @@ namespace Android.Support.Design.Widget
         {
         }
 
-        public int TabCount => TabList.Count;
+        internal int TabCount => TabList.Count;
 
-        public int SelectedTabPosition { get; private set; } = -1;
+        internal int SelectedTabPosition { get; private set; } = -1;
 
-        public Tab NewTab()
+        internal Tab NewTab()
         {
             return new Tab(this);
-        }
-
-        public void AddTab(Tab tab)
-        {
-            TabList.Add(tab);
-            if (SelectedTabPosition < 0)
-            {
-                SelectedTabPosition = 0;
-            }
-            Device.Current?.Touch();
         }
 
         public Tab GetTabAt(int index)
@@ -478,26 +448,13 @@ namespace Android.Support.Design.Widget
             SelectedTabPosition = TabList.Count > 0 ? Math.Min(Math.Max(_pager.CurrentItem, 0), TabList.Count - 1) : -1;
         }
 
-        public event EventHandler<TabSelectedEventArgs> TabSelected;
-
         internal void Select(int position)
         {
             SelectedTabPosition = position;
-            TabSelected?.Invoke(this, new TabSelectedEventArgs(TabList[position]));
             if (_pager != null && _pager.CurrentItem != position)
             {
                 _pager.CurrentItem = position;
             }
-        }
-
-        public class TabSelectedEventArgs : EventArgs
-        {
-            public TabSelectedEventArgs(Tab tab)
-            {
-                Tab = tab;
-            }
-
-            public Tab Tab { get; }
         }
 
         public class Tab : Java.Lang.Object
@@ -509,13 +466,11 @@ namespace Android.Support.Design.Widget
                 _parent = parent;
             }
 
-            public string Text { get; private set; }
+            internal string Text { get; private set; }
 
-            public Drawable Icon { get; private set; }
+            internal Drawable Icon { get; private set; }
 
-            public int Position => _parent.TabList.IndexOf(this);
-
-            public Tab SetText(string text)
+            internal Tab SetText(string text)
             {
                 Text = text;
                 return this;
@@ -525,11 +480,6 @@ namespace Android.Support.Design.Widget
             {
                 Icon = icon;
                 return this;
-            }
-
-            public void Select()
-            {
-                _parent.Select(Position);
             }
         }
     }

@@ -44,7 +44,7 @@ namespace Android.Views
 
         public Context Context { get; }
 
-        public int Id { get; set; } = -1;
+        internal int Id { get; set; } = -1;
 
         public ViewStates Visibility
         {
@@ -68,13 +68,11 @@ namespace Android.Views
 
         public ViewGroup.LayoutParams LayoutParameters { get; set; } = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
 
-        public ViewGroup Parent => ParentGroup;
-
         public event EventHandler Click;
 
         internal bool HasClickHandlers => Click != null;
 
-        public bool PerformClick()
+        internal bool PerformClick()
         {
             if (!Enabled)
             {
@@ -133,12 +131,6 @@ namespace Android.Views
         {
         }
 
-        public bool Post(Action action)
-        {
-            Device.Current.Ui.Post(action);
-            return true;
-        }
-
         public bool PostDelayed(Action action, long delayMillis)
         {
             Device.Current.PostDelayed(action, delayMillis);
@@ -161,14 +153,7 @@ namespace Android.Views
         {
         }
 
-        public int ChildCount => Children.Count;
-
-        public View GetChildAt(int index)
-        {
-            return index >= 0 && index < Children.Count ? Children[index] : null;
-        }
-
-        public virtual void AddView(View child)
+        internal void AddView(View child)
         {
             child.ParentGroup?.Children.Remove(child);
             child.ParentGroup = this;
@@ -176,15 +161,7 @@ namespace Android.Views
             Device.Current?.Touch();
         }
 
-        public void RemoveView(View child)
-        {
-            if (Children.Remove(child))
-            {
-                child.ParentGroup = null;
-            }
-        }
-
-        public void RemoveAllViews()
+        internal void RemoveAllViews()
         {
             foreach (var child in Children)
             {
@@ -240,8 +217,6 @@ namespace Android.Views
     {
         int ItemId { get; }
 
-        string Title { get; }
-
         IMenuItem SetTitle(string title);
     }
 
@@ -274,7 +249,7 @@ namespace Android.Views
     {
         readonly Context _context;
 
-        public MenuInflater(Context context)
+        internal MenuInflater(Context context)
         {
             _context = context;
         }
@@ -301,11 +276,6 @@ namespace Android.Views
         public ViewPropertyAnimator Alpha(float value)
         {
             _alpha = value;
-            return this;
-        }
-
-        public ViewPropertyAnimator SetDuration(long duration)
-        {
             return this;
         }
 

@@ -33,7 +33,7 @@ namespace Android.Widget
             set { _text = value ?? ""; Device.Current?.Touch(); }
         }
 
-        public string Hint { get; set; }
+        internal string Hint { get; set; }
 
         internal Color? TextColor;
 
@@ -128,12 +128,12 @@ namespace Android.Widget
 
         public class CheckedChangeEventArgs : EventArgs
         {
-            public CheckedChangeEventArgs(bool isChecked)
+            internal CheckedChangeEventArgs(bool isChecked)
             {
                 IsChecked = isChecked;
             }
 
-            public bool IsChecked { get; }
+            internal bool IsChecked { get; }
         }
     }
 
@@ -179,10 +179,6 @@ namespace Android.Widget
             Device.Current.Touch();
         }
 
-        public void SetImageDrawable(Drawable drawable)
-        {
-            ImageName = drawable?.Name;
-        }
     }
 
     public class ProgressBar : View
@@ -199,7 +195,7 @@ namespace Android.Widget
 
         public int Progress { get; set; }
 
-        public bool Indeterminate { get; set; }
+        internal bool Indeterminate { get; set; }
     }
 
     public interface IAdapter
@@ -408,7 +404,7 @@ namespace Android.Widget
             }
         }
 
-        public int SelectedItemPosition { get; protected set; } = -1;
+        internal int SelectedItemPosition { get; set; } = -1;
 
         public virtual Java.Lang.Object SelectedItem => RowAdapter != null && SelectedItemPosition >= 0 && SelectedItemPosition < RowAdapter.Count ? RowAdapter.GetItem(SelectedItemPosition) : null;
 
@@ -425,7 +421,7 @@ namespace Android.Widget
 
         public class ItemClickEventArgs : EventArgs
         {
-            public ItemClickEventArgs(AdapterView parent, View view, int position, long id)
+            internal ItemClickEventArgs(AdapterView parent, View view, int position, long id)
             {
                 Parent = parent;
                 View = view;
@@ -433,13 +429,13 @@ namespace Android.Widget
                 Id = id;
             }
 
-            public AdapterView Parent { get; }
+            internal AdapterView Parent { get; }
 
-            public View View { get; }
+            internal View View { get; }
 
             public int Position { get; }
 
-            public long Id { get; }
+            internal long Id { get; }
         }
     }
 
@@ -489,7 +485,7 @@ namespace Android.Widget
         {
         }
 
-        public IExpandableListAdapter ExpandableListAdapter => _expandableAdapter;
+        internal IExpandableListAdapter ExpandableListAdapter => _expandableAdapter;
 
         public void SetAdapter(IExpandableListAdapter adapter)
         {
@@ -539,12 +535,12 @@ namespace Android.Widget
         {
         }
 
-        public bool IsGroupExpanded(int groupPosition)
+        internal bool IsGroupExpanded(int groupPosition)
         {
             return _expanded.Contains(groupPosition);
         }
 
-        public bool ExpandGroup(int groupPosition)
+        internal bool ExpandGroup(int groupPosition)
         {
             if (!_expanded.Add(groupPosition))
             {
@@ -569,7 +565,7 @@ namespace Android.Widget
         public event EventHandler<GroupClickEventArgs> GroupClick;
         public event EventHandler<ChildClickEventArgs> ChildClick;
         public event EventHandler<GroupExpandEventArgs> GroupExpand;
-        public event EventHandler<GroupCollapseEventArgs> GroupCollapse;
+        internal event EventHandler<GroupCollapseEventArgs> GroupCollapse;
 
         /// <summary>A tap on a group: the handler may take it (Handled, the default when one is attached); else the group opens or closes.</summary>
         internal void PerformGroupClick(View view, int groupPosition)
@@ -601,7 +597,7 @@ namespace Android.Widget
 
         public class GroupClickEventArgs : EventArgs
         {
-            public GroupClickEventArgs(ExpandableListView parent, View clickedView, int groupPosition, long id)
+            internal GroupClickEventArgs(ExpandableListView parent, View clickedView, int groupPosition, long id)
             {
                 Parent = parent;
                 ClickedView = clickedView;
@@ -611,18 +607,18 @@ namespace Android.Widget
 
             public bool Handled { get; set; } = true;
 
-            public ExpandableListView Parent { get; }
+            internal ExpandableListView Parent { get; }
 
-            public View ClickedView { get; }
+            internal View ClickedView { get; }
 
             public int GroupPosition { get; }
 
-            public long Id { get; }
+            internal long Id { get; }
         }
 
         public class ChildClickEventArgs : EventArgs
         {
-            public ChildClickEventArgs(ExpandableListView parent, View clickedView, int groupPosition, int childPosition, long id)
+            internal ChildClickEventArgs(ExpandableListView parent, View clickedView, int groupPosition, int childPosition, long id)
             {
                 Parent = parent;
                 ClickedView = clickedView;
@@ -631,22 +627,20 @@ namespace Android.Widget
                 Id = id;
             }
 
-            public bool Handled { get; set; } = true;
+            internal ExpandableListView Parent { get; }
 
-            public ExpandableListView Parent { get; }
+            internal View ClickedView { get; }
 
-            public View ClickedView { get; }
+            internal int GroupPosition { get; }
 
-            public int GroupPosition { get; }
+            internal int ChildPosition { get; }
 
-            public int ChildPosition { get; }
-
-            public long Id { get; }
+            internal long Id { get; }
         }
 
         public class GroupExpandEventArgs : EventArgs
         {
-            public GroupExpandEventArgs(int groupPosition)
+            internal GroupExpandEventArgs(int groupPosition)
             {
                 GroupPosition = groupPosition;
             }
@@ -654,14 +648,14 @@ namespace Android.Widget
             public int GroupPosition { get; }
         }
 
-        public class GroupCollapseEventArgs : EventArgs
+        internal class GroupCollapseEventArgs : EventArgs
         {
-            public GroupCollapseEventArgs(int groupPosition)
+            internal GroupCollapseEventArgs(int groupPosition)
             {
                 GroupPosition = groupPosition;
             }
 
-            public int GroupPosition { get; }
+            internal int GroupPosition { get; }
         }
     }
 
@@ -710,11 +704,9 @@ namespace Android.Widget
         {
         }
 
-        public string Query => _query;
+        internal string Query => _query;
 
-        public string QueryHint { get; set; }
-
-        public void SetQuery(string query, bool submit)
+        internal void SetQuery(string query, bool submit)
         {
             _query = query ?? "";
             QueryTextChange?.Invoke(this, new QueryTextChangeEventArgs(true, _query));
@@ -724,13 +716,13 @@ namespace Android.Widget
 
         public class QueryTextChangeEventArgs : EventArgs
         {
-            public QueryTextChangeEventArgs(bool handled, string newText)
+            internal QueryTextChangeEventArgs(bool handled, string newText)
             {
                 Handled = handled;
                 NewText = newText;
             }
 
-            public bool Handled { get; set; }
+            internal bool Handled { get; set; }
 
             public string NewText { get; }
         }
@@ -738,8 +730,7 @@ namespace Android.Widget
 
     public enum ToastLength
     {
-        Short = 0,
-        Long = 1
+        Short = 0
     }
 
     public class Toast : Java.Lang.Object

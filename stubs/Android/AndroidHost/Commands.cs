@@ -30,6 +30,10 @@ namespace AndroidHost
             {
                 return "";
             }
+            if (_quit)
+            {
+                return "error: the device is off";
+            }
             int space = command.IndexOf(' ');
             string verb = (space < 0 ? command : command.Substring(0, space)).ToLowerInvariant();
             string rest = space < 0 ? "" : command.Substring(space + 1).Trim();
@@ -49,9 +53,9 @@ namespace AndroidHost
                     }
                     Thread.Sleep(ms);
                 }
-                else
+                else if (!Ui.TrySend(() => message = Run(verb, rest), TimeSpan.FromSeconds(10)))
                 {
-                    Ui.Send(_ => message = Run(verb, rest), null);
+                    return "screen: (the app is not responding: its UI thread is busy; the input waits in its queue)";
                 }
             }
             catch (CommandException ex)

@@ -76,8 +76,10 @@ namespace AndroidHost
         public static Device Start(Assembly app)
         {
             Current?.Quit();
+            DeviceState.Reset();
             HttpTracker.Install();
             var device = new Device(app);
+            device._busyWorkersOfHost = BusyWorkers();
             Current = device;
             var launcher = device.FindLauncher() ?? throw new InvalidOperationException("The app has no MainLauncher activity");
             var intent = new Intent("android.intent.action.MAIN") { ComponentType = launcher };
@@ -124,6 +126,16 @@ namespace AndroidHost
             catch (ReflectionTypeLoadException ex)
             {
                 return ex.Types.Where(t => t != null);
+            }
+        }
+
+        static readonly bool Tracing = Environment.GetEnvironmentVariable("ANDROID_DEVICE_TRACE") == "1";
+
+        internal static void Trace(string message)
+        {
+            if (Tracing)
+            {
+                Console.Error.WriteLine("[device] " + message);
             }
         }
 
@@ -437,24 +449,35 @@ namespace AndroidHost
 
         #region settling
 
-        /// <summary>Waits until the UI queue is idle, no HTTP request is in flight and nothing new happened for 200 ms.</summary>
+        /// <summary>
+        /// Waits until the UI queue is idle, no HTTP request is in flight and no background work runs or waits to run,
+        /// and nothing changed on the UI for 200 ms (at most 30 s; after 2 s of idle the answer is given anyway).
+        /// </summary>
+        int _busyWorkersOfHost;
+
+        /// <summary>Thread-pool threads running work, other than the caller (the host's own are counted at Start).</summary>
+        static int BusyWorkers()
+        {
+            ThreadPool.GetAvailableThreads(out int availableWorkers, out _);
+            ThreadPool.GetMaxThreads(out int maxWorkers, out _);
+            return maxWorkers - availableWorkers - (Thread.CurrentThread.IsThreadPoolThread ? 1 : 0);
+        }
+
         internal void Settle()
         {
             var clock = Stopwatch.StartNew();
             var quietSince = clock.Elapsed;
             var idleSince = clock.Elapsed;
-            long lastPool = ThreadPool.CompletedWorkItemCount;
             long lastUi = Ui.LastActivity;
             long lastTouch = Interlocked.Read(ref _lastTouch);
             while (clock.Elapsed < TimeSpan.FromSeconds(30))
             {
                 Thread.Sleep(10);
+                int busyWorkers = BusyWorkers() - _busyWorkersOfHost;
                 bool idle = Ui.IsIdle && HttpTracker.InFlight <= 0 && ThreadPool.PendingWorkItemCount == 0;
-                long pool = ThreadPool.CompletedWorkItemCount;
                 long ui = Ui.LastActivity;
                 long touch = Interlocked.Read(ref _lastTouch);
-                bool changed = pool != lastPool || ui != lastUi || touch != lastTouch;
-                lastPool = pool;
+                bool changed = ui != lastUi || touch != lastTouch || busyWorkers > 0;
                 lastUi = ui;
                 lastTouch = touch;
                 if (!idle)
@@ -468,9 +491,11 @@ namespace AndroidHost
                 }
                 if (clock.Elapsed - quietSince >= TimeSpan.FromMilliseconds(200) || clock.Elapsed - idleSince >= TimeSpan.FromSeconds(2))
                 {
+                    Trace("settled after " + clock.ElapsedMilliseconds + " ms" + (clock.Elapsed - quietSince < TimeSpan.FromMilliseconds(200) ? " (busy workers " + busyWorkers + ")" : ""));
                     return;
                 }
             }
+            Trace("not settled after 30 s: ui idle " + Ui.IsIdle + ", http in flight " + HttpTracker.InFlight + ", pool pending " + ThreadPool.PendingWorkItemCount);
         }
 
         #endregion

@@ -15,6 +15,14 @@ namespace AndroidHost
         /// <summary>Raised on the UI thread when the battery changes (as the battery broadcast is delivered there).</summary>
         public static event EventHandler BatteryChanged;
 
+        /// <summary>A new device: battery at 80 % on battery power, network on.</summary>
+        internal static void Reset()
+        {
+            BatteryPercent = 80;
+            BatteryCharging = false;
+            NetworkOn = true;
+        }
+
         internal static void SetBattery(int percent, bool charging)
         {
             BatteryPercent = Math.Max(0, Math.Min(100, percent));

@@ -361,19 +361,14 @@ namespace AndroidHost
             Dev.Touch();
         }
 
-        sealed class XmlAttributeSet : IAttributeSet
+        /// <summary>The attributes of a layout element, handed to the views' (Context, IAttributeSet) constructors.</summary>
+        sealed class XmlAttributeSet : Java.Lang.Object, IAttributeSet
         {
-            readonly XElement _element;
+            internal readonly XElement Element;
 
             public XmlAttributeSet(XElement element)
             {
-                _element = element;
-            }
-
-            public string GetAttributeValue(string namespaceUri, string name)
-            {
-                XNamespace ns = namespaceUri ?? "";
-                return (string)_element.Attribute(ns + name) ?? (string)_element.Attributes().FirstOrDefault(a => a.Name.LocalName == name);
+                Element = element;
             }
         }
     }

@@ -20,33 +20,27 @@ namespace AndroidHost
         {
             string screen = null;
             Exception error = null;
-            using (var done = new ManualResetEventSlim())
+            try
             {
-                Ui.Post(() =>
-                {
-                    try
-                    {
-                        screen = DescribeScreen();
-                    }
-                    catch (Exception ex)
-                    {
-                        error = ex;
-                    }
-                    finally
-                    {
-                        done.Set();
-                    }
-                });
-                if (!done.Wait(TimeSpan.FromSeconds(10)))
+                if (!Ui.TrySend(() => screen = DescribeScreen(), TimeSpan.FromSeconds(10)))
                 {
                     return "screen: (the app is not responding: its UI thread is busy)";
                 }
             }
+            catch (Exception ex)
+            {
+                error = ex;
+            }
             if (error != null)
             {
-                // Drawing the screen ran the app's adapters, and one threw: the app stops.
-                OnCrash(error);
-                return DescribeScreen();
+                // Drawing the screen ran the app's code (list layout), and it threw: the app stops.
+                string crashed = null;
+                Ui.TrySend(() =>
+                {
+                    OnCrash(error);
+                    crashed = DescribeScreen();
+                }, TimeSpan.FromSeconds(10));
+                return crashed ?? "screen: (none: the app has stopped)";
             }
             return screen;
         }

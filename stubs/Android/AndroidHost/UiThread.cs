@@ -93,6 +93,42 @@ namespace AndroidHost
             }
         }
 
+        /// <summary>Runs on the UI thread and waits at most the timeout; false when the UI thread did not get to it.</summary>
+        public bool TrySend(Action action, TimeSpan timeout)
+        {
+            if (IsCurrent)
+            {
+                action();
+                return true;
+            }
+            Exception error = null;
+            var done = new ManualResetEventSlim();
+            Post(_ =>
+            {
+                try
+                {
+                    action();
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+                finally
+                {
+                    done.Set();
+                }
+            }, null);
+            if (!done.Wait(timeout))
+            {
+                return false;
+            }
+            if (error != null)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
+            }
+            return true;
+        }
+
         public T Send<T>(Func<T> func)
         {
             T result = default(T);
@@ -110,6 +146,11 @@ namespace AndroidHost
             SetSynchronizationContext(this);
             foreach (var (callback, state) in _queue.GetConsumingEnumerable())
             {
+                if (_queue.IsAddingCompleted)
+                {
+                    // The device was switched off: work still queued never runs.
+                    break;
+                }
                 Volatile.Write(ref _busy, 1);
                 try
                 {
