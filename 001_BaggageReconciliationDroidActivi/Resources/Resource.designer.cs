@@ -717,6 +717,9 @@ namespace BaggageReconciliation.Droid
 			// aapt resource value: 0x7F0400BE
 			public const int txtWeight = 2130968766;
 			
+			// aapt resource value: 0x7F0400BF
+			public const int searchViewScanHistory = 2130968767;
+			
 			static Id()
 			{
 			}

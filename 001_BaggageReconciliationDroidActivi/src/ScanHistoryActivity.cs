@@ -28,6 +28,7 @@ namespace BaggageReconciliation.Droid.Activities {
 
             _presenter = new ScanHistoryPresenter(this, TORVODEX.BaggageReconciliation.ViewModels.Storage.LocalScanHistory);
             _presenter.ViewAttached();
+            FindViewById<SearchView>(Resource.Id.searchViewScanHistory).QueryTextChange += (sender, e) => _presenter.SearchTextChanged(e.NewText);
 
             // Title is set after the presenter is attached, because it waits on the localized
             // string.

@@ -23,7 +23,7 @@ namespace App.Tests
 
         private readonly Server _server;
         private readonly string _settingsFile;
-        private readonly Device _device;
+        private Device _device;
 
         /// <summary>The device's answer to the last command.</summary>
         public string Screen { get; private set; }
@@ -64,8 +64,20 @@ namespace App.Tests
         {
             Do("type txtUsername " + username);
             Do("type txtPassword " + password);
-            Do("type txtDatabase " + database);
+            if (!string.IsNullOrEmpty(database))
+            {
+                Do("type txtDatabase " + database);
+            }
             Do("tap btnLogin");
+        }
+
+        /// <summary>Closes the app and starts it again, as after switching the phone off and on.</summary>
+        public void Restart()
+        {
+            _device.Quit();
+            Parameters.ClearParameters();
+            _device = Device.Start(typeof(SplashActivity).Assembly);
+            Screen = _device.Execute("show");
         }
 
         /// <summary>Logs in and picks the airport offered on the first parameters screen.</summary>

@@ -143,5 +143,36 @@ namespace App.Tests
                 Assert.Contains("txtBatteryPercent: TextView \"10%\"", app.Screen);
             }
         }
+        [Fact]
+        public void ScanBagTag_Loading_IsAccepted()
+        {
+            using (var app = new AppOnDevice())
+            {
+                app.StartLoading();
+
+                app.ScanBag("100101");
+
+                Assert.Contains("txtScanType: TextView \"LOADING [1]\"", app.Screen);
+                Assert.Contains("sound: scan_positive", app.Screen);
+            }
+        }
+
+        [Theory]
+        [InlineData("Unloading", "200101", "UNLOADING")]
+        [InlineData("Delivered", "200201", "Delivered")]
+        public void ScanBagTag_OfAnArrivingFlight_IsAccepted(string scanType, string bagNo, string shownScanType)
+        {
+            using (var app = new AppOnDevice())
+            {
+                app.LogInAtAirport();
+                app.PickFlightAndScanType("XA 202", scanType);
+                app.Do("tap btnSetParameters");
+
+                app.ScanBag(bagNo);
+
+                Assert.Contains($"txtScanType: TextView \"{shownScanType}\"", app.Screen);
+                Assert.Contains("sound: scan_positive", app.Screen);
+            }
+        }
     }
 }
