@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using TORVODEX.BaggageReconciliation.ViewModels;
 using Xunit;
 
 namespace App.Tests
@@ -133,6 +136,26 @@ namespace App.Tests
                 Assert.DoesNotContain("100101", app.Screen);
                 app.Do("type searchViewScanHistory 1001");
                 Assert.Contains("Successful scan | 100101", app.Screen);
+            }
+        }
+
+        [Fact]
+        public void ScanHistory_OlderThanADay_IsClearedAtStart()
+        {
+            using (var app = new AppOnDevice())
+            {
+                Storage.LocalScanHistory = new List<HistoricalScanEntry>
+                {
+                    new HistoricalScanEntry { ScanString = "OLDSCAN", Activity = "Successful scan", TimestampUTC = DateTime.UtcNow.AddHours(-25) },
+                    new HistoricalScanEntry { ScanString = "NEWSCAN", Activity = "Successful scan", TimestampUTC = DateTime.UtcNow.AddHours(-23) },
+                };
+
+                app.StartSortation();
+                app.Do("tap btnMenu");
+                app.Do("tap btnScanHistory");
+
+                Assert.Contains("NEWSCAN", app.Screen);
+                Assert.DoesNotContain("OLDSCAN", app.Screen);
             }
         }
 
