@@ -96,6 +96,8 @@ namespace App.Tests
                 app.Do("type txtBagWeight 12.5");
                 app.Do("type txtLastName DOE");
                 app.Do("menu Done");
+                // The rush bag screen closes without waiting for the save, so the list is pulled again.
+                app.Do("refresh grdRushBagsSwipeRefresh");
 
                 Assert.Contains("screen: RushBagsActivity", app.Screen);
                 Assert.Contains("900002 | 12.5 kgs | DOE", app.Screen);
