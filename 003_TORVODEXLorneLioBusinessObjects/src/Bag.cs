@@ -915,7 +915,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         public bool IsDeliveredToClaim()
         {
             // Check "Bag.TrackingStatus" against given "BagTrackingStatus" && "Delivered" flag-on...
-            return (this.HasTrackingDetails && this.TrackingDetails.HasTrackingStatus(new BagFilter() { TrackingStatus = BagTrackingStatus.DeliveredToClaim }));
+            return (this.HasTrackingDetails && this.TrackingDetails.HasTrackingStatus(new BagFilter() { TrackingStatus = BagTrackingStatus.Delivered }));
         }
         #endregion
 

@@ -476,12 +476,12 @@ namespace TORVODEX.LorneLio.BusinessObjects
                     filter.LastTrackingActivities = BagTracking.UnloadedBagLastActivities;
                     return HasTrackingActivity(filter);
                 //Baggage Tracking Status check = Delivered To Destination if the bag is loaded and not yet delivered to claim
-                case BagTrackingStatus.Delivered:
+                case BagTrackingStatus.DeliveredToDestination:
                     filter.TrackingActivity = BagTrackingActivity.DeliveredToClaim;
                     // A fresh filter makes the Loaded check ignore this filter's location and
                     // sub-location.
                     return (HasTrackingStatus(new BagFilter() { TrackingStatus = BagTrackingStatus.Loaded }) && !HasTrackingActivity(filter));
-                case BagTrackingStatus.DeliveredToClaim:
+                case BagTrackingStatus.Delivered:
                     filter.TrackingActivity = BagTrackingActivity.DeliveredToClaim;
                     filter.LastTrackingActivities = BagTracking.DeliveredToClaimBagLastActivities;
                     return HasTrackingActivity(filter);

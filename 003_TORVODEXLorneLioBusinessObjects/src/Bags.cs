@@ -144,22 +144,22 @@ namespace TORVODEX.LorneLio.BusinessObjects
             // These three flags are computed from the category but only the second one is read
             // below, where it decides whether the check-in status flags are applied at all.
             var checkedAndMiscellaneousBagCatFound = category.HasAnyFlags(BagCategory.Any
-                             , BagCategory.Normal
-                             , BagCategory.CabinBaggage
+                             , BagCategory.Checked
+                             , BagCategory.CarryOn
                              , BagCategory.Valet
                              , BagCategory.Crew
                              , BagCategory.CabinItems
                              , BagCategory.Miscellaneous);
 
             var checkedAndMiscBagCatFound = category.HasAnyFlags(BagCategory.Any
-                        , BagCategory.Normal
+                        , BagCategory.Checked
                         , BagCategory.Valet
                         , BagCategory.Crew
                         , BagCategory.CabinItems
                         , BagCategory.Miscellaneous);
 
             var cabinBagCatFound = category.HasAnyFlags(BagCategory.Any
-                        , BagCategory.CabinBaggage);
+                        , BagCategory.CarryOn);
 
             filteredBags = this;
 
@@ -169,7 +169,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             if (category.HasAnyFlags(Bag.CheckedAndMiscellaneousBagCategoryTypes, Bag.CarryOnBagCategoryTypes))
             {
 
-                if (category.HasFlag(BagCategory.Normal))
+                if (category.HasFlag(BagCategory.Checked))
                 {
                     // Each selected flag adds its owner group through Union, so a bag that matches
                     // several flags appears once. The sequence starts from an empty Bags, and a
@@ -177,7 +177,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                     noBagsWithCatFilter = noBagsWithCatFilter.Union(filteredBags.Where(x => x.OwnerType == BagOwnerType.Passenger && x.IsCheckedBagType));
                 }
 
-                if (category.HasFlag(BagCategory.CabinBaggage))
+                if (category.HasFlag(BagCategory.CarryOn))
                 {
                     noBagsWithCatFilter = noBagsWithCatFilter.Union(filteredBags.Where(x => x.OwnerType == BagOwnerType.Passenger && x.IsCarryOnBagType));
                 }
@@ -385,7 +385,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             }
 
             // Normal bags not gate checked, neither heavy nor oversized, not deleted, excluding valet by bag type name.
-            int standardNCCBagsCount = bags.GetBagsCountByCategoryAndCheckInStatus(BagCategory.Normal
+            int standardNCCBagsCount = bags.GetBagsCountByCategoryAndCheckInStatus(BagCategory.Checked
                                                                                    | BagCategory.NotHeavy
                                                                                    | BagCategory.NotOversized
                                                                                    | BagCategory.NotGateChecked
@@ -394,7 +394,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                                                                                    , new List<string> { "Valet" });
 
             // Normal bags gate checked, neither heavy nor oversized, not deleted, excluding valet by bag type name.
-            int valetNCCMBagsCount = bags.GetBagsCountByCategoryAndCheckInStatus(BagCategory.Normal
+            int valetNCCMBagsCount = bags.GetBagsCountByCategoryAndCheckInStatus(BagCategory.Checked
                                                                                    | BagCategory.NotHeavy
                                                                                    | BagCategory.NotOversized
                                                                                    | BagCategory.GateChecked
@@ -414,9 +414,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
             // Heavy-only, oversized-only and bags that are both heavy and oversized are disjoint
             // groups, so adding the three counts never counts a bag twice.
-            return bags.GetBagsCountByCategoryAndCheckInStatus(BagCategory.Normal | BagCategory.Heavy | BagCategory.NotOversized, BagCheckInStatus.NotDeleted) +
-                bags.GetBagsCountByCategoryAndCheckInStatus(BagCategory.Normal | BagCategory.NotHeavy | BagCategory.Oversized, BagCheckInStatus.NotDeleted) +
-                bags.GetBagsCountByCategoryAndCheckInStatus(BagCategory.Normal | BagCategory.Heavy | BagCategory.Oversized, BagCheckInStatus.NotDeleted);
+            return bags.GetBagsCountByCategoryAndCheckInStatus(BagCategory.Checked | BagCategory.Heavy | BagCategory.NotOversized, BagCheckInStatus.NotDeleted) +
+                bags.GetBagsCountByCategoryAndCheckInStatus(BagCategory.Checked | BagCategory.NotHeavy | BagCategory.Oversized, BagCheckInStatus.NotDeleted) +
+                bags.GetBagsCountByCategoryAndCheckInStatus(BagCategory.Checked | BagCategory.Heavy | BagCategory.Oversized, BagCheckInStatus.NotDeleted);
         }
 
         public static int GetValetBagsCountForConnectAirlines(Bags bags)
@@ -427,7 +427,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             }
 
             // Normal bags not gate checked and not deleted, include valet by bag type name.
-            return bags.GetBagsCountByCategoryAndCheckInStatus(BagCategory.Normal
+            return bags.GetBagsCountByCategoryAndCheckInStatus(BagCategory.Checked
                                                                | BagCategory.NotGateChecked
                                                                , BagCheckInStatus.NotDeleted
                                                                , new List<string> { "Valet" }

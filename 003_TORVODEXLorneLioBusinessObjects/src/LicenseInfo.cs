@@ -227,7 +227,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         private static void SetActiveModules(ulong key, LicenseType licenseType)
         {
             // Stays null for a licenseType outside the three cases, and the foreach below would
-            // then throw. Callers must pass Module, Manifest or Report.
+            // then throw. Callers must pass ApplicationModules, Manifests or Reports.
             System.Reflection.FieldInfo[] fields = null;
 
             switch (licenseType)

@@ -93,7 +93,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
                 // Production requires both that the AIS module is not licensed and that the
                 // segment is not a test flight; either condition alone forces test mode.
-                _isProductionEnvironment = !LicenseInfo.IsActiveModule(ContextHelper.DatabaseSettings.ApplicationModules, Enums.LicenseType.TORVODEX, ModuleLicenseFlags.AIS) &&
+                _isProductionEnvironment = !LicenseInfo.IsActiveModule(ContextHelper.DatabaseSettings.ApplicationModules, Enums.LicenseType.ApplicationModules, ModuleLicenseFlags.AIS) &&
                                            !flightSegment.IsTestEnvironment;
             }
             _flightID = flightSegment.ID;

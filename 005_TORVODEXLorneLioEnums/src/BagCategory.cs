@@ -35,12 +35,10 @@ namespace TORVODEX.LorneLio.Enums
 
         Priority = 16384,
         NonPriority = 32768,
-        CabinBaggage = 65536,
         CabinItems = 131072,
         Miscellaneous = 262144,
         MiscellaneousMail = 524288,
         MobilityDeviceBag = 1048576,
-        Normal = 2097152,
         SkiBag = 4194304,
         Valet = 8388608,
         WheelchairBag = 16777216

@@ -61,7 +61,7 @@ namespace TORVODEX.LorneLio.Enums
         [EnumDescription("Plane")]
         Plane = 17,
         AwaitingLoading = 18,
-        DeliveredToClaim = 19,
+        DeliveredToDestination = 19,
         InTransit = 20,
         NotInTransit = 21,
         TransferToSortation = 22,

@@ -7,6 +7,5 @@ public enum LicenseType
 {
 	ApplicationModules = 0,
 	Manifests = 1,
-	Reports = 2,
-	TORVODEX = 3
+	Reports = 2
 }

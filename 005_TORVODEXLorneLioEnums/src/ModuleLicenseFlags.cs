@@ -33,7 +33,7 @@ public enum ModuleLicenseFlags : uint
 	ConciergeInstall = 1 << 20,
 	EmployeeModule = 1 << 21,
 	/// <summary>
-	/// The highest bit used is 22, so the whole set is 0x7FFFFF.
+	/// The highest bit used is 23, so the whole set is 0xFFFFFF.
 	/// </summary>
 	DashboardModule = 1 << 22,
 	AIS = 1 << 23

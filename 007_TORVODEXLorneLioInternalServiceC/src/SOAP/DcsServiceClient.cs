@@ -58,8 +58,9 @@ namespace TORVODEX.LorneLio.InternalServiceClients.SOAP
             manifestInfo.ManifestFormat = manifestFormat;
             manifestInfo.ManifestFilename = manifestFilename;
             // The whole file is loaded into memory and sent inline, so a large manifest produces
-            // an equally large message. A missing file gives a null manifest file.
-            manifestInfo.ManifestFile = TORVODEX.Shared.Helpers.FileHelper.ReadFileToByteArray(manifestFilename);
+            // an equally large message. A missing file fails here, before any service call is
+            // made.
+            manifestInfo.ManifestFile = FileExtension.FileToByteArray(manifestFilename);
 
             return _serviceProxy.ImportPassengerManifest(manifestInfo);
         }

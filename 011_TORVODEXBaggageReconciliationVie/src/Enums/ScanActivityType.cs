@@ -7,7 +7,7 @@ namespace TORVODEX.BaggageReconciliation.ViewModels.Enums
     public enum ScanActivityType
     {
         /// <summary>
-        /// The members marked EnumIgnore are NotSet and Offload.
+        /// The members marked EnumIgnore are NotSet, Offload, ByCargoAircraftLoad and ByLooseUldLoad.
         /// </summary>
         [EnumIgnore]
         NotSet,

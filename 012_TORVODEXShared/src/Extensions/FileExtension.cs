@@ -30,11 +30,11 @@ namespace TORVODEX.Shared.Extensions
         };
 
         /// <summary>
-        /// The file's bytes; null when the file does not exist (FileHelper.ReadFileToByteArray).
+        /// The file's bytes; a missing file throws FileNotFoundException.
         /// </summary>
         public static byte[] FileToByteArray(string filename)
         {
-            return TORVODEX.Shared.Helpers.FileHelper.ReadFileToByteArray(filename);
+            return File.ReadAllBytes(filename);
         }
 
         /// <summary>
