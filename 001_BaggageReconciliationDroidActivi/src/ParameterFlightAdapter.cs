@@ -50,11 +50,15 @@ namespace BaggageReconciliation.Droid.Activities
             ImageView FromIcon = row.FindViewById<ImageView>(Resource.Id.iconItemParameterFlightsRowIsArriving);
 
 
-            // A recycled row keeps the arriving icon from its last flight, because this branch
-            // only ever sets it and never clears it.
+            // A recycled row may hold the arriving icon of its last flight, so it is cleared for
+            // departing flights.
             if (flight.DestinationIATA == Parameters.AirportIATA)
             {
                 FromIcon.SetImageResource(Resource.Drawable.FlightIsArriving);
+            }
+            else
+            {
+                FromIcon.SetImageResource(0);
             }
             row.FindViewById<TextView>(Resource.Id.textViewItemParameterFlightsRowFlight).Text = flight.CarrierCodeAndFlightNo + " (" + flight.OriginIATA + "-" + flight.DestinationIATA + ")";
             // Throws if the scheduled departure time has no value.

@@ -52,19 +52,29 @@ namespace TORVODEX.LorneLio.Enums
         [EnumDescription("Reconciled")]
         Reconciled = 13,
 
+        [EnumIgnore]
         [EnumDescription("Origin")]
         Origin = 14,
+        [EnumIgnore]
         [EnumDescription("Missorted")]
         Missorted = 15,
+        [EnumIgnore]
         [EnumDescription("DCS Hot Sheet")]
         DCSHotSheet = 16,
+        [EnumIgnore]
         [EnumDescription("Plane")]
         Plane = 17,
+        [EnumIgnore]
         AwaitingLoading = 18,
+        [EnumIgnore]
         DeliveredToDestination = 19,
+        [EnumIgnore]
         InTransit = 20,
+        [EnumIgnore]
         NotInTransit = 21,
+        [EnumIgnore]
         TransferToSortation = 22,
+        [EnumIgnore]
         TransferredToSortation = 23
     }
 }

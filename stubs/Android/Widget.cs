@@ -175,7 +175,8 @@ namespace Android.Widget
 
         public void SetImageResource(int resId)
         {
-            ImageName = Device.Current.Res.NameOfAny(resId, "Drawable", "Mipmap") ?? resId.ToString();
+            // 0 clears the image, as on a phone
+            ImageName = resId == 0 ? null : Device.Current.Res.NameOfAny(resId, "Drawable", "Mipmap") ?? resId.ToString();
             Device.Current.Touch();
         }
 

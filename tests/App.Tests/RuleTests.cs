@@ -75,6 +75,20 @@ namespace App.Tests
             }
         }
 
+        [Fact]
+        public void FlightList_Searched_ShowsTheArrivingIconOnlyOnArrivals()
+        {
+            using (var app = new AppOnDevice())
+            {
+                app.LogInAtAirport();
+                app.Do("tap btnFlightParameter");
+
+                app.Do("type searchViewParameterFlights 303");
+
+                Assert.Contains("[0] XA 303 (YYZ-YVR)", app.Screen);
+            }
+        }
+
         [Theory]
         [InlineData("C01", "100401", "Bag has zero weight!")]
         [InlineData("C01", "100501", "Bag is inactive!")]
