@@ -41,6 +41,7 @@ namespace TORVODEX.BaggageReconciliation.ObjectMapper
                 OwnerType = bagDTO.OwnerType,
                 LastName = bagDTO.LastName,
                 FirstName = bagDTO.FirstName,
+                SeqNo = bagDTO.SeqNo,
                 BagNo = bagDTO.BagNo,
                 Type = bagDTO.Type,
                 Weight = bagDTO.Weight,

@@ -47,8 +47,9 @@ namespace TORVODEX.BaggageReconciliation.PresentationLayer
             }
 
             // Matching is case-insensitive and a substring match on scan string or sub-location,
-            // so "abc" matches "XABC1"; ScanString is trimmed but the search text is not.
-            List<HistoricalScanEntry> result = scans.Where(s => s.ScanString.ToUpper().Trim().Contains(searchText.ToUpper()) || s.SubLocation.ToUpper().Contains(searchText.ToUpper())).ToList();
+            // so "abc" matches "XABC1"; ScanString is trimmed but the search text is not. An
+            // unreadable tag is logged with no ScanString, which matches as empty.
+            List<HistoricalScanEntry> result = scans.Where(s => (s.ScanString ?? string.Empty).ToUpper().Trim().Contains(searchText.ToUpper()) || s.SubLocation.ToUpper().Contains(searchText.ToUpper())).ToList();
             view.UpdateScans(result);
         }
     }

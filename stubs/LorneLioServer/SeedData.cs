@@ -113,6 +113,8 @@ namespace LorneLioServer
         public Guid ID { get; set; }
         public string LastName { get; set; }
         public string FirstName { get; set; }
+        /// <summary>Check-in sequence number, none until checked in.</summary>
+        public string SeqNo { get; set; }
         public bool IsCheckedIn { get; set; }
         public bool IsOnBoard { get; set; }
         public bool IsPriority { get; set; }

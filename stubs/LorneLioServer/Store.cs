@@ -897,6 +897,7 @@ namespace LorneLioServer
                 OwnerType = bag.OwnerType,
                 LastName = bag.LastName,
                 FirstName = bag.FirstName,
+                SeqNo = bag.Passenger?.SeqNo,
                 BagNo = bag.BagNo,
                 Type = TypeOf(bag),
                 Weight = bag.Weight,

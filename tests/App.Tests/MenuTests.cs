@@ -126,6 +126,9 @@ namespace App.Tests
             using (var app = new AppOnDevice())
             {
                 app.StartSortation();
+                // An unreadable tag is logged with no scan string before the accepted one.
+                app.Do("scan C02");
+                app.Do("tap btnDismissFailureNotification");
                 app.ScanBag("100101");
                 app.Do("tap btnMenu");
 
@@ -133,11 +136,13 @@ namespace App.Tests
 
                 Assert.Contains("screen: ScanHistoryActivity", app.Screen);
                 Assert.Contains("Successful scan | 100101", app.Screen);
+                Assert.Contains("rows: 2", app.Screen);
 
                 app.Do("type searchViewScanHistory 999");
                 Assert.DoesNotContain("100101", app.Screen);
                 app.Do("type searchViewScanHistory 1001");
                 Assert.Contains("Successful scan | 100101", app.Screen);
+                Assert.Contains("rows: 1", app.Screen);
             }
         }
 

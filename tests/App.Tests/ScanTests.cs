@@ -28,6 +28,7 @@ namespace App.Tests
                 app.ScanBag("100101");
 
                 Assert.Contains("Bag 100101 sorted on cart C01", app.Screen);
+                Assert.Contains("SMITH / JOHN (Seq No: 12)", app.Screen);
                 Assert.Contains("sound: scan_positive", app.Screen);
             }
         }

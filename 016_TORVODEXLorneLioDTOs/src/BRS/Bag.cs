@@ -10,6 +10,7 @@ namespace TORVODEX.LorneLio.DTOs.BRS
         public BagOwnerType OwnerType { get; set; }
         public string LastName { get; set; }
         public string FirstName { get; set; }
+        public string SeqNo { get; set; }
         public string BagNo { get; set; }
         public string Type { get; set; }
         public decimal Weight { get; set; }
