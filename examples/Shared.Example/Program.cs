@@ -2,7 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+using TORVODEX.LorneLio.DTOs;
+using TORVODEX.LorneLio.Enums;
+using TORVODEX.LorneLio.InternalServiceClients.REST;
+using TORVODEX.Shared.Contracts;
+using TORVODEX.Shared.DI;
+using TORVODEX.Shared.Enums;
 using TORVODEX.Shared.Helpers;
+using TORVODEX.Shared.Managers;
 using TORVODEX.Shared.Phonetics;
 using TORVODEX.Shared.Serialization;
 
@@ -10,7 +19,8 @@ namespace Shared.Example
 {
     /// <summary>
     /// Runs the shared library (012) on input made here: phonetic codes of two names, a password
-    /// encryption round trip, a bag record through XML and JSON, and a folder zipped and unzipped.
+    /// encryption round trip, a bag record through XML, JSON and binary, a folder zipped and
+    /// unzipped, the cache, and settings from configuration and from the web API replacement.
     /// </summary>
     public static class Program
     {
@@ -85,6 +95,49 @@ namespace Shared.Example
                 Directory.Delete(root, true);
             }
 
+            // 5. Binary: the same record through BinaryFormatter (this project turns on its switch).
+            MemoryStream binary = BinarySerialization.Serialize(bag);
+            binary.Position = 0;
+            Console.WriteLine();
+            Console.WriteLine("Binary: {0} bytes, back: {1}", binary.Length, BinarySerialization.Deserialize(binary));
+
+            // 6. Cache: two values of one flight instance, then everything related to it removed.
+            string tagsKey = CacheManager.CreateCacheKey("XY123", "Bag", "0014123456");
+            string cartKey = CacheManager.CreateCacheKey("XY123", "Cart", "C01");
+            CacheManager.Set(bag, tagsKey);
+            CacheManager.Set("C01 closed", cartKey);
+            Console.WriteLine();
+            Console.WriteLine("Cache: {0} holds {1}", tagsKey, CacheManager.Get<BagRecord>(tagsKey));
+            CacheManager.RemoveRelatedData("XY123");
+            Console.WriteLine("  after RemoveRelatedData(XY123): {0} {1}, {2} {3}", tagsKey, CacheManager.Contains(tagsKey), cartKey, CacheManager.Contains(cartKey));
+
+            // 7. Settings, as the app finds them: the settings client in the container with one
+            // configuration value beside it, the web API replacement at LORNELIO_WEBAPI_URL.
+            ServiceProviderEngine.Container = new ServiceCollection()
+                .AddSingleton<IConfiguration>(new ConfigurationBuilder().AddInMemoryCollection(new Dictionary<string, string> { { "StationName", "YYZ ramp" } }).Build())
+                .AddScoped<ISettingDataService, SettingDataServiceClient>()
+                .BuildServiceProvider();
+            ContextHelper.ApplicationType = ApplicationType.Mobile;
+            ContextHelper.DeploymentEnvironment = DeploymentEnvironment.Production;
+            ContextHelper.Token = new Token { Username = "agent", Password = "agent123" };
+            ContextHelper.DatabaseCode = "BRSDEMO";
+            Console.WriteLine();
+            Console.WriteLine("Settings");
+            Console.WriteLine("  StationName (configuration):       {0}", SettingManager.GetValue<string>("StationName"));
+            try
+            {
+                Console.WriteLine("  MaxBagsPerCart for XA (service):   {0}", SettingManager.GetValue<int>("MaxBagsPerCart", EntityType.Carrier, "XA"));
+                SettingManager.SetValue("MaxBagsPerCart", EntityType.Carrier, "45", "NX");
+                Console.WriteLine("  MaxBagsPerCart for NX set to 45:   {0}", SettingManager.GetValue<int>("MaxBagsPerCart", EntityType.Carrier, "NX"));
+                string missing;
+                Console.WriteLine("  TryGetValue NoSuchSetting:         {0} ({1})", SettingManager.TryGetValue(out missing, "NoSuchSetting"), missing ?? "null");
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("  settings service not reachable ({0}): start stubs/LorneLioServer first and set LORNELIO_WEBAPI_URL (README)", ex.GetBaseException().Message);
+                return 1;
+            }
+
             return 0;
         }
     }
@@ -92,6 +145,7 @@ namespace Shared.Example
     /// <summary>
     /// The record the example serializes.
     /// </summary>
+    [Serializable]
     public class BagRecord
     {
         public string TagNo { get; set; }

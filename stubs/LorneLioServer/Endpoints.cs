@@ -62,6 +62,21 @@ namespace LorneLioServer
                 var request = await Body<ApiMessageRequest<LocalizationFilter>>(context);
                 return Run(context, store, false, user => store.GetLocalizations(request?.Filter));
             });
+            app.MapPost("/rest/dataservice/GetSettings", async (HttpContext context) =>
+            {
+                var request = await Body<ApiMessageRequest<SettingFilter>>(context);
+                return Run(context, store, false, user => store.GetSettings(request.Filter, request.SharedIncludes));
+            });
+            app.MapPost("/rest/dataservice/GetSetting", async (HttpContext context) =>
+            {
+                var request = await Body<ApiMessageRequest<SettingFilter>>(context);
+                return Run(context, store, false, user => store.GetSetting(request.Filter));
+            });
+            app.MapPost("/rest/dataservice/SaveSettingValue", async (HttpContext context) =>
+            {
+                var settingValue = await Body<TORVODEX.Shared.DTOs.SettingValue>(context);
+                return Run(context, store, false, user => store.SaveSettingValue(settingValue));
+            });
         }
 
         /// <summary>

@@ -1,6 +1,6 @@
 // Stand-in for the LorneLio web API (not available here): the shape of data.json, the seed of the
 // server's in-memory state (databases, users, airports, tails, flights, passengers, bags,
-// trackings, rush tag counters and translations).
+// trackings, rush tag counters, translations and settings).
 using System;
 using System.Collections.Generic;
 using TORVODEX.LorneLio.Enums;
@@ -19,6 +19,8 @@ namespace LorneLioServer
         public Dictionary<string, int> RushBagTagCounters { get; set; } = new Dictionary<string, int>();
         /// <summary>Translation key -> culture -> text; en-us falls back to the key itself.</summary>
         public Dictionary<string, Dictionary<string, string>> Translations { get; set; } = new Dictionary<string, Dictionary<string, string>>();
+        /// <summary>Settings of the settings service, each with its values per item key.</summary>
+        public TORVODEX.Shared.DTOs.Settings Settings { get; set; } = new TORVODEX.Shared.DTOs.Settings();
     }
 
     public class SeedDatabase

@@ -25,7 +25,7 @@ namespace LorneLioServer
         public ApiRequestException(string message) : base(message) { }
     }
 
-    public class Store
+    public partial class Store
     {
         private static readonly string[] Cultures = { "en-us", "es-es", "fr-ca" };
         private static readonly BagCategory[] BreakdownCategories = { BagCategory.Checked, BagCategory.Crew, BagCategory.Rush, BagCategory.Comat, BagCategory.Comail, BagCategory.Priority, BagCategory.GateChecked };

@@ -9,8 +9,8 @@ using Xunit;
 namespace Shared.Tests
 {
     /// <summary>
-    /// The TORVODEX.Shared jobs of examples/Shared.Example that no other test covers: XML and JSON
-    /// serialization, and zip and unzip of a folder and of one file.
+    /// The TORVODEX.Shared jobs of examples/Shared.Example that no other test covers: XML, JSON and
+    /// binary serialization, and zip and unzip of a folder and of one file.
     /// </summary>
     public class ExampleJobsTests
     {
@@ -28,6 +28,16 @@ namespace Shared.Tests
             Assert.Equal(("0014123456", 23.5m, "SORTED,LOADED"), (fromXml.TagNo, fromXml.Weight, string.Join(",", fromXml.Scans)));
             Assert.Equal(("0014123456", 23.5m, "SORTED,LOADED"), (fromJson.TagNo, fromJson.Weight, string.Join(",", fromJson.Scans)));
             Assert.DoesNotContain("Flight", json);
+        }
+
+        [Fact]
+        public void RecordSurvivesBinaryRoundTrip()
+        {
+            MemoryStream stream = BinarySerialization.Serialize(new BagRecord { TagNo = "0014123456", Weight = 23.5m, Scans = new List<string> { "SORTED" } });
+            stream.Position = 0;
+            BagRecord back = (BagRecord)BinarySerialization.Deserialize(stream);
+
+            Assert.Equal(("0014123456", 23.5m, "SORTED"), (back.TagNo, back.Weight, string.Join(",", back.Scans)));
         }
 
         [Fact]
@@ -56,6 +66,7 @@ namespace Shared.Tests
             }
         }
 
+        [Serializable]
         public class BagRecord
         {
             public string TagNo { get; set; }

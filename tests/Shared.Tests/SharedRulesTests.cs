@@ -4,7 +4,10 @@ using Microsoft.Extensions.Primitives;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using LorneLioServer;
+using TORVODEX.LorneLio.DTOs;
 using TORVODEX.LorneLio.Enums;
+using TORVODEX.LorneLio.InternalServiceClients.REST;
 using TORVODEX.Shared.Contracts;
 using TORVODEX.Shared.DI;
 using TORVODEX.Shared.DTOs;
@@ -21,18 +24,17 @@ namespace Shared.Tests
 {
     /// <summary>
     /// The rules of TORVODEX.Shared that the jobs rest on: context bag, localization fallback,
-    /// settings lookup order, phonetic name matching and password encryption.
+    /// settings lookup order, cache removal by instance, phonetic name matching and password
+    /// encryption.
     /// </summary>
     public class SharedRulesTests
     {
-        private static readonly FakeSettingDataService SettingService = new FakeSettingDataService();
-
         static SharedRulesTests()
         {
             // The managers read the container once, in their static constructors.
             ServiceProviderEngine.Container = new ServiceCollection()
                 .AddSingleton<IConfiguration>(new FakeConfiguration { { "Greeting", "from-configuration" } })
-                .AddSingleton<ISettingDataService>(SettingService)
+                .AddScoped<ISettingDataService, SettingDataServiceClient>()
                 .AddSingleton<ILocalizationDataService>(new FakeLocalizationDataService())
                 .BuildServiceProvider();
         }
@@ -64,18 +66,43 @@ namespace Shared.Tests
         }
 
         [Fact]
-        public void SettingsComeFromConfigurationBeforeServiceAndThenFromCache()
+        public void SettingsComeFromConfigurationElseFromTheSettingsServiceThatKeepsSavedValues()
         {
-            ContextManager.Clear();
+            using (Server server = Server.Start("http://127.0.0.1:0"))
+            {
+                Environment.SetEnvironmentVariable("LORNELIO_WEBAPI_URL", server.RestUrl);
+                ContextManager.Clear();
+                ContextHelper.ApplicationType = ApplicationType.Mobile;
+                ContextHelper.DeploymentEnvironment = DeploymentEnvironment.Production;
+                ContextHelper.Token = new Token { Username = "agent", Password = "agent123" };
+                ContextHelper.DatabaseCode = "BRSDEMO";
 
-            Assert.Equal("from-configuration", SettingManager.GetValue<string>("Greeting"));
-            Assert.Equal(0, SettingService.GetSettingCalls);
+                Assert.Equal("from-configuration", SettingManager.GetValue<string>("Greeting"));
+                Assert.Equal(35, SettingManager.GetValue<int>("MaxBagsPerCart", EntityType.Carrier, "XA"));
+                Assert.Equal(40, SettingManager.GetValue<int>("MaxBagsPerCart", EntityType.Carrier, "ZZ"));
 
-            Assert.Equal(3, SettingManager.GetValue<int>("Retries", EntityType.Carrier, "AB"));
-            Assert.Equal(3, SettingManager.GetValue<int>("Retries", EntityType.Carrier, "AB"));
-            Assert.Equal(1, SettingService.GetSettingCalls);
+                SettingManager.SetValue("MaxBagsPerCart", EntityType.Carrier, "45", "NX");
+                Assert.Equal(45, SettingManager.GetValue<int>("MaxBagsPerCart", EntityType.Carrier, "NX"));
 
-            Assert.Throws<ArgumentException>(() => SettingManager.GetValue<int>("Unknown"));
+                int value;
+                Assert.False(SettingManager.TryGetValue(out value, "NoSuchSetting"));
+            }
+        }
+
+        [Fact]
+        public void RemoveRelatedDataRemovesTheValuesOfThatInstanceOnly()
+        {
+            string bagKey = CacheManager.CreateCacheKey("XA101", "Bag", "0014123456");
+            string cartKey = CacheManager.CreateCacheKey("XA101", "Cart", "C01");
+            string otherKey = CacheManager.CreateCacheKey("XA202", "Cart", "C01");
+            CacheManager.Set("bag", bagKey);
+            CacheManager.Set("cart", cartKey);
+            CacheManager.Set("other", otherKey);
+
+            CacheManager.RemoveRelatedData("XA101");
+
+            Assert.False(CacheManager.Contains(bagKey) || CacheManager.Contains(cartKey));
+            Assert.Equal("other", CacheManager.Get<string>(otherKey));
         }
 
         [Fact]
@@ -118,27 +145,6 @@ namespace Shared.Tests
             public IEnumerable<IConfigurationSection> GetChildren() => throw new NotSupportedException();
             public IChangeToken GetReloadToken() => throw new NotSupportedException();
             public IConfigurationSection GetSection(string key) => throw new NotSupportedException();
-        }
-
-        private class FakeSettingDataService : ISettingDataService
-        {
-            public int GetSettingCalls;
-
-            public Task<Setting> GetSetting(SettingFilter filter)
-            {
-                GetSettingCalls++;
-                return Task.FromResult(filter.SettingName == "Retries" ? new Setting { Name = "Retries", DefaultValue = "3" } : null);
-            }
-
-            public Task<Settings> GetSettings(SettingFilter filter, IncludeEntitiesFilter includes = null) => throw new NotSupportedException();
-            public Task<Guid> SaveSetting(Setting setting) => throw new NotSupportedException();
-            public Task<bool> DeleteSetting(Guid settingID) => throw new NotSupportedException();
-            public Task<bool> IsSettingFound(ApplicationType applicationType, EntityType entityType, string settingName) => throw new NotSupportedException();
-            public Task<SettingValue> GetSettingValue(SettingFilter filter) => throw new NotSupportedException();
-            public Task<SettingValues> GetSettingValues(SettingFilter filter) => throw new NotSupportedException();
-            public Task<Guid> SaveSettingValue(SettingValue settingValue) => throw new NotSupportedException();
-            public Task<bool> DeleteSettingValue(Guid settingValueID) => throw new NotSupportedException();
-            public Task<bool> IsSettingValueFound(Guid settingID, string itemID) => throw new NotSupportedException();
         }
 
         private class FakeLocalizationDataService : ILocalizationDataService

@@ -1,5 +1,6 @@
 using TORVODEX.Shared.Enums;
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 
 namespace TORVODEX.Shared.Managers
@@ -7,6 +8,9 @@ namespace TORVODEX.Shared.Managers
     public class CacheManager
     {
         #region Service Stop Variables
+
+        // The values, in this process's memory.
+        private static readonly ConcurrentDictionary<string, object> values = new ConcurrentDictionary<string, object>();
 
         private static List<string> keyList;
         private static List<string> KeyList
@@ -30,7 +34,9 @@ namespace TORVODEX.Shared.Managers
         public static object Get(string cacheKey)
         {
             #region Service Stop
-            return null;
+            object value;
+            values.TryGetValue(cacheKey, out value);
+            return value;
             #endregion
         }
 
@@ -42,19 +48,22 @@ namespace TORVODEX.Shared.Managers
         public static void Set(object value, string cacheKey)
         {
             #region Service Stop
+            values[cacheKey] = value;
             #endregion
         }
 
         public static bool Contains(string cacheKey)
         {
             #region Service Stop
-            return false;
+            return values.ContainsKey(cacheKey);
             #endregion
         }
 
         public static void Remove(string cacheKey)
         {
             #region Service Stop
+            object value;
+            values.TryRemove(cacheKey, out value);
             #endregion
         }
         public static void RemoveRelatedData(string instanceID)
