@@ -369,7 +369,7 @@ namespace BaggageReconciliation.Droid.Activities
             // panel is ready at full opacity for the next success banner.
             pnlPositiveNotification.Animate().Alpha(0.0f).WithEndAction(new Java.Lang.Runnable(() =>
             {
-                this.pnlPositiveNotification.Visibility = ViewStates.Visible;
+                this.pnlPositiveNotification.Visibility = ViewStates.Invisible;
             })).Start();
             pnlPositiveNotification.Visibility = ViewStates.Invisible;
             pnlPositiveNotification.Alpha = 1.0f;
