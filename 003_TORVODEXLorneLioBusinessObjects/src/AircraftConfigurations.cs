@@ -78,8 +78,8 @@ namespace TORVODEX.LorneLio.BusinessObjects
         }
 
         /// <summary>
-        /// Clears the default flag on every configuration in the list, across all tails, before
-        /// setting it on the one found; an unknown ID changes nothing.
+        /// Clears the default flag on every configuration of the same tail before setting it on
+        /// the one found; an unknown ID changes nothing.
         /// </summary>
         public void SetDefaultConfig(Guid aircraftConfigID)
         {
@@ -88,7 +88,10 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                 foreach (AircraftConfiguration aircraftConfiguration in this)
                 {
-                    aircraftConfiguration.IsDefault = false;
+                    if (aircraftConfiguration.AircraftTailID.Equals(config.AircraftTailID))
+                    {
+                        aircraftConfiguration.IsDefault = false;
+                    }
                 }
                 config.IsDefault = true;
             }
