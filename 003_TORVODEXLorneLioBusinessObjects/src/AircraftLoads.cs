@@ -239,8 +239,8 @@ namespace TORVODEX.LorneLio.BusinessObjects
             Tuple<AircraftLoad, AircraftLoad> result = null;
 
             // The last place is detected by comparing with Count, which assumes order numbers run
-            // from 1 to Count without gaps. Order 1 is also refused here.
-            if ((currentOrderNo == 1 || currentOrderNo == this.Count))
+            // from 1 to Count without gaps.
+            if (currentOrderNo == this.Count)
             {
                 return null;
             }
