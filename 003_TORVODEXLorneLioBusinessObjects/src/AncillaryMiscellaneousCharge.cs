@@ -184,7 +184,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get { return _applicableFareClasses; }
             // Fare classes are held as one delimited string and passed through FormatString with a
-            // length of 30; the collection filter tests ExcludedFareClasses by substring.
+            // length of 30; the collection filter matches ExcludedFareClasses codes whole.
             set { ChangeProperty("ApplicableFareClasses", ref _applicableFareClasses, FormatString(value, true, 30)); }
         }
 

@@ -51,15 +51,15 @@ namespace TORVODEX.LorneLio.BusinessObjects
             foreach (AncillaryMiscellaneousCharge charge in this)
             {
                 isApplicable = true;
-                // This is a substring test, so "Y" is excluded by "YB,QY"; an empty fareClass is
-                // contained in every string and excludes every charge, and a null one throws.
-                if (charge.ExcludedFareClasses.Contains(fareClass))
+                // Splitting on commas and trimming matches fare classes whole, so "Y" is not
+                // excluded by "YB,QY"; an empty or null fareClass matches no entry.
+                if (charge.ExcludedFareClasses.Split(",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries).Select(p => p.Trim()).Where(p => p.Length > 0).Contains(fareClass))
                 {
                     isApplicable = false;
                 }
 
                 // Splitting on commas and trimming makes "WCHR, BLND" yield exact codes, so
-                // excluded SSRs are matched whole, unlike fare classes; the match is
+                // excluded SSRs are matched whole, like fare classes; the match is
                 // case-sensitive.
                 excludedSSRs = charge.ExcludedSSRs.Split(",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries).Select(p => p.Trim()).ToList();
                 // An empty ssrs list skips the SSR check entirely; a null list throws.
