@@ -965,9 +965,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public static bool IsValetBagForConnectAirlines(Bag bag)
         {
-            if (bag != null && bag.IsCheckedBagType && (bag.IsHeavy || bag.IsOversized))
+            if (bag != null && bag.IsCheckedBagType)
             {
-                return (!bag.BagTypeName.Equals("Valet"));
+                return (bag.BagTypeName.Equals("Valet"));
             }
             return false;
         }
