@@ -15,6 +15,8 @@ namespace TORVODEX.LorneLio.BusinessObjects.BriroRel
 		#region Private Variables
 		private Transaction _transaction;
         private FlightManifest _flightManifest;
+        private static XmlSerializer _outboundSerializer;
+        private static readonly object _outboundSerializerLock = new object();
 		#endregion
 
 		#region Constructor
@@ -68,9 +70,14 @@ namespace TORVODEX.LorneLio.BusinessObjects.BriroRel
             xmbAttribute.XmlElements.Add(xmlElementAttribute);
             xmlOverride.Add(typeof(FlightDetail), "DestinationAirport", xmbAttribute);
 
-            // A serializer built with overrides is not cached by XmlSerializer, so each call
-            // generates a new one.
-            return new XmlSerializer(typeof(BriroRelManifest), xmlOverride);
+            // A serializer built with overrides is not cached by XmlSerializer, so it is built
+            // once here and kept for reuse.
+            lock (_outboundSerializerLock)
+            {
+                if (_outboundSerializer == null)
+                    _outboundSerializer = new XmlSerializer(typeof(BriroRelManifest), xmlOverride);
+                return _outboundSerializer;
+            }
         }
 
         /// <summary>
