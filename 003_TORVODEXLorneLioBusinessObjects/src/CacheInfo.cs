@@ -159,6 +159,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             _aircraftBodyTemplates = new AircraftBodyTemplates();
             _aircraftTypes = new AircraftTypes();
             _aircraftTails = new AircraftTails();
+            _aircraftConfigurations = new AircraftConfigurations();
             _airports = new Airports();
             _ancillaryTemplates = new AncillaryTemplates();
             _announcementTypes = new AnnouncementTypes();
