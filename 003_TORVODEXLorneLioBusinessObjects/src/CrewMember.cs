@@ -156,18 +156,18 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             // One or more letter runs, separated by at most one apostrophe, hyphen or space; an
             // empty name fails, as do leading or trailing separators and non-ASCII letters.
-            return Regex.IsMatch(this._lastName, @"^[a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*$");
+            return Regex.IsMatch(this._lastName, @"^[a-zA-Z]+([\'\-\x20][a-zA-Z]+)*$");
         }
 
         public bool IsValidFirstName()
         {
-            return Regex.IsMatch(this._firstName, @"^[a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*$");
+            return Regex.IsMatch(this._firstName, @"^[a-zA-Z]+([\'\-\x20][a-zA-Z]+)*$");
         }
 
         public bool IsValidMiddleName()
         {
             // Same pattern but the whole group is optional, so an empty middle name is valid.
-            return Regex.IsMatch(this._middleName, @"^([a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*)?$");
+            return Regex.IsMatch(this._middleName, @"^([a-zA-Z]+([\'\-\x20][a-zA-Z]+)*)?$");
         }
 
         #endregion
