@@ -136,29 +136,29 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
 				if (currentTxns.Count > 0)
 				{
-					// Unlike the Has and Is checks, this reads VettingResponse without a null
-					// check.
-					if (currentTxns.Any(x => x.VettingResponse.VettingStatus == VetResult.Insufficient))
+					// Like the Has and Is checks, a transaction without a VettingResponse matches
+					// no status.
+					if (currentTxns.Any(x => x.VettingResponse != null && x.VettingResponse.VettingStatus == VetResult.Insufficient))
 					{
 						return VetResult.Insufficient;
 					}
 
-					if (currentTxns.Any(x => x.VettingResponse.VettingStatus == VetResult.Inhibited))
+					if (currentTxns.Any(x => x.VettingResponse != null && x.VettingResponse.VettingStatus == VetResult.Inhibited))
 					{
 						return VetResult.Inhibited;
 					}
 
-					if (currentTxns.Any(x => x.VettingResponse.VettingStatus == VetResult.Selectee))
+					if (currentTxns.Any(x => x.VettingResponse != null && x.VettingResponse.VettingStatus == VetResult.Selectee))
 					{
 						return VetResult.Selectee;
 					}
 
-					if (currentTxns.Any(x => x.VettingResponse.VettingStatus == VetResult.NoData))
+					if (currentTxns.Any(x => x.VettingResponse != null && x.VettingResponse.VettingStatus == VetResult.NoData))
 					{
 						return VetResult.NoData;
 					}
 
-					if (currentTxns.Any(x => x.VettingResponse.VettingStatus == VetResult.Cleared))
+					if (currentTxns.Any(x => x.VettingResponse != null && x.VettingResponse.VettingStatus == VetResult.Cleared))
 					{
 						return VetResult.Cleared;
 					}
