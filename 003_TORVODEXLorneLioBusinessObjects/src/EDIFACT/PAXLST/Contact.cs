@@ -37,7 +37,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
 
             // Letters only, with single apostrophes, hyphens or spaces between letter runs; e.g.
             // "O'Neil Smith" passes, "Smith." and "A  B" fail.
-            if (!string.IsNullOrEmpty(this.Name) && !Regex.IsMatch(this.Name, "^[a-zA-Z]+(([\\'\\-\\x20])?[a-zA-Z]+)*$"))
+            if (!string.IsNullOrEmpty(this.Name) && !Regex.IsMatch(this.Name, "^[a-zA-Z]+([\\'\\-\\x20][a-zA-Z]+)*$"))
             {
                 this._validationErrors.Add("Invalid Contact Name format");
                 _result = false;
