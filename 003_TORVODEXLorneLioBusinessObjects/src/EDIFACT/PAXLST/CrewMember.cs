@@ -23,9 +23,9 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
         /// Only CR1 to CR5 pass, although the StatusOnBoard summary lists CR6 and CR7.
         /// </summary>
         private const string REGEX_StatusOnBoard = @"^(CR1|CR2|CR3|CR4|CR5)$";
-        private const string REGEX_LastName = @"^[a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*$";
-        private const string REGEX_FirstName = @"^[a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*$";
-        private const string REGEX_MiddleName = @"^([a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*)?$";
+        private const string REGEX_LastName = @"^[a-zA-Z]+([\'\-\x20][a-zA-Z]+)*$";
+        private const string REGEX_FirstName = @"^[a-zA-Z]+([\'\-\x20][a-zA-Z]+)*$";
+        private const string REGEX_MiddleName = @"^([a-zA-Z]+([\'\-\x20][a-zA-Z]+)*)?$";
         /// <summary>
         /// X is accepted in addition to M, F and U.
         /// </summary>
