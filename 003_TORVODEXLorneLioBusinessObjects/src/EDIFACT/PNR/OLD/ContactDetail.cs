@@ -12,9 +12,9 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PNR.OLD
 	public class ContactDetail : EdifactBase
 	{
 		/// <summary>
-		/// Only 2 or 3 alphanumeric characters pass, so an ordinary street line fails IsValid.
+		/// Any single-line street text passes, including spaces and any length.
 		/// </summary>
-		const string REGEX_StreetLine = @"^([a-zA-Z0-9]{2,3})$";
+		const string REGEX_StreetLine = @"^(.*)$";
 		#region Private Data
 		Guid _id;
 		
