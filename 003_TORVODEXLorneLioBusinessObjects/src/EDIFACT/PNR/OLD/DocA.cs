@@ -12,9 +12,9 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PNR.OLD
 	public class DocA : EdifactBase
 	{
 		/// <summary>
-		/// Only 2 or 3 alphanumeric characters pass; a longer street line fails IsValid.
+		/// Letters, digits, spaces and common address punctuation pass; other characters fail IsValid.
 		/// </summary>
-		const string REGEX_StreetLine = @"^([a-zA-Z0-9]{2,3})$";
+		const string REGEX_StreetLine = @"^([a-zA-Z0-9 .,'/#-]+)$";
 		#region Private Data
 		Guid _id;
 		
