@@ -13,10 +13,10 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PNR.OLD
 		# region Regular Expressions
 
 		/// <summary>
-		/// Two or three ASCII letters or digits, anchored at both ends. Whitespace or separators
+		/// Two or more ASCII letters or digits, anchored at both ends. Whitespace or separators
 		/// make the match fail.
 		/// </summary>
-		private const string REGEX_CardNo = "^([a-zA-Z0-9]{2,3})$";
+		private const string REGEX_CardNo = "^([a-zA-Z0-9]{2,})$";
 
 		# endregion
 
