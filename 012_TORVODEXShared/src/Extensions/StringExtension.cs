@@ -186,10 +186,10 @@ namespace TORVODEX.Shared.Extensions
         }
 
         /// <summary>
-        /// Keeps letters, digits and the one or two characters given: ("O'Neil-Smith Jr.", ' ', '-')
+        /// Keeps letters, digits and the characters given: ("O'Neil-Smith Jr.", ' ', '-')
         /// gives "ONeil-Smith Jr".
         /// </summary>
-        public static string RemoveNonAlphaNumericCharacters(this string value, char allowedChar, char? otherAllowedChar = null)
+        public static string RemoveNonAlphaNumericCharacters(this string value, params char[] allowedChars)
         {
             if (value == null)
             {
@@ -200,7 +200,7 @@ namespace TORVODEX.Shared.Extensions
 
             foreach (char c in value)
             {
-                if (char.IsLetterOrDigit(c) || c == allowedChar || (otherAllowedChar.HasValue && c == otherAllowedChar.Value))
+                if (char.IsLetterOrDigit(c) || Array.IndexOf(allowedChars, c) >= 0)
                 {
                     result.Append(c);
                 }

@@ -136,15 +136,15 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PNR
         }
 
         /// <summary>
-        /// Amount and Tax are kept as strings, so separators other than space and hyphen are
-        /// stripped; "12.50" is stored as "1250".
+        /// Amount and Tax are kept as strings, so separators other than space, hyphen and the
+        /// decimal point are stripped; "12.50" is stored as "12.50".
         /// </summary>
         public string Amount
         {
             get { return _amount; }
             set
             {
-                value = value.RemoveNonAlphaNumericCharacters(' ', '-');
+                value = value.RemoveNonAlphaNumericCharacters(' ', '-', '.');
                 value = value.NormalizeString();
 
                 ChangeProperty("Amount", ref _amount,
@@ -158,7 +158,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PNR
             get { return _tax; }
             set
             {
-                value = value.RemoveNonAlphaNumericCharacters(' ', '-');
+                value = value.RemoveNonAlphaNumericCharacters(' ', '-', '.');
                 value = value.NormalizeString();
 
                 ChangeProperty("Tax", ref _tax,
