@@ -92,7 +92,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                         // Every apostrophe is followed by CRLF, so "UNH+1'BGM+745'" becomes
                         // "UNH+1'\r\nBGM+745'\r\n". Line breaks already present after a terminator
                         // stay in place, next to the added CRLF.
-                        edifact = Regex.Replace(edifact, @"\'", @"\'\r\n");
+                        edifact = Regex.Replace(edifact, @"\'", "'\r\n");
                     }
                 }
             }
