@@ -131,19 +131,19 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             // One or more letters, with single apostrophes, hyphens or spaces allowed only between
             // letter runs: "O'Neil" and "Smith-Jones" pass, "Smith-" and "A  B" fail.
-            return Regex.IsMatch(_lastName, @"^[a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*$");
+            return Regex.IsMatch(_lastName ?? string.Empty, @"^[a-zA-Z]+([\'\-\x20][a-zA-Z]+)*$");
         }
 
         public bool IsValidFirstName()
         {
-            return Regex.IsMatch(_firstName, @"^[a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*$");
+            return Regex.IsMatch(_firstName ?? string.Empty, @"^[a-zA-Z]+([\'\-\x20][a-zA-Z]+)*$");
         }
 
         public bool IsValidMiddleName()
         {
             // Same pattern as the other names, but wrapped in an optional group, so an empty
             // middle name passes.
-            return Regex.IsMatch(_middleName, @"^([a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*)?$");
+            return Regex.IsMatch(_middleName ?? string.Empty, @"^([a-zA-Z]+([\'\-\x20][a-zA-Z]+)*)?$");
         }
 
         #endregion
