@@ -187,9 +187,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
             }
             set
             {
-                // Setting null throws InvalidOperationException, because .Value is read on a null
-                // int?. It also writes the field directly, bypassing ChangeProperty.
-                _delayTime = TimeSpan.FromMinutes(value.Value);
+                // Setting null clears the delay time. It writes through DelayTime, so
+                // ChangeProperty applies.
+                DelayTime = value.HasValue ? TimeSpan.FromMinutes(value.Value) : (TimeSpan?)null;
             }
         }
 
