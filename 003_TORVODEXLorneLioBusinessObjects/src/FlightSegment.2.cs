@@ -490,7 +490,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get
             {
-                if (this.EstimatedDepartureTime.HasValue)
+                if (this.EstimatedDepartureTime.HasValue && this.ScheduledDepartureTime.HasValue)
                 {
                     // Equal times count as on time; any estimate later than schedule by even a
                     // minute counts as late. With no estimate the flight is always on time.
@@ -507,7 +507,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get
             {
-                if (this.EstimatedArrivalTime.HasValue)
+                if (this.EstimatedArrivalTime.HasValue && this.ScheduledArrivalTime.HasValue)
                 {
                     // Same rule as departure, applied to the arrival times in destination local
                     // time.
