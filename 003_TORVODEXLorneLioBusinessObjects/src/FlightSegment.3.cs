@@ -676,7 +676,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
 		public string FlightTourOperatorCodes
 		{
-			get { return string.Join(", ", _tourOperatorCodes); }
+			get { return _tourOperatorCodes == null ? string.Empty : string.Join(", ", _tourOperatorCodes); }
 		}
 
 		[AuditTrailAttribute]
