@@ -693,8 +693,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 return;
             }
 
-            // Matched by ID, so a caller's copy removes the instance actually held in the list.
-            bag = Bags.FirstOrDefault(x => x.ID.Equals(bag.ID));
+            // Matched by reference, or by ID for saved bags, so a caller's copy of a saved bag
+            // removes the instance actually held in the list.
+            bag = Bags.FirstOrDefault(x => ReferenceEquals(x, bag)) ?? Bags.FirstOrDefault(x => bag.ID != Guid.Empty && x.ID.Equals(bag.ID));
             if (bag != null)
             {
                 Bags.Remove(bag);
