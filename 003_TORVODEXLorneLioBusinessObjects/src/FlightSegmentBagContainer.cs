@@ -13,6 +13,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 	/// A baggage container or cart on a flight segment, which may take up one or more aircraft
 	/// positions.
 	/// </summary>
+	[Serializable]
 	public class FlightSegmentBagContainer : BaseObject
 	{
 		private Guid _id = Guid.Empty;
