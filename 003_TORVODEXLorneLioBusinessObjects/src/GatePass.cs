@@ -102,11 +102,8 @@ namespace TORVODEX.LorneLio.BusinessObjects {
 			_screeningRemarks = String.Empty;
 			_blacklistPassengerID = Guid.Empty;
             _remarks = String.Empty;
-			// When the user has a time zone, the stored value is local time for that zone, not
-			// UTC, despite the property name.
-			_requestedTimestampUTC = (ContextHelper.User != null && ContextHelper.User.TimeZone != null) 
-				? TimeZoneInfo.ConvertTimeFromUtc(DateTime.SpecifyKind(DateTime.UtcNow, DateTimeKind.Utc), ContextHelper.User.TimeZone) 
-				: DateTime.UtcNow;
+			// The stored value is always UTC, whatever time zone the user has.
+			_requestedTimestampUTC = DateTime.UtcNow;
 			// Without a user time zone this falls back to midnight of the local date, while the
 			// time zone branch keeps the current time of day.
 			_processingDate = (ContextHelper.User != null && ContextHelper.User.TimeZone != null)
