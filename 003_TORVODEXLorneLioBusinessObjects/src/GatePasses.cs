@@ -47,9 +47,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
                     (filter.LastName == null || x.LastName.Equals(filter.LastName, StringComparison.OrdinalIgnoreCase)) &&
                     (filter.FirstName == null || x.FirstName.Equals(filter.FirstName, StringComparison.OrdinalIgnoreCase)) &&
                     (filter.MiddleName == null || x.MiddleName.Equals(filter.MiddleName, StringComparison.OrdinalIgnoreCase)) &&
-                    (filter.DOB == null || (filter.DOB != null && x.DOB.Value.Equals(filter.DOB.Value.Date))) &&
+                    (filter.DOB == null || (filter.DOB != null && x.DOB.HasValue && x.DOB.Value.Equals(filter.DOB.Value.Date))) &&
                     (filter.AccessLocation == null || x.AccessLocation.Equals(filter.AccessLocation, StringComparison.OrdinalIgnoreCase)) &&
-                    (filter.ProcessingDate == null || (filter.ProcessingDate != null && x.ProcessingDate.Value.Equals(filter.ProcessingDate)))
+                    (filter.ProcessingDate == null || (filter.ProcessingDate != null && x.ProcessingDate.HasValue && x.ProcessingDate.Value.Equals(filter.ProcessingDate)))
                 )
             );
 
