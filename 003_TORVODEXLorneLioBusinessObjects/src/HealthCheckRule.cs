@@ -148,9 +148,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
         public static List<HealthCheckVerificationStatus> ValidForCheckInHealthCheckVerificationStatuses = new List<HealthCheckVerificationStatus>() { HealthCheckVerificationStatus.NotApplicable, HealthCheckVerificationStatus.Pass, HealthCheckVerificationStatus.Warning };
 
         /// <summary>
-        /// Boarding accepts fewer verification statuses than check-in: Pass is not in this list.
+        /// Verification statuses accepted at boarding; Warning passes here as well as Pass.
         /// </summary>
-        public static List<HealthCheckVerificationStatus> ValidForBoardingHealthCheckVerificationStatuses = new List<HealthCheckVerificationStatus>() { HealthCheckVerificationStatus.NotApplicable, HealthCheckVerificationStatus.Warning };
+        public static List<HealthCheckVerificationStatus> ValidForBoardingHealthCheckVerificationStatuses = new List<HealthCheckVerificationStatus>() { HealthCheckVerificationStatus.NotApplicable, HealthCheckVerificationStatus.Pass, HealthCheckVerificationStatus.Warning };
 
         /// <summary>
         /// Attestation statuses that allow boarding: either no attestation applies or the passenger
