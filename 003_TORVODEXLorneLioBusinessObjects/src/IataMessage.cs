@@ -81,7 +81,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
             MessageParts.Add(messagePart);
             // The list is re-sorted and replaced on every add. Duplicate part numbers are kept,
-            // and they count towards IsComplete.
+            // but they count only once towards IsComplete.
             MessageParts = MessageParts.OrderBy(x => x.PartNo).ToList<IataMessagePart>();
             LastModified = DateTime.UtcNow;
         }
@@ -196,9 +196,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
             get
             {
                 // The message is complete once the final part has been seen and the number of
-                // stored parts equals its part number. Until then TotalParts stays 0 and the
-                // result is false.
-                return (TotalParts > 0) && (TotalParts == MessageParts.Count);
+                // distinct stored part numbers equals its part number. Until then TotalParts
+                // stays 0 and the result is false.
+                return (TotalParts > 0) && (TotalParts == MessageParts.Select(x => x.PartNo).Distinct().Count());
             }
         }
 
