@@ -196,8 +196,8 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
         public void SetLastManifestedStatus()
         {
-            // Stores local time although the property name says UTC.
-            LastManifestedTimestampUTC = DateTime.Now;
+            // Stores UTC, as the property name says.
+            LastManifestedTimestampUTC = DateTime.UtcNow;
         }
 
         public void ClearLastManifestedStatus()
