@@ -94,7 +94,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                     {
                         return !newKnownTravelerList.Any(y => 
                         {
-                            return x.ExternalID.Equals(y.ExternalID, StringComparison.OrdinalIgnoreCase);
+                            return string.Equals(x.ExternalID, y.ExternalID, StringComparison.OrdinalIgnoreCase);
                         });
                     }).ToObjectList<KnownTraveler, KnownTravelers>();
                 case KnownTravelerRecordReferenceType.NameDOB:
@@ -102,8 +102,8 @@ namespace TORVODEX.LorneLio.BusinessObjects
                     {
                         return !newKnownTravelerList.Any(y =>
                         {
-                            return x.LastName.Equals(y.LastName, StringComparison.OrdinalIgnoreCase) &&
-                                x.FirstName.Equals(y.FirstName, StringComparison.OrdinalIgnoreCase) &&
+                            return string.Equals(x.LastName, y.LastName, StringComparison.OrdinalIgnoreCase) &&
+                                string.Equals(x.FirstName, y.FirstName, StringComparison.OrdinalIgnoreCase) &&
                                 x.DOB.Equals(y.DOB);
                         });
                     }).ToObjectList<KnownTraveler, KnownTravelers>();
