@@ -59,12 +59,12 @@ namespace TORVODEX.LorneLio.BusinessObjects
             get { return this.Sum(x => x.OriginalAmount - x.WaivedAmount); }
         }
         /// <summary>
-        /// Adds up every charge whose linked transaction is not refunded, including charges with no
-        /// transaction ID, so IsPaid does not limit this sum.
+        /// Adds up every paid charge whose linked transaction is not refunded. A paid charge with no
+        /// linked transaction object is included, following the same rule as HasPaidSeatCharge.
         /// </summary>
         public decimal TotalChargesPaid
         {
-            get { return this.Where(x => !x.PaxAncillaryTransaction.IsRefunded).Sum(x => x.OriginalAmount - x.WaivedAmount); }
+            get { return this.Where(x => x.IsPaid && (x.PaxAncillaryTransaction == null || !x.PaxAncillaryTransaction.IsRefunded)).Sum(x => x.OriginalAmount - x.WaivedAmount); }
         }
         #endregion
 
