@@ -92,7 +92,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         private CheckInType _checkInLocation;
         private DateTime? _checkInTimestamp;
         private bool _bpIssued;
-        private bool _bpPrintCount;
+        private byte _bpPrintCount;
         private string _barcodeData;
         private byte[] _barcode;
         private byte[] _barcodeMobile;
@@ -212,7 +212,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             _checkInLocation = CheckInType.NotSet;
             _checkInTimestamp = null;
             _bpIssued = false;
-            _bpPrintCount = false;
+            _bpPrintCount = 0;
             _barcodeData = string.Empty;
             _barcode = null;
             _barcodeMobile = null;
@@ -989,9 +989,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
         }
         public byte BpPrintCount
         {
-            get { return (byte)(_bpPrintCount ? -1 : 0); }
-            // Only whether the count is nonzero is kept. Setting 1 or 3 reads back the same.
-            set { _bpPrintCount = (value != 0); }
+            get { return _bpPrintCount; }
+            // The count is kept as given. Setting 1 or 3 reads back the same value.
+            set { _bpPrintCount = value; }
         }
         public string BarcodeData
         {
