@@ -198,9 +198,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
                 if (isNumeric == true)
                 {
-                    // This ordering is by string, so gaps are only found correctly when security
-                    // numbers share one width, such as "001".
-                    listOut = this.OrderBy(x => x.SecurityNo).ToList<PassengerReportItem, PassengerReportList>();
+                    // This ordering is by numeric value, so security numbers of different widths,
+                    // such as "2" and "010", sort correctly.
+                    listOut = this.OrderBy(x => x.SecurityNo.GetNumeric(0)).ToList<PassengerReportItem, PassengerReportList>();
                 }
                 else
                 {
