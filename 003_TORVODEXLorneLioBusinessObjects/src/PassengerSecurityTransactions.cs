@@ -360,9 +360,8 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             PassengerSecurityTransaction transaction = this.GetCurrentTransaction(countryEntity, VetSource.iAPI);
 
-            // The null check covers VettingResponse, but TravelDocumentResponse is then read
-            // directly.
-            return transaction != null && transaction.VettingResponse != null && transaction.TravelDocumentResponse.IsClearToBoard == false;
+            // The null check covers TravelDocumentResponse, which is then read directly.
+            return transaction != null && transaction.TravelDocumentResponse != null && transaction.TravelDocumentResponse.IsClearToBoard == false;
         }
 
         #endregion
