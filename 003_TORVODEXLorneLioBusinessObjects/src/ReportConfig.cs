@@ -43,9 +43,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
             validationRules.Add(new SimpleValidationRule("IsEmailToOriginAirport", "At least one recipient is required", IsValidRecipients));
             validationRules.Add(new SimpleValidationRule("IsEmailToDestinationAirport", "At least one recipient is required", IsValidRecipients));
             validationRules.Add(new SimpleValidationRule("EmailCrewType", "Crew Type needs to be specified", IsValidCrewType));
-            // "EmailAddresses" has two rules, one for presence and one for format.
-            validationRules.Add(new SimpleValidationRule("EmailAddresses", "At least one recipient is required", IsValidRecipients));
-            validationRules.Add(new SimpleValidationRule("EmailAddresses", "E-mail Address is invalid", IsValidEmailAddress));
+            // "RecipientAddresses" has two rules, one for presence and one for format.
+            validationRules.Add(new SimpleValidationRule("RecipientAddresses", "At least one recipient is required", IsValidRecipients));
+            validationRules.Add(new SimpleValidationRule("RecipientAddresses", "E-mail Address is invalid", IsValidEmailAddress));
             return validationRules;
         }
 
