@@ -28,6 +28,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
             foreach (RouteGroup r in this)
             {
+                if (r.Routes == null)
+                    continue;
+
                 // Tries the given direction first, then the reverse, so AAA-BBB and BBB-AAA match
                 // the same route.
                 route = r.Routes.SingleOrNull(x => x.AirportIATA1 == airportIATA1 && x.AirportIATA2 == airportIATA2);
