@@ -485,7 +485,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             SerializableDictionary<string, string> connectionSettings = GetConnectionSettings(CommsInterfaceType.Email, carrierCode);
             if (connectionSettings != null)
             {
-                return connectionSettings[EmailInterfacePropertyKey.IsImageOnly.ToString()].ToNullSafeBool(false);
+                return connectionSettings.ContainsKey(EmailInterfacePropertyKey.IsImageOnly.ToString()) && connectionSettings[EmailInterfacePropertyKey.IsImageOnly.ToString()].ToNullSafeBool(false);
             }
             return false;
         }
