@@ -35,7 +35,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                 // Distinct relies on DatabaseConnection's equality, so whether two tokens' entries
                 // for one connection collapse depends on that type.
-                return this.SelectMany(x => x.DatabaseConnections).Distinct().ToObjectList<DatabaseConnection, DatabaseConnections>();
+                return this.Where(x => x.DatabaseConnections != null).SelectMany(x => x.DatabaseConnections).Distinct().ToObjectList<DatabaseConnection, DatabaseConnections>();
             }
         }
 
@@ -124,7 +124,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             get
             {
-                return this.SelectMany(x => x.DatabaseConnectionIDs).Distinct().ToList();
+                return this.Where(x => x.DatabaseConnectionIDs != null).SelectMany(x => x.DatabaseConnectionIDs).Distinct().ToList();
             }
         }
                 
