@@ -74,6 +74,8 @@ namespace TORVODEX.LorneLio.BusinessObjects
             : base()
         {
             _id = Guid.Empty;
+            _ownerType = TravelDocumentOwnerType.Face;
+            _seqNo = 1;
 
             InitializeTravelDocument();
         }
@@ -91,14 +93,12 @@ namespace TORVODEX.LorneLio.BusinessObjects
         }
 
         /// <summary>
-        /// Resets the document contents to their defaults. ID and IsAdditionalDocument are left as
-        /// they are, while SeqNo goes back to 1 and OwnerType goes back to Face.
+        /// Resets the document contents to their defaults. ID, SeqNo, OwnerType and
+        /// IsAdditionalDocument are left as they are.
         /// </summary>
         private void InitializeTravelDocument()
         {
-            this.OwnerType = TravelDocumentOwnerType.Face;
             this.OwnerID = Guid.Empty;
-            this.SeqNo = 1;
             this.LastName = string.Empty;
             this.FirstName = string.Empty;
             this.MiddleName = string.Empty;
@@ -355,7 +355,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         }
 
         /// <summary>
-        /// Low and high-severity alerts share the orange colour, and medium and severe alerts share
+        /// Low and medium alerts share the orange colour, and high-severity and severe alerts share
         /// the red colour. Any other result gives Color.Empty.
         /// </summary>
         public Color AuthenticationResultAlertColor
@@ -364,9 +364,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                 if (_authenticationResult == AuthenticationResult.NoAlert)
                     return Color.FromArgb(80, 175, 000); // RGB(80, 175, 000)
-                else if (_authenticationResult == AuthenticationResult.LowAlert || _authenticationResult == AuthenticationResult.HighSeverityAlert)
+                else if (_authenticationResult == AuthenticationResult.LowAlert || _authenticationResult == AuthenticationResult.MediumAlert)
                     return Color.FromArgb(245, 125, 000); // RGB(245, 125, 000)
-                else if (_authenticationResult == AuthenticationResult.MediumAlert || _authenticationResult == AuthenticationResult.SevereAlert)
+                else if (_authenticationResult == AuthenticationResult.HighSeverityAlert || _authenticationResult == AuthenticationResult.SevereAlert)
                     return Color.FromArgb(205, 65, 65); // RGB(205, 65, 65)
                 else
                     return Color.Empty;
@@ -586,8 +586,8 @@ namespace TORVODEX.LorneLio.BusinessObjects
         }
 
         /// <summary>
-        /// Keeps every item in the list and resets its contents. After this, every cleared document
-        /// has SeqNo 1.
+        /// Keeps every item in the list and resets its contents. Each cleared document keeps its
+        /// SeqNo.
         /// </summary>
         public void ClearTravelDocuments()
         {
