@@ -125,12 +125,12 @@ namespace TORVODEX.LorneLio.BusinessObjects
             // One or more letters, then groups of one apostrophe, comma, period, hyphen or space
             // followed by a letter or space; "O'Neil" and "Smith-Jones" pass, while an empty name,
             // digits and letters outside A-Z fail.
-            return System.Text.RegularExpressions.Regex.IsMatch(_lastName, @"^[a-zA-Z]+(([\'\,\.\- ][a-zA-Z ])?[a-zA-Z]*)*$");
+            return System.Text.RegularExpressions.Regex.IsMatch(_lastName, @"^[a-zA-Z]([\'\,\.\- ][a-zA-Z ]|[a-zA-Z])*$");
         }
 
         public bool IsValidFirstName()
         {
-            return System.Text.RegularExpressions.Regex.IsMatch(_firstName, @"^[a-zA-Z]+(([\'\,\.\- ][a-zA-Z ])?[a-zA-Z]*)*$");
+            return System.Text.RegularExpressions.Regex.IsMatch(_firstName, @"^[a-zA-Z]([\'\,\.\- ][a-zA-Z ]|[a-zA-Z])*$");
         }
 
         public bool IsValidEmail()
