@@ -37,9 +37,9 @@ namespace TORVODEX.LorneLio.Contracts
         /// <param name="fault">The fault containing the information</param>
         public static void Throw<TFault>(TFault fault) where TFault : AcServiceFault
         {
-            // The fault code and action are both empty strings; clients can tell faults apart only
-            // by the detail type TFault and the reason text.
-            throw new FaultException<TFault>(fault, fault.Reason, new FaultCode(string.Empty), string.Empty);
+            // The fault code is left to the default and the action is an empty string; clients can
+            // tell faults apart only by the detail type TFault and the reason text.
+            throw new FaultException<TFault>(fault, fault.Reason, null, string.Empty);
         }
 
         public FaultReason Reason
