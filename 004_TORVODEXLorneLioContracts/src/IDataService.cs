@@ -732,7 +732,7 @@ namespace TORVODEX.LorneLio.Contracts
         /// </summary>
         /// <param name="aircraftTailID">The <see cref="AircraftTail"/> Id.</param>
         /// <param name="databaseConnectionID">The <see cref="DatabaseConnection"/> Id.</param>
-        [OperationContract(Name = "SaveAircraftTailDatabaseConnection")]
+        [OperationContract(Name = "SaveAircraftTailDatabaseConnectionByIDs")]
         Task<bool> SaveAircraftTailDatabaseConnection(Guid aircraftTailID, Guid databaseConnectionID);
 
         /// <summary>
