@@ -34,10 +34,13 @@ namespace TORVODEX.LorneLio.InternalServiceClients.REST
                 {
                     HttpClient client = null;
 
-                    if (keys.Contains(key))
+                    lock (keys)
                     {
-                        int index = keys.IndexOf(key);
-                        client = clients[index];
+                        if (keys.Contains(key))
+                        {
+                            int index = keys.IndexOf(key);
+                            client = clients[index];
+                        }
                     }
 
                     return client;
@@ -46,7 +49,10 @@ namespace TORVODEX.LorneLio.InternalServiceClients.REST
 
             public bool ContainsKey(string key)
             {
-                return keys.Contains(key);
+                lock (keys)
+                {
+                    return keys.Contains(key);
+                }
             }
 
             /// <summary>
@@ -54,11 +60,14 @@ namespace TORVODEX.LorneLio.InternalServiceClients.REST
             /// </summary>
             public void Add(string key, HttpClient client)
             {
-                if (!keys.Contains(key))
+                lock (keys)
                 {
-                    // Keys and clients are added together, so the two lists stay the same length.
-                    keys.Add(key);
-                    clients.Add(client);
+                    if (!keys.Contains(key))
+                    {
+                        // Keys and clients are added together, so the two lists stay the same length.
+                        keys.Add(key);
+                        clients.Add(client);
+                    }
                 }
             }
 
@@ -73,7 +82,7 @@ namespace TORVODEX.LorneLio.InternalServiceClients.REST
         }
 
         /// <summary>
-        /// Guards both creating the map and adding to it; reads of the map happen outside the lock.
+        /// Guards both creating the map and adding to it; the map locks its own lists for reads and writes.
         /// </summary>
         private static readonly object lockForClients = new object();
         private static ClientsDictionary clients = new ClientsDictionary();
@@ -371,9 +380,9 @@ namespace TORVODEX.LorneLio.InternalServiceClients.REST
 
                 if (returnValue != null)
                 {
-                    // JSON integers arrive as long, so they are narrowed to int; this assumes T is
-                    // int, and values above int range throw OverflowException.
-                    if (returnValue.value.GetType() == typeof(long))
+                    // JSON integers arrive as long, so they are narrowed to int unless T is long;
+                    // when narrowed, values above int range throw OverflowException.
+                    if (returnValue.value.GetType() == typeof(long) && typeof(T) != typeof(long) && typeof(T) != typeof(long?))
                     {
                         result = (T)(object)Convert.ToInt32(returnValue.value);
                     }
