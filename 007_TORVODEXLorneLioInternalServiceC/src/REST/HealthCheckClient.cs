@@ -1,6 +1,7 @@
 using TORVODEX.LorneLio.DTOs;
 using TORVODEX.Shared.PCM;
 using System;
+using System.Globalization;
 using System.Threading.Tasks;
 
 namespace TORVODEX.LorneLio.InternalServiceClients.REST
@@ -15,18 +16,18 @@ namespace TORVODEX.LorneLio.InternalServiceClients.REST
             await PostDataAsync<SmartHealthCard>("healthcheck/VerifySmartHealthCard", smartHealthCardRequest);
 
         /// <summary>
-        /// Looks up an attestation by passenger ID. Values go into the query string unescaped, and
-        /// the dates use the current culture's default DateTime format.
+        /// Looks up an attestation by passenger ID. Values go into the query string unescaped, except
+        /// the date, which is escaped and uses the invariant culture's default DateTime format.
         /// </summary>
         public static async Task<PassengerHealthCheckAttestation> GetPassengerHealthCheckAttestation(string attestationCountryCode, string flightNo, DateTime flightDate, Guid passengerID) =>
-            await GetDataAsync<PassengerHealthCheckAttestation>($"healthcheck/GetPassengerHealthCheckAttestation?attestationCountryCode={attestationCountryCode}&flightNo={flightNo}&flightDate={flightDate}&passengerID={passengerID}");
+            await GetDataAsync<PassengerHealthCheckAttestation>($"healthcheck/GetPassengerHealthCheckAttestation?attestationCountryCode={attestationCountryCode}&flightNo={flightNo}&flightDate={Uri.EscapeDataString(flightDate.ToString(CultureInfo.InvariantCulture))}&passengerID={passengerID}");
 
         /// <summary>
         /// Overload that identifies the passenger by last name and date of birth instead of an ID;
         /// same route, different query parameters.
         /// </summary>
         public static async Task<PassengerHealthCheckAttestation> GetPassengerHealthCheckAttestation(string attestationCountryCode, string lastName, DateTime dob, string flightNo, DateTime flightDate) =>
-            await GetDataAsync<PassengerHealthCheckAttestation>($"healthcheck/GetPassengerHealthCheckAttestation?attestationCountryCode={attestationCountryCode}&flightNo={flightNo}&flightDate={flightDate}&lastName={lastName}&dob={dob}");
+            await GetDataAsync<PassengerHealthCheckAttestation>($"healthcheck/GetPassengerHealthCheckAttestation?attestationCountryCode={attestationCountryCode}&flightNo={flightNo}&flightDate={Uri.EscapeDataString(flightDate.ToString(CultureInfo.InvariantCulture))}&lastName={Uri.EscapeDataString(lastName ?? string.Empty)}&dob={Uri.EscapeDataString(dob.ToString(CultureInfo.InvariantCulture))}");
 
         public static async Task<PassengerHealthCheckAttestation> SavePassengerHealthCheckAttestation(PassengerHealthCheckAttestation passengerHealthCheckAttestation) =>
             await PostDataAsync<PassengerHealthCheckAttestation>("healthcheck/SavePassengerHealthCheckAttestation", passengerHealthCheckAttestation);
