@@ -292,9 +292,9 @@ namespace TORVODEX.LorneLio.InternalServiceClients.REST
         /// </summary>
         public static async Task<bool> EmailPassengerPdfReceipt(Guid passengerID, Guid passengerAncillaryTransactionID, string emailRecipients)
         {
-            // Sent as a GET, with the recipients string placed in the query as given.
+            // Sent as a GET, with the recipients string escaped into the query.
             return await GetDataAsync<bool>(string.Format("passengers/EmailPassengerPdfReceipt?passengerID={0}&passengerAncillaryTransactionID={1}" +
-                "&emailRecipients={2}", passengerID, passengerAncillaryTransactionID, emailRecipients));
+                "&emailRecipients={2}", passengerID, passengerAncillaryTransactionID, Uri.EscapeDataString(emailRecipients ?? string.Empty)));
         }
 
         /// <summary>
@@ -402,7 +402,7 @@ namespace TORVODEX.LorneLio.InternalServiceClients.REST
         {
             // screeningStatus is an int, so it goes into the query as a number and not as an enum
             // name.
-            return await PostDataAsync<bool>(string.Format("passengers/assignscreening?passengerID={0}&screeningStatus={1}&screeningRemarks={2}", passengerID, screeningStatus, screeningRemarks));
+            return await PostDataAsync<bool>(string.Format("passengers/assignscreening?passengerID={0}&screeningStatus={1}&screeningRemarks={2}", passengerID, screeningStatus, Uri.EscapeDataString(screeningRemarks ?? string.Empty)));
         }
 
         /// <summary>
