@@ -14,10 +14,10 @@ namespace TORVODEX.LorneLio.InternalServiceClients.REST
             await GetDataAsync<ReportResponse>($"reports/GenerateReport?flightID={flightID}&flightSegmentNo={flightSegmentNo}&reportType={reportType}");
 
         /// <summary>
-        /// Sends the report by email through a GET request; the recipients string goes into the
-        /// query unescaped.
+        /// Sends the report by email through a GET request; the recipients string is escaped into the
+        /// query.
         /// </summary>
         public static async Task<bool> EmailReport(Guid flightID, byte flightSegmentNo, string emailRecipients, ReportType reportType) =>
-            await GetDataAsync<bool>($"reports/EmailReport?flightID={flightID}&flightSegmentNo={flightSegmentNo}&emailRecipients={emailRecipients}&reportType={reportType}");
+            await GetDataAsync<bool>($"reports/EmailReport?flightID={flightID}&flightSegmentNo={flightSegmentNo}&emailRecipients={Uri.EscapeDataString(emailRecipients ?? string.Empty)}&reportType={reportType}");
     }
 }
