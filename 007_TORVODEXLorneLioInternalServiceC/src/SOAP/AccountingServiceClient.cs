@@ -19,10 +19,10 @@ namespace TORVODEX.LorneLio.InternalServiceClients.SOAP
         #region - Instance Variables -
 
         /// <summary>
-        /// The field is static, so all instances share one proxy. The most recently constructed
-        /// client decides the environment and credentials for every existing instance.
+        /// Each instance holds its own proxy, created with the environment and credentials
+        /// passed to its constructor.
         /// </summary>
-        private static IAccountingService _serviceProxy = null;
+        private IAccountingService _serviceProxy = null;
 
         #endregion
 
@@ -31,8 +31,7 @@ namespace TORVODEX.LorneLio.InternalServiceClients.SOAP
         public AccountingServiceClient(DeploymentEnvironment environment, string username, string password)
             : base()
         {
-            // Replaces the shared proxy on each construction, so creating a second client with
-            // other credentials also switches the first client over to them.
+            // Creates the proxy for this instance only; other clients keep their own settings.
             _serviceProxy = AccountingServiceFactory.Instance.CreateServiceProxy(environment, username, password);
         }
 
