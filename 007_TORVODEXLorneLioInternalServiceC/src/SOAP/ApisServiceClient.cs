@@ -20,10 +20,9 @@ namespace TORVODEX.LorneLio.InternalServiceClients.SOAP
         #region - Instance Variables -
 
         /// <summary>
-        /// Static, so it is shared by every instance. Each constructor call replaces it for all of
-        /// them.
+        /// Held per instance and set by the constructor.
         /// </summary>
-        private static IApisService _serviceProxy = null;
+        private IApisService _serviceProxy = null;
 
         #endregion
 
@@ -32,8 +31,7 @@ namespace TORVODEX.LorneLio.InternalServiceClients.SOAP
         public ApisServiceClient(DeploymentEnvironment environment, string username, string password)
             : base()
         {
-            // The environment and credentials passed here apply to all instances from now on, not
-            // just this one.
+            // The environment and credentials passed here apply to this instance only.
             _serviceProxy = ApisServiceFactory.Instance.CreateServiceProxy(environment, username, password);
         }
 
