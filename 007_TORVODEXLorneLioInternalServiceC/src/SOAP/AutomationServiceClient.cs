@@ -19,9 +19,9 @@ namespace TORVODEX.LorneLio.InternalServiceClients.SOAP
         #region - Instance Variables -
 
         /// <summary>
-        /// Static and shared across instances, and replaced on every construction.
+        /// Held per instance and created on construction.
         /// </summary>
-        private static IAutomationService _serviceProxy = null;
+        private IAutomationService _serviceProxy = null;
 
         #endregion
 
