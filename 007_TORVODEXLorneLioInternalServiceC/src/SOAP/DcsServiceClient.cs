@@ -21,10 +21,10 @@ namespace TORVODEX.LorneLio.InternalServiceClients.SOAP
         #region - Instance Variables -
 
         /// <summary>
-        /// Static, so all instances share the proxy. The last constructor call decides the
-        /// environment and credentials for all of them.
+        /// Each instance holds its own proxy, built with the environment and credentials given to
+        /// its constructor.
         /// </summary>
-        private static IDcsService _serviceProxy = null;
+        private IDcsService _serviceProxy = null;
 
         #endregion
 
@@ -33,7 +33,7 @@ namespace TORVODEX.LorneLio.InternalServiceClients.SOAP
         public DcsServiceClient(DeploymentEnvironment environment, string username, string password)
             : base()
         {
-            // Replaces the shared proxy for every existing instance.
+            // Creates the proxy used by this instance.
             _serviceProxy = DcsServiceFactory.Instance.CreateServiceProxy(environment, username, password);
         }
 
