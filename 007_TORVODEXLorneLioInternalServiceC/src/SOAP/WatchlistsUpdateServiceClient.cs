@@ -25,10 +25,9 @@ namespace TORVODEX.LorneLio.InternalServiceClients.SOAP
         #region - Instance Variables -
 
         /// <summary>
-        /// Static and shared across instances. Constructing another client replaces it for all of
-        /// them.
+        /// Held per instance and set by the constructor.
         /// </summary>
-        private static IWatchlistsUpdateService _serviceProxy = null;
+        private IWatchlistsUpdateService _serviceProxy = null;
 
         #endregion
 
@@ -97,7 +96,7 @@ namespace TORVODEX.LorneLio.InternalServiceClients.SOAP
 
             try
             {
-                _serviceProxy.GetWatchlistsFileSize(watchlistsFilename);
+                watchlistFileSize = _serviceProxy.GetWatchlistsFileSize(watchlistsFilename);
             }
             catch (System.ServiceModel.FaultException ex)
             {
