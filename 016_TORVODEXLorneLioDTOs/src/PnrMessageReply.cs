@@ -4,5 +4,7 @@ namespace TORVODEX.LorneLio.DTOs
     {
         public string CountryEntity { get; set; }
         public string Message { get; set; }
+        public string VettingResponseCode { get; set; }
+        public string Instructions { get; set; }
     }
 }

@@ -244,8 +244,8 @@ namespace TORVODEX.LorneLio.InternalServiceClients.SOAP
                     // Only ONE response for PnrMessage processing
                     cusresInfo = new CusresInfo();
                     cusresInfo.CountryEntity = mqServiceResponse.CountryEntity;
-                    cusresInfo.VettingResponseCode = cusresInfo.VettingResponseCode;
-                    cusresInfo.Instructions = cusresInfo.Instructions;
+                    cusresInfo.VettingResponseCode = mqServiceResponse.VettingResponseCode;
+                    cusresInfo.Instructions = mqServiceResponse.Instructions;
 
                     cusresResponse.CusresStatuses.Add(cusresInfo);
 
