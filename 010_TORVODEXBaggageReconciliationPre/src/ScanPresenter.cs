@@ -110,7 +110,7 @@ namespace TORVODEX.BaggageReconciliation.PresentationLayer
                 {
                     _view.ShowInvalidBagTracking(await viewModel.NegativeNotificationMessage(),
                         viewModel.IsOffloadOptionAvailable, viewModel.IsMoveBagOptionAvailable, await viewModel.MoveBagOptionText(),
-                        viewModel.BagReconciliation.LastScannedBag.BagNo, 
+                        viewModel.BagReconciliation.LastScannedBag?.BagNo ?? bagNumber, 
                         viewModel.BagReconciliation.LastTrackingActivityError == BagTrackingActivityError.BagAlreadyScannedAtLocation && Parameters.ScanType == ScanActivityType.Sortation);
                 }
 
