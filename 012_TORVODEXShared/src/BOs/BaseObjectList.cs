@@ -92,7 +92,10 @@ namespace TORVODEX.Shared.BOs
             Clear();
             foreach (T t in _originalList)
                 Add(t);
-            _originalList.Clear();
+            if (_isFiltered)
+                UpdateFilter();
+            else
+                _originalList.Clear();
             _sortProperty = null;
             _isSorted = false;
             OnListChanged(new System.ComponentModel.ListChangedEventArgs(System.ComponentModel.ListChangedType.ItemMoved, -1));
