@@ -704,11 +704,11 @@ namespace TORVODEX.Shared.DataAccess
                             includeStartTableIndex++;
 
                             // From the second segment on, the entities filled in by the previous
-                            // segment become the predecessors, and the previous segment's property
-                            // is used as their key.
+                            // segment become the predecessors, and the property of their type
+                            // marked with KeyAttribute is used as their key.
                             if (i > 0)
                             {
-                                predecessorIdentifyKeyPropInfo = relatedEntityPropInfo;
+                                predecessorIdentifyKeyPropInfo = relatedEntityType.GetProperties().FirstOrDefault(p => Attribute.IsDefined(p, typeof(KeyAttribute)));
                                 predecessorType = relatedEntityType;
                                 predecessorList = new List<object>(currentRoundEntityList);
                                 currentRoundEntityList.Clear();
@@ -854,8 +854,8 @@ namespace TORVODEX.Shared.DataAccess
                     if (attributes == null || attributes.Length == 0)
                     {
                         // Parameter names are the property names without '@'. A null property
-                        // value stays null rather than DBNull.Value.
-                        result.Add(new SqlParameter(propInfo.Name, propInfo.GetValue(entity)));
+                        // value is sent as DBNull.Value.
+                        result.Add(new SqlParameter(propInfo.Name, propInfo.GetValue(entity) ?? DBNull.Value));
                     }
                 }
 
