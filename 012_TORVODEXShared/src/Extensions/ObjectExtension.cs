@@ -95,7 +95,7 @@ namespace TORVODEX.Shared.Extensions
 
             if (sourceObj == null)
             {
-                return sourceObj.ToString();
+                return string.Empty;
             }
 
             try
