@@ -89,9 +89,9 @@ namespace TORVODEX.Shared.Extensions
             Stream stream = null;
             try
             {
-                // ASCII turns every non-ASCII character into '?', so "é" is lost. StreamToString
-                // reads back with UTF-8, so the round trip matches for ASCII text only.
-                stream = new MemoryStream(ASCIIEncoding.ASCII.GetBytes(text));                
+                // UTF-8 keeps every character, and StreamToString reads back with UTF-8, so the
+                // round trip matches.
+                stream = new MemoryStream(Encoding.UTF8.GetBytes(text));                
             }
             catch (Exception)
             {
