@@ -751,6 +751,7 @@ namespace TORVODEX.Shared.Helpers
 
                 // allow inheritance of the parent folder's rules
                 fileSecurity.SetAccessRuleProtection(false, false);
+                new FileInfo(filename).SetAccessControl(fileSecurity);
             }
             catch (Exception ex)
             {
