@@ -121,13 +121,13 @@ namespace TORVODEX.Shared.Helpers {
             string     regExpForIp      = "(:)";
             string[]   ipAndPort        = null;
             string     extractedIp      = string.Empty;
-            int        extractedintPort = -1;
+            int        extractedintPort = 0;
             try {
                 if (!string.IsNullOrEmpty(ipAddress)) {
                     ipAndPort = Regex.Split(ipAddress, regExpForIp);
                     if (ipAndPort[0] != null) {
                         extractedIp = ipAndPort[0];
-                        if (ipAndPort[2] != null) {
+                        if (ipAndPort.Length > 2 && ipAndPort[2] != null) {
                             extractedintPort = ipAndPort[2].ToNullSafeInt(0);
                         }
                     }
