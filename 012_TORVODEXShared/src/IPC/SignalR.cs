@@ -46,8 +46,8 @@ namespace TORVODEX.Shared.IPC
         #region Methods
 
         /// <summary>
-        /// Returns false and logs the error instead of throwing. Calling this again replaces the
-        /// static connection without stopping the earlier one.
+        /// Returns false and logs the error instead of throwing. Calling this again stops the
+        /// earlier static connection and replaces it.
         /// </summary>
         public static async Task<bool> InitializeHub(string hubName, string hubMethod, string url, string token = "")
         {
@@ -58,6 +58,7 @@ namespace TORVODEX.Shared.IPC
                 // Sets the outgoing HTTP connection limit per endpoint for the whole process, not
                 // only for this hub.
                 ServicePointManager.DefaultConnectionLimit = 20;
+                DeinitializeHub();
                 _hubConnection = new HubConnection(url);
 
                 // The bearer header is added only for a non-empty token. With an empty token the
