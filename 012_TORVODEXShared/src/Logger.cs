@@ -200,7 +200,7 @@ namespace TORVODEX.Shared
                 }
 
                 logMessage.Properties["DbConnectionString"] = ContextManager.Properties.DatabaseConnectionString;
-                logMessage.Properties["DbName"] = ContextManager.Properties.DatabaseName;
+                logMessage.Properties["DbName"] = dbName;
                 logMessage.Properties["DatabaseID"] = ContextManager.Properties.DatabaseID;
                 // Audit widths are narrower than those used by Log (15 and 20 instead of 50), so
                 // the same user or device can appear shorter here.
