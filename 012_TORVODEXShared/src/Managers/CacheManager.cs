@@ -13,6 +13,7 @@ namespace TORVODEX.Shared.Managers
         private static readonly ConcurrentDictionary<string, object> values = new ConcurrentDictionary<string, object>();
 
         private static List<string> keyList;
+        private static readonly object keyListLock = new object();
         private static List<string> KeyList
         {
             get
@@ -42,7 +43,8 @@ namespace TORVODEX.Shared.Managers
 
         public static T Get<T>(string cacheKey)
         {
-            return (T)Get(cacheKey);
+            object value = Get(cacheKey);
+            return value == null ? default(T) : (T)value;
         }
 
         public static void Set(object value, string cacheKey)
@@ -70,6 +72,7 @@ namespace TORVODEX.Shared.Managers
         {
             try
             {
+                lock (keyListLock)
                 if (KeyList.Count > 0)
                 {
                     KeyList.FindAll(k => k.StartsWith(instanceID)).ForEach(k =>
@@ -90,6 +93,7 @@ namespace TORVODEX.Shared.Managers
             if (!String.IsNullOrEmpty(instanceID) && !String.IsNullOrEmpty(objectName) && objectId != null)
             {
                 cacheKey = $"{instanceID}_{objectName}_{objectId}";
+                lock (keyListLock)
                 if (!KeyList.Contains(cacheKey))
                 {
                     KeyList.Add(cacheKey);
