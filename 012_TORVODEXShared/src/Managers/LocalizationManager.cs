@@ -25,7 +25,10 @@ namespace TORVODEX.Shared.Managers
                 // This is true only when loading actually produced entries for this culture and
                 // carrier.
                 var key = string.Format("{0}-{1}", culture, Context.CarrierCode);
-                result = cache.ContainsKey(key);
+                lock (lockForLocalizations)
+                {
+                    result = cache.ContainsKey(key);
+                }
             }
 
             return result;
@@ -56,15 +59,18 @@ namespace TORVODEX.Shared.Managers
                 text = text.ToLower();
                 var key = string.Format("{0}-{1}", culture, Context.CarrierCode);
 
-                if (cache != null && cache.ContainsKey(key) && cache[key].ContainsKey(text) )
+                lock (lockForLocalizations)
                 {
-                    result = cache[key][text];
-                    var cacheResult = result.ToLower();
-                    // A cached text equal to its key, ignoring case, counts as untranslated, and
-                    // the given fallback wins over it.
-                    if(text.Equals(cacheResult) && defaultText != null)
+                    if (cache != null && cache.ContainsKey(key) && cache[key].ContainsKey(text) )
                     {
-                        result = defaultText;
+                        result = cache[key][text];
+                        var cacheResult = result.ToLower();
+                        // A cached text equal to its key, ignoring case, counts as untranslated, and
+                        // the given fallback wins over it.
+                        if(text.Equals(cacheResult) && defaultText != null)
+                        {
+                            result = defaultText;
+                        }
                     }
                 }
             }
@@ -99,7 +105,11 @@ namespace TORVODEX.Shared.Managers
                 // The cache is keyed by culture and carrier, e.g. "en-us" with carrier "AB" gives
                 // "en-us-AB".
                 var key = string.Format("{0}-{1}", culture, carrier);
-                var result = cache.ContainsKey(key);
+                bool result;
+                lock (lockForLocalizations)
+                {
+                    result = cache.ContainsKey(key);
+                }
                 // Without an ApplicationType in the context nothing is ever loaded, so every
                 // lookup returns its input unchanged.
                 if (!result && applicationType != null)
@@ -122,7 +132,7 @@ namespace TORVODEX.Shared.Managers
                             // filled this key meanwhile; checking again here keeps Add from
                             // throwing. A language is cached only if at least one returned value
                             // carries this exact culture.
-                            if (!cache.ContainsKey(key) && locs.Exists(l => l.LocalizationValues.Exists(lv => lv.Culture == culture)))
+                            if (!cache.ContainsKey(key) && locs.Exists(l => l.LocalizationValues != null && l.LocalizationValues.Exists(lv => lv.Culture == culture)))
                             {
                                 var localizationsDictionary = new Dictionary<string, string>();
 
