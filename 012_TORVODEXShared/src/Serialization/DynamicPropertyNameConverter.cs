@@ -81,7 +81,7 @@ namespace TORVODEX.Shared.Serialization
                     {
                         propInfo.SetValue(obj, GetValueFromJValue(jProperty, propInfo.PropertyType));
                     }
-                    else if (jProperty.Value.GetType() == typeof(JObject))
+                    else if (jProperty.Value.GetType() == typeof(JObject) || jProperty.Value.GetType() == typeof(JArray))
                     {
                         var propInfoObject = JsonConvert.DeserializeObject(jProperty.Value.ToString(), propInfo.PropertyType);
                         propInfo.SetValue(obj, propInfoObject);
@@ -93,12 +93,15 @@ namespace TORVODEX.Shared.Serialization
 
         private object? GetValueFromJValue(JProperty jProperty, Type type)
         {
-            var value = ((JValue)jProperty.Value).Value.ToString();
+            var value = ((JValue)jProperty.Value).Value?.ToString();
+            if (value == null)
+                return null;
             //Check if type is Nullable and get underlying type
             type = Nullable.GetUnderlyingType(type) ?? type;
             return type switch
             {
                 Type t when t == typeof(Guid) => Guid.Parse(value),
+                Type t when t.IsEnum => Enum.Parse(t, value),
                 _ => Convert.ChangeType(value, type),
             };
         }
