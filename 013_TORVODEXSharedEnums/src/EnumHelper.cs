@@ -115,9 +115,9 @@ namespace TORVODEX.Shared.Enums
                         name = enumDescription;
                 }
 
-                // Casting to int throws for enums whose underlying type is not int, such as the
+                // Converting to int also handles enums whose underlying type is not int, such as the
                 // byte-based ones.
-                enumList.Add(new KeyValuePair<int, string>((int)Enum.Parse(enumType, value.ToString()), name));
+                enumList.Add(new KeyValuePair<int, string>(Convert.ToInt32(Enum.Parse(enumType, value.ToString())), name));
             }
 
             return enumList;
@@ -244,8 +244,10 @@ namespace TORVODEX.Shared.Enums
 
             string rtn = value.ToString();
             // For an undefined or combined flags value ToString gives no single field name, fi is
-            // null and the next line throws.
+            // null and the ToString text is returned.
             FieldInfo fi = value.GetType().GetRuntimeField(rtn);
+            if (fi == null)
+                return rtn;
             EnumIgnoreAttribute[] ignoreAttributes = (EnumIgnoreAttribute[])fi.GetCustomAttributes(typeof(EnumIgnoreAttribute), false);
             EnumDescriptionAttribute[] descAttributes = (EnumDescriptionAttribute[])fi.GetCustomAttributes(typeof(EnumDescriptionAttribute), false);
 
