@@ -90,7 +90,7 @@ namespace TORVODEX.Shared.Mobile
 
         public static string MobilePassword
         {
-            get => Security.DecryptAes(Convert.FromBase64String(AppSettings.GetValueOrDefault(MOBILE_PASSWORD_KEY, MOBILE_PASSWORD_DEFAULT)), password: EncryptionPassword);
+            get => string.IsNullOrEmpty(MobilePasswordEncrypted) ? string.Empty : Security.DecryptAes(Convert.FromBase64String(MobilePasswordEncrypted), password: EncryptionPassword);
             set => AppSettings.AddOrUpdateValue(MOBILE_PASSWORD_KEY, Convert.ToBase64String(Security.EncryptAes(value, password: EncryptionPassword)));
         }
 
