@@ -81,11 +81,10 @@ namespace TORVODEX.Shared.PCM
                                                 if (patient.Resource.Name.Count > 0)
                                                 {
                                                     LastName = patient.Resource.Name[0].Family;
-                                                    // Assumes at least one given name; a null or empty
-                                                    // Given list throws and is reported as an unexpected
-                                                    // error.
-                                                    FirstName = patient.Resource.Name[0].Given[0];
-                                                    MiddelName = patient.Resource.Name[0].Given.Count > 1 ? patient.Resource.Name[0].Given[1] : string.Empty;
+                                                    // A null or empty Given list leaves the first and
+                                                    // middle names empty.
+                                                    FirstName = patient.Resource.Name[0].Given?.Count > 0 ? patient.Resource.Name[0].Given[0] : string.Empty;
+                                                    MiddelName = patient.Resource.Name[0].Given?.Count > 1 ? patient.Resource.Name[0].Given[1] : string.Empty;
                                                     // DOB and the name fields are only set when a
                                                     // Patient entry with a name exists; otherwise they
                                                     // keep their earlier values.
