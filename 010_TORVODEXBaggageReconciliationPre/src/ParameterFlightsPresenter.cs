@@ -66,6 +66,9 @@ namespace TORVODEX.BaggageReconciliation.PresentationLayer
 	/// <param name="searchText">The search text.</param>
         public void SearchStringChanged(string searchText)
         {
+            if (_flights == null)
+                return;
+
             // generate new filtered collection
             Flights filteredFlights= _flights.FilterBySearchString(searchText);
 
