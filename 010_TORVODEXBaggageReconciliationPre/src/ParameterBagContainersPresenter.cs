@@ -65,6 +65,9 @@ namespace TORVODEX.BaggageReconciliation.PresentationLayer
 	/// <param name="searchText">The search text.</param>
         public void SearchStringChanged(string searchText)
         {
+            if (_bagContainers == null)
+                return;
+
             // generate new filtered collection
             BagContainers filteredBagContainers = _bagContainers.FilterBySearchString(searchText);
 
