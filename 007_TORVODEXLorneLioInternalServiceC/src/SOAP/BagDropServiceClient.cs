@@ -18,10 +18,9 @@ namespace TORVODEX.LorneLio.InternalServiceClients.SOAP
         #region - Instance Variables -
 
         /// <summary>
-        /// Static and shared across instances. Constructing another client replaces it for all of
-        /// them.
+        /// Held per instance and set by the constructor.
         /// </summary>
-        private static IBagDropService _serviceProxy = null;
+        private IBagDropService _serviceProxy = null;
 
         #endregion
 
