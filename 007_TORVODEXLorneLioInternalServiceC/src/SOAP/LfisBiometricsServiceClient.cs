@@ -19,9 +19,9 @@ namespace TORVODEX.LorneLio.InternalServiceClients.SOAP
         #region - Instance Variables -
 
         /// <summary>
-        /// Static and shared by every instance. Each constructor call replaces it.
+        /// Held per instance and set by the constructor.
         /// </summary>
-        private static ILfisService _serviceProxy = null;
+        private ILfisService _serviceProxy = null;
 
         #endregion
 
