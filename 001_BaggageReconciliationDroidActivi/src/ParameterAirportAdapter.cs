@@ -62,9 +62,11 @@ namespace BaggageReconciliation.Droid.Activities
 
         public void UpdateAirports(Airports airports)
         {
-            // Unlike the aircraft load adapter, a null value is stored as given here. The next
-            // Count call would then throw.
-            this._airports = airports;
+            // As in the aircraft load adapter, a null argument keeps the current airports.
+            if (airports != null)
+            {
+                this._airports = airports;
+            }
             NotifyDataSetChanged();
         }
     }

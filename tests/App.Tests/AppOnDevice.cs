@@ -80,6 +80,12 @@ namespace App.Tests
             Screen = _device.Execute("show");
         }
 
+        /// <summary>Takes the web API replacement down, as when the phone loses the server.</summary>
+        public void StopServer()
+        {
+            _server.Stop();
+        }
+
         /// <summary>Logs in and picks the airport offered on the first parameters screen.</summary>
         public void LogInAtAirport(string iata = "YYZ")
         {

@@ -19,6 +19,23 @@ namespace App.Tests
         }
 
         [Fact]
+        public void Parameters_SearchAfterTheAirportsFailedToLoad_KeepsTheScreen()
+        {
+            using (var app = new AppOnDevice())
+            {
+                app.LogIn();
+                app.StopServer();
+                app.Do("dialog 1");
+                Assert.Contains("Error getting airport list!", app.Screen);
+                app.Do("dialog 1");
+
+                app.Do("type searchViewParameterAirports YY");
+
+                Assert.Contains("screen: ParameterAirportsActivity", app.Screen);
+            }
+        }
+
+        [Fact]
         public void ScanBagTag_OfTheFlight_IsAccepted()
         {
             using (var app = new AppOnDevice())
