@@ -74,13 +74,13 @@ namespace TORVODEX.LorneLio.BusinessObjects
             // The pattern requires one or more letters, with single apostrophes, hyphens or spaces
             // allowed only between letters. So "O'Neil" and "Smith-Jones" pass, while an empty
             // string, "Smith-" and "A  B" fail.
-            string pattern = @"^[a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*$";
+            string pattern = @"^[a-zA-Z]+([\'\-\x20][a-zA-Z]+)*$";
             return System.Text.RegularExpressions.Regex.IsMatch(_lastName, pattern);
         }
 
         public bool IsValidFirstName()
         {
-            string pattern = @"^[a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*$";
+            string pattern = @"^[a-zA-Z]+([\'\-\x20][a-zA-Z]+)*$";
             return System.Text.RegularExpressions.Regex.IsMatch(_firstName, pattern);
         }
         
@@ -89,7 +89,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             // The same pattern as for last and first names, wrapped in an optional group so that
             // an empty middle name is valid.
-            string pattern = @"^([a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*)?$";
+            string pattern = @"^([a-zA-Z]+([\'\-\x20][a-zA-Z]+)*)?$";
             return System.Text.RegularExpressions.Regex.IsMatch(_middleName, pattern);
         }
 

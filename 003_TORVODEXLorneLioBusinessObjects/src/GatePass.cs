@@ -171,17 +171,17 @@ namespace TORVODEX.LorneLio.BusinessObjects {
         public Boolean IsValidLastName() {
             // Letters only, with single apostrophes, hyphens or spaces allowed between letter
             // runs; an empty string fails, so last and first names are required.
-            return (System.Text.RegularExpressions.Regex.IsMatch(_lastName, @"^[a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*$"));
+            return (System.Text.RegularExpressions.Regex.IsMatch(_lastName, @"^[a-zA-Z]+([\'\-\x20][a-zA-Z]+)*$"));
         }
 
         public Boolean IsValidFirstName() {
-            return (System.Text.RegularExpressions.Regex.IsMatch(_firstName, @"^[a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*$"));
+            return (System.Text.RegularExpressions.Regex.IsMatch(_firstName, @"^[a-zA-Z]+([\'\-\x20][a-zA-Z]+)*$"));
         }
 
         public Boolean IsValidMiddleName() {
             // The whole pattern is optional, so an empty middle name passes, while a non-empty one
             // follows the same rule as the other names.
-            return (System.Text.RegularExpressions.Regex.IsMatch(_middleName, @"^([a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*)?$"));
+            return (System.Text.RegularExpressions.Regex.IsMatch(_middleName, @"^([a-zA-Z]+([\'\-\x20][a-zA-Z]+)*)?$"));
         }
 
 		public Boolean IsValidDOB() {

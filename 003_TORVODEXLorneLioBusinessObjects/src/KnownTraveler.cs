@@ -96,13 +96,13 @@ namespace TORVODEX.LorneLio.BusinessObjects
             // One or more letters, optionally joined by a single apostrophe, hyphen or space:
             // "O'Neil" and "Smith-Jones" pass, "Smith--Jones", a leading space and an empty string
             // fail.
-            Regex regex = new Regex(@"^[a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*$");
+            Regex regex = new Regex(@"^[a-zA-Z]+([\'\-\x20][a-zA-Z]+)*$");
             return regex.IsMatch(_lastName);
         }
 
         public bool IsValidFirstName()
         {
-            Regex regex = new Regex(@"^[a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*$");
+            Regex regex = new Regex(@"^[a-zA-Z]+([\'\-\x20][a-zA-Z]+)*$");
             return regex.IsMatch(_firstName);
         }
 
@@ -110,7 +110,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             // Same pattern as the other names, but the whole group is optional, so an empty middle
             // name is valid.
-            Regex regex = new Regex(@"^([a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*)?$");
+            Regex regex = new Regex(@"^([a-zA-Z]+([\'\-\x20][a-zA-Z]+)*)?$");
             return regex.IsMatch(_middleName);
         }
 

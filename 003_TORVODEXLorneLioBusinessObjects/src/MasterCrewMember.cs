@@ -116,12 +116,12 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// </summary>
         public bool IsValidLastName()
         {
-            return Regex.IsMatch(_lastName, @"^[a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*$");
+            return Regex.IsMatch(_lastName, @"^[a-zA-Z]+([\'\-\x20][a-zA-Z]+)*$");
         }
 
         public bool IsValidFirstName()
         {
-            return Regex.IsMatch(_firstName, @"^[a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*$");
+            return Regex.IsMatch(_firstName, @"^[a-zA-Z]+([\'\-\x20][a-zA-Z]+)*$");
         }
 
         /// <summary>
@@ -130,7 +130,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// </summary>
         public bool IsValidMiddleName()
         {
-            return Regex.IsMatch(_middleName, @"^([a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*)?$");
+            return Regex.IsMatch(_middleName, @"^([a-zA-Z]+([\'\-\x20][a-zA-Z]+)*)?$");
         }
         #endregion
 

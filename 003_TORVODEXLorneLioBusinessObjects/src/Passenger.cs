@@ -194,27 +194,27 @@ namespace TORVODEX.LorneLio.BusinessObjects
 #region Passenger Data
 		#region LastName
 		// Database:  VarChar(35) - Null
-		// Format Range:  ^[a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*$
+		// Format Range:  ^[a-zA-Z]+([\'\-\x20][a-zA-Z]+)*$
 		private string _lastName;
 		#endregion
 		#region FirstName
 		// Database:  VarChar(35) - Null
-		// Format Range:  ^[a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*$
+		// Format Range:  ^[a-zA-Z]+([\'\-\x20][a-zA-Z]+)*$
 		private string _firstName;
 		#endregion
 		#region MiddleName
 		// Database:  VarChar(35) - Null
-		// Format Range:  ^([a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*)?$
+		// Format Range:  ^([a-zA-Z]+([\'\-\x20][a-zA-Z]+)*)?$
 		private string _middleName;
 		#endregion
 		#region BP LastName
 		// Database:  VarChar(35) - Null
-		// Format Range:  ^[a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*$
+		// Format Range:  ^[a-zA-Z]+([\'\-\x20][a-zA-Z]+)*$
 		private string _bpLastName;
 		#endregion
 		#region BP FirstName
 		// Database:  VarChar(35) - Null
-		// Format Range:  ^[a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*$
+		// Format Range:  ^[a-zA-Z]+([\'\-\x20][a-zA-Z]+)*$
 		private string _bpFirstName;
 		#endregion
 		#region DOB
@@ -865,19 +865,19 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		{
 			// Letters, optionally joined by a single apostrophe, hyphen or space. "O'NEIL" and
 			// "SMITH-JONES" pass, "SMITH--JONES" and a trailing space fail. An empty name fails.
-			return Regex.IsMatch(_lastName, @"^[a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*$");
+			return Regex.IsMatch(_lastName, @"^[a-zA-Z]+([\'\-\x20][a-zA-Z]+)*$");
 		}
 
 		public bool IsValidFirstName()
 		{
-			return Regex.IsMatch(_firstName, @"^[a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*$");
+			return Regex.IsMatch(_firstName, @"^[a-zA-Z]+([\'\-\x20][a-zA-Z]+)*$");
 		}
 
 		public bool IsValidMiddleName()
 		{
 			// Same pattern as the other names, but the whole group is optional, so an empty middle
 			// name passes.
-			return Regex.IsMatch(_middleName, @"^([a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*)?$");
+			return Regex.IsMatch(_middleName, @"^([a-zA-Z]+([\'\-\x20][a-zA-Z]+)*)?$");
 		}
 
 		public bool IsValidPNR()

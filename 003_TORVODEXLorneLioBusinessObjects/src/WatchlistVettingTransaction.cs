@@ -143,7 +143,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// </summary>
         public bool IsValidLastName()
         {
-            return Regex.IsMatch(this._lastName, @"^[a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*$");
+            return Regex.IsMatch(this._lastName, @"^[a-zA-Z]+([\'\-\x20][a-zA-Z]+)*$");
         }
 
         /// <summary>
@@ -152,12 +152,12 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// </summary>
         public bool IsValidFirstName()
         {
-            return Regex.IsMatch(this._firstName, @"^([a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*)?$");
+            return Regex.IsMatch(this._firstName, @"^([a-zA-Z]+([\'\-\x20][a-zA-Z]+)*)?$");
         }
 
         public bool IsValidMiddleName()
         {
-            return Regex.IsMatch(this._middleName, @"^([a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*)?$");
+            return Regex.IsMatch(this._middleName, @"^([a-zA-Z]+([\'\-\x20][a-zA-Z]+)*)?$");
         }
 
         /// <summary>

@@ -41,9 +41,9 @@ namespace TORVODEX.Shared
         /// An apostrophe, hyphen or space may appear only singly and between letters, so "O'Neil"
         /// matches but "A--B" or a trailing space does not.
         /// </summary>
-        public const string REGEX_LastName_Mandatory = @"^[a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*$";
-        public const string REGEX_FistName_Mandatory = @"^[a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*$";
-        public const string REGEX_MiddleName_Optional = @"^([a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*)?$";
+        public const string REGEX_LastName_Mandatory = @"^[a-zA-Z]+([\'\-\x20][a-zA-Z]+)*$";
+        public const string REGEX_FistName_Mandatory = @"^[a-zA-Z]+([\'\-\x20][a-zA-Z]+)*$";
+        public const string REGEX_MiddleName_Optional = @"^([a-zA-Z]+([\'\-\x20][a-zA-Z]+)*)?$";
         public const string REGEX_Gender_Mandatory = @"^(M|F|U|X)$";
         public const string REGEX_Street_Optional = @"^([A-Z\d\-\x20]{0,35})$";
         public const string REGEX_City_Optional = @"^([A-Z\-\x20]{0,35})$";

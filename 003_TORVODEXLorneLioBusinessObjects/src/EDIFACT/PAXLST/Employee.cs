@@ -28,13 +28,13 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
         /// One or more letter runs, each joined by at most one apostrophe, hyphen or space.
         /// "O'Neil-Smith" matches; "Smith-" and "A  B" do not.
         /// </summary>
-        private static readonly string REGEX_LastName = @"^[a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*$";
-        private static readonly string REGEX_FirstName = @"^[a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*$";
+        private static readonly string REGEX_LastName = @"^[a-zA-Z]+([\'\-\x20][a-zA-Z]+)*$";
+        private static readonly string REGEX_FirstName = @"^[a-zA-Z]+([\'\-\x20][a-zA-Z]+)*$";
         /// <summary>
         /// Same shape as the other name patterns, but the whole group is optional, so an empty
         /// middle name is valid.
         /// </summary>
-        private static readonly string REGEX_MiddleName = @"^([a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*)?$";
+        private static readonly string REGEX_MiddleName = @"^([a-zA-Z]+([\'\-\x20][a-zA-Z]+)*)?$";
         private static readonly string REGEX_Gender = "^(M|F|U|X)$";
         /// <summary>
         /// Either the single letter D or any three letters.

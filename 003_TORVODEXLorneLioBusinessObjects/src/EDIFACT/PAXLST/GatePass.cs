@@ -31,13 +31,13 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
         /// Names are letter runs joined by at most one apostrophe, hyphen or space. "O'Neil" and
         /// "Van Dyke" pass; "O''Neil", "Smith-" and an empty string fail.
         /// </summary>
-        const string REGEX_LastName = "^[a-zA-Z]+(([\\'\\-\\x20])?[a-zA-Z]+)*$";
-        const string REGEX_FirstName = "^[a-zA-Z]+(([\\'\\-\\x20])?[a-zA-Z]+)*$";
+        const string REGEX_LastName = "^[a-zA-Z]+([\\'\\-\\x20][a-zA-Z]+)*$";
+        const string REGEX_FirstName = "^[a-zA-Z]+([\\'\\-\\x20][a-zA-Z]+)*$";
         /// <summary>
         /// Same shape as the other names, except the whole group is optional, so an empty middle
         /// name is accepted.
         /// </summary>
-        const string REGEX_MiddleName = "^([a-zA-Z]+(([\\'\\-\\x20])?[a-zA-Z]+)*)?$";
+        const string REGEX_MiddleName = "^([a-zA-Z]+([\\'\\-\\x20][a-zA-Z]+)*)?$";
         const string REGEX_Gender = "^(M|F|U|X)$";
         const string REGEX_Country = "^(D|[a-zA-Z]{3})$";
         const string REGEX_Airport = "^([a-zA-Z0-9]{3})$";

@@ -20,9 +20,9 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
 		private const string REGEX_PNR = @"^([a-zA-Z0-9]{0,6})$";
 		private const string REGEX_RedressNo = @"^([a-zA-Z0-9]{0,13})$";
 		private const string REGEX_TravelerNo = @"^([a-zA-Z0-9]{0,25})$";
-		private const string REGEX_LastName = @"^[a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*$";
-		private const string REGEX_FirstName = @"^[a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*$";
-		private const string REGEX_MiddleName = @"^([a-zA-Z]+(([\'\-\x20])?[a-zA-Z]+)*)?$";
+		private const string REGEX_LastName = @"^[a-zA-Z]+([\'\-\x20][a-zA-Z]+)*$";
+		private const string REGEX_FirstName = @"^[a-zA-Z]+([\'\-\x20][a-zA-Z]+)*$";
+		private const string REGEX_MiddleName = @"^([a-zA-Z]+([\'\-\x20][a-zA-Z]+)*)?$";
 		private const string REGEX_Gender = @"^(M|F|U|X)$";
 		private const string REGEX_Weight = @"^\d{1,3}$";
 		private const string REGEX_Seat = @"^[1-5][0-9]?[a-lA-L]$";
