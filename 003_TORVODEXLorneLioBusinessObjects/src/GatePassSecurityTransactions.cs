@@ -134,17 +134,16 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 
                 if (currentTransactions.Count > 0)
                 {
-                    // Unlike the other checks, this one does not test for a null response, so a
-                    // current transaction without one throws here.
-                    if (currentTransactions.Any(x => x.VettingResponse.VettingStatus == VetResult.Insufficient))
+                    // Like the other checks, a transaction without a response matches no status.
+                    if (currentTransactions.Any(x => x.VettingResponse != null && x.VettingResponse.VettingStatus == VetResult.Insufficient))
                         return VetResult.Insufficient;
-                    else if (currentTransactions.Any(x => x.VettingResponse.VettingStatus == VetResult.Blocked))
+                    else if (currentTransactions.Any(x => x.VettingResponse != null && x.VettingResponse.VettingStatus == VetResult.Blocked))
                         return VetResult.Blocked;
-                    else if (currentTransactions.Any(x => x.VettingResponse.VettingStatus == VetResult.Selectee))
+                    else if (currentTransactions.Any(x => x.VettingResponse != null && x.VettingResponse.VettingStatus == VetResult.Selectee))
                         return VetResult.Selectee;
-                    else if (currentTransactions.Any(x => x.VettingResponse.VettingStatus == VetResult.Known))
+                    else if (currentTransactions.Any(x => x.VettingResponse != null && x.VettingResponse.VettingStatus == VetResult.Known))
                         return VetResult.Known;
-                    else if (currentTransactions.Any(x => x.VettingResponse.VettingStatus == VetResult.Cleared))
+                    else if (currentTransactions.Any(x => x.VettingResponse != null && x.VettingResponse.VettingStatus == VetResult.Cleared))
                         return VetResult.Cleared;
                 }
 
