@@ -1026,10 +1026,9 @@ namespace TORVODEX.LorneLio.BusinessObjects.Dashboard
         {
             get
             {
-                if (this.EstimatedDepartureTime != null)
+                if (this.EstimatedDepartureTime != null && this.ScheduledDepartureTime != null)
                 {
-                    // This compares local times only. If the scheduled time is null while an
-                    // estimate exists, the cast throws.
+                    // This compares local times only.
                     return ((DateTime)this.ScheduledDepartureTime >= (DateTime)this.EstimatedDepartureTime);
                 }
                 else
@@ -1047,10 +1046,9 @@ namespace TORVODEX.LorneLio.BusinessObjects.Dashboard
         {
             get
             {
-                if (this.EstimatedArrivalTime != null)
+                if (this.EstimatedArrivalTime != null && this.ScheduledArrivalTime != null)
                 {
-                    // This compares local arrival times. If the schedule is null while an estimate
-                    // exists, the cast throws.
+                    // This compares local arrival times.
                     return ((DateTime)this.ScheduledArrivalTime >= (DateTime)this.EstimatedArrivalTime);
                 }
                 else
