@@ -3,6 +3,7 @@ using System.Linq;
 using TORVODEX.LorneLio.BusinessObjects;
 using TORVODEX.LorneLio.BusinessObjects.EDIFACT.CUSRES;
 using TORVODEX.LorneLio.Enums;
+using TORVODEX.Shared.Enums;
 using Xunit;
 
 namespace BusinessObjects.Tests
@@ -54,6 +55,30 @@ namespace BusinessObjects.Tests
             Assert.Equal("XY", message.Flight.Carrier);
             Assert.Equal("123", message.Flight.FlightNo);
             Assert.Equal("JFK", message.Flight.Origin);
+        }
+
+        [Fact]
+        public void PnlWithARetransmittedPartAndOneMissingIsNotComplete()
+        {
+            string pnl = "PNL\nXY123/05MAR JFK PART1\n-LHR002Y\n1DOE/JOHNMR\nENDPART1\n"
+                + "PNL\nXY123/05MAR JFK PART1\n-LHR002Y\n1DOE/JOHNMR\nENDPART1\n"
+                + "PNL\nXY123/05MAR JFK PART3\n-LHR001C\n1SMITH/ANNMS\nENDPNL\n";
+
+            var message = new IataMessage(pnl);
+
+            Assert.Equal(3, message.TotalParts);
+            Assert.False(message.IsComplete);
+        }
+
+        [Fact]
+        public void MultipleSeparatorPutsEachSegmentOnItsOwnLine()
+        {
+            string edifact = "UNH+1+PAXLST:D:05B:UN:IATA'" + Environment.NewLine + "BGM+250+C'";
+
+            string normalized = EdifactDocument.NormalizeEdifactNewlines(edifact, EdiEolSeparatorType.Multiple);
+
+            Assert.StartsWith("UNH+1+PAXLST:D:05B:UN:IATA'\r\n", normalized);
+            Assert.DoesNotContain("\\", normalized);
         }
 
         [Fact]
