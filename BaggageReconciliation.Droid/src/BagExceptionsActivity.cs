@@ -98,13 +98,13 @@ namespace BaggageReconciliation.Droid.Activities
             txtPassengerOnBoardBagNotLoadedCount.Text = bagExceptions.NotLoadedBagsForOnBoardPassengersCount;
             txtPassengerNotOnBoardBagsLoadedCount.Text = bagExceptions.LoadedBagsForNotOnBoardPassengersCount;
 
-            // Despite its variable name, this colour belongs to the on-board / not-loaded header.
-            var notOnBoardBgsColor = Android.Support.V4.Content.ContextCompat.GetColorStateList(this, bagExceptions.NotLoadedBagsForOnBoardPassengers != null && bagExceptions.NotLoadedBagsForOnBoardPassengers.Count > 0 ? Resource.Color.red_500 : Resource.Color.green_500);
-            this.pnlPassengerOnBoardBagNotLoadedHeader.BackgroundTintList = notOnBoardBgsColor;
+            // This colour belongs to the on-board / not-loaded header.
+            var onBoardNotLoadedColor = Android.Support.V4.Content.ContextCompat.GetColorStateList(this, bagExceptions.NotLoadedBagsForOnBoardPassengers != null && bagExceptions.NotLoadedBagsForOnBoardPassengers.Count > 0 ? Resource.Color.red_500 : Resource.Color.green_500);
+            this.pnlPassengerOnBoardBagNotLoadedHeader.BackgroundTintList = onBoardNotLoadedColor;
 
             // This colour belongs to the not-on-board / loaded header.
-            var notOnBoardBgssColor = Android.Support.V4.Content.ContextCompat.GetColorStateList(this, bagExceptions.LoadedBagsForNotOnBoardPassengers != null && bagExceptions.LoadedBagsForNotOnBoardPassengers.Count > 0 ? Resource.Color.red_500 : Resource.Color.green_500);
-            this.pnlPassengerNotOnBoardBagsLoadedHeader.BackgroundTintList = notOnBoardBgssColor;
+            var notOnBoardLoadedColor = Android.Support.V4.Content.ContextCompat.GetColorStateList(this, bagExceptions.LoadedBagsForNotOnBoardPassengers != null && bagExceptions.LoadedBagsForNotOnBoardPassengers.Count > 0 ? Resource.Color.red_500 : Resource.Color.green_500);
+            this.pnlPassengerNotOnBoardBagsLoadedHeader.BackgroundTintList = notOnBoardLoadedColor;
         }
 
         #endregion

@@ -6,8 +6,7 @@ using TORVODEX.BaggageReconciliation.ViewModels;
 namespace BaggageReconciliation.Droid.Activities
 {
 	/// <summary>
-	/// List adapter for aircraft loads. Each row reuses the BagTrackingDetails control. The class
-	/// name differs from the file name.
+	/// List adapter for aircraft loads. Each row reuses the BagTrackingDetails control.
 	/// </summary>
 	public class ParameterAircraftLoadAdapter : BaseAdapter<AircraftLoad>
 	{

@@ -50,8 +50,8 @@ namespace BaggageReconciliation.Droid.Activities
             LayoutInflater.From(parent.Context)
             .Inflate(Resource.Layout.DetailsBagTrackingRow, parent, false);
 
-            BaggageReconciliation.Droid.Controls.BagTrackingDetails d = row.FindViewById<BaggageReconciliation.Droid.Controls.BagTrackingDetails>(Resource.Id.detailsDuplexScanBagTrackingBagTrackingDetails);
-            d.UpdateView(bagTrackingDetail);
+            BaggageReconciliation.Droid.Controls.BagTrackingDetails detailsView = row.FindViewById<BaggageReconciliation.Droid.Controls.BagTrackingDetails>(Resource.Id.detailsDuplexScanBagTrackingBagTrackingDetails);
+            detailsView.UpdateView(bagTrackingDetail);
             
             return row;
         }

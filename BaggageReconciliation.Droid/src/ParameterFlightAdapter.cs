@@ -47,18 +47,18 @@ namespace BaggageReconciliation.Droid.Activities
             LayoutInflater.From(parent.Context)
             .Inflate(Resource.Layout.ItemParameterFlightsRow, parent, false);
 
-            ImageView FromIcon = row.FindViewById<ImageView>(Resource.Id.iconItemParameterFlightsRowIsArriving);
+            ImageView arrivingIcon = row.FindViewById<ImageView>(Resource.Id.iconItemParameterFlightsRowIsArriving);
 
 
             // A recycled row may hold the arriving icon of its last flight, so it is cleared for
             // departing flights.
             if (flight.DestinationIATA == Parameters.AirportIATA)
             {
-                FromIcon.SetImageResource(Resource.Drawable.FlightIsArriving);
+                arrivingIcon.SetImageResource(Resource.Drawable.FlightIsArriving);
             }
             else
             {
-                FromIcon.SetImageResource(0);
+                arrivingIcon.SetImageResource(0);
             }
             row.FindViewById<TextView>(Resource.Id.textViewItemParameterFlightsRowFlight).Text = flight.CarrierCodeAndFlightNo + " (" + flight.OriginIATA + "-" + flight.DestinationIATA + ")";
             // Throws if the scheduled departure time has no value.

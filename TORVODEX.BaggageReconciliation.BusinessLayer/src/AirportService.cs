@@ -13,12 +13,11 @@ namespace TORVODEX.BaggageReconciliation.BusinessLayer
         public static async Task<vm.Airport> GetAirport(string iataCode)
         {
             var airportStatic = await BrsClient.GetAirport(iataCode);
-            vm.Airport airport = new vm.Airport
+            return new vm.Airport
             {
                 IATA = airportStatic.IATA,
                 AirportName = airportStatic.AirportName
             };
-            return airport;
         }
 
         /// <summary>

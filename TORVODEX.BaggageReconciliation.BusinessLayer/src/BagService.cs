@@ -35,9 +35,7 @@ namespace TORVODEX.BaggageReconciliation.BusinessLayer
                                                               LastTrackingActivity = filter.LastTrackingActivity
                                                           });
 
-            var bagsVM = BagMapper.MapBagsDTOtoVM(bagsDTO);
-
-            return bagsVM;
+            return BagMapper.MapBagsDTOtoVM(bagsDTO);
         }
 
         public static async Task<vm.Bags> SaveBag(vm.Bag bagVM, Guid flightSegmentID)

@@ -27,8 +27,7 @@ namespace TORVODEX.BaggageReconciliation.BusinessLayer
             
             foreach(var flightStatic in flightsDTO)
             {
-                vm.Flight flight = ConvertDTOtoBO(flightStatic);
-                flightsBO.Add(flight);
+                flightsBO.Add(ConvertDTOtoBO(flightStatic));
             }
             return flightsBO;
         }
@@ -50,7 +49,7 @@ namespace TORVODEX.BaggageReconciliation.BusinessLayer
         /// </summary>
         private static vm.Flight ConvertDTOtoBO(StaticFlight.Flight flightDTO)
         {
-            vm.Flight flightBo = new vm.Flight
+            return new vm.Flight
             {
                 CarrierCode = flightDTO.CarrierCode,
                 DestinationIATA = flightDTO.DestinationIATA,
@@ -64,8 +63,6 @@ namespace TORVODEX.BaggageReconciliation.BusinessLayer
                 Status = flightDTO.Status,
                 WeightUnits = flightDTO.WeightUnits
             };
-
-            return flightBo;
         }
 
     }

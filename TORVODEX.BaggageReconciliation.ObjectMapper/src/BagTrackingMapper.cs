@@ -203,44 +203,44 @@ namespace TORVODEX.BaggageReconciliation.ObjectMapper
         {
             TORVODEX.LorneLio.DTOs.BRS.BagLoadBreakdownItem currentBagLoadBreakdownItem = null;
             // The row is created before the null check but discarded when that check fails.
-            Breakdown bagReconciliationTemp = new Breakdown();
+            Breakdown breakdown = new Breakdown();
 
             if (bagReconciliationDTO.DetailedBagLoadBreakdown == null)
                 return null;
 
-            bagReconciliationTemp.TrackingStatus = bagTrackingStatus;
+            breakdown.TrackingStatus = bagTrackingStatus;
 
             // Each category lookup also skips items whose BagLoad is null, unlike
             // GetBagLoadByBagCategory, which hands a null load back to its caller.
             currentBagLoadBreakdownItem = bagReconciliationDTO.DetailedBagLoadBreakdown.SingleOrNull(x => (x.BagLoadCategory.BagCategory == BagCategory.Checked && x.BagLoadCategory.BagTrackingStatus == bagTrackingStatus));
             if (currentBagLoadBreakdownItem != null && currentBagLoadBreakdownItem.BagLoad != null)
-                bagReconciliationTemp.CheckedBagsCount = currentBagLoadBreakdownItem.BagLoad.BagsCount;
+                breakdown.CheckedBagsCount = currentBagLoadBreakdownItem.BagLoad.BagsCount;
 
             currentBagLoadBreakdownItem = bagReconciliationDTO.DetailedBagLoadBreakdown.SingleOrNull(x => (x.BagLoadCategory.BagCategory == BagCategory.Crew && x.BagLoadCategory.BagTrackingStatus == bagTrackingStatus));
             if (currentBagLoadBreakdownItem != null && currentBagLoadBreakdownItem.BagLoad != null)
-                bagReconciliationTemp.CrewBagsCount = currentBagLoadBreakdownItem.BagLoad.BagsCount;
+                breakdown.CrewBagsCount = currentBagLoadBreakdownItem.BagLoad.BagsCount;
 
             currentBagLoadBreakdownItem = bagReconciliationDTO.DetailedBagLoadBreakdown.SingleOrNull(x => (x.BagLoadCategory.BagCategory == BagCategory.Rush && x.BagLoadCategory.BagTrackingStatus == bagTrackingStatus));
             if (currentBagLoadBreakdownItem != null && currentBagLoadBreakdownItem.BagLoad != null)
-                bagReconciliationTemp.RushBagsCount = currentBagLoadBreakdownItem.BagLoad.BagsCount;
+                breakdown.RushBagsCount = currentBagLoadBreakdownItem.BagLoad.BagsCount;
 
             currentBagLoadBreakdownItem = bagReconciliationDTO.DetailedBagLoadBreakdown.SingleOrNull(x => (x.BagLoadCategory.BagCategory == BagCategory.Comat && x.BagLoadCategory.BagTrackingStatus == bagTrackingStatus));
             if (currentBagLoadBreakdownItem != null && currentBagLoadBreakdownItem.BagLoad != null)
-                bagReconciliationTemp.ComatBagsCount = currentBagLoadBreakdownItem.BagLoad.BagsCount;
+                breakdown.ComatBagsCount = currentBagLoadBreakdownItem.BagLoad.BagsCount;
 
             currentBagLoadBreakdownItem = bagReconciliationDTO.DetailedBagLoadBreakdown.SingleOrNull(x => (x.BagLoadCategory.BagCategory == BagCategory.Comail && x.BagLoadCategory.BagTrackingStatus == bagTrackingStatus));
             if (currentBagLoadBreakdownItem != null && currentBagLoadBreakdownItem.BagLoad != null)
-                bagReconciliationTemp.ComailBagsCount = currentBagLoadBreakdownItem.BagLoad.BagsCount;
+                breakdown.ComailBagsCount = currentBagLoadBreakdownItem.BagLoad.BagsCount;
 
             currentBagLoadBreakdownItem = bagReconciliationDTO.DetailedBagLoadBreakdown.SingleOrNull(x => (x.BagLoadCategory.BagCategory == BagCategory.Priority && x.BagLoadCategory.BagTrackingStatus == bagTrackingStatus));
             if (currentBagLoadBreakdownItem != null && currentBagLoadBreakdownItem.BagLoad != null)
-                bagReconciliationTemp.PriorityBagsCount = currentBagLoadBreakdownItem.BagLoad.BagsCount;
+                breakdown.PriorityBagsCount = currentBagLoadBreakdownItem.BagLoad.BagsCount;
 
             currentBagLoadBreakdownItem = bagReconciliationDTO.DetailedBagLoadBreakdown.SingleOrNull(x => (x.BagLoadCategory.BagCategory == BagCategory.GateChecked && x.BagLoadCategory.BagTrackingStatus == bagTrackingStatus));
             if (currentBagLoadBreakdownItem != null && currentBagLoadBreakdownItem.BagLoad != null)
-                bagReconciliationTemp.GateBagsCount = currentBagLoadBreakdownItem.BagLoad.BagsCount;
+                breakdown.GateBagsCount = currentBagLoadBreakdownItem.BagLoad.BagsCount;
 
-            return bagReconciliationTemp;
+            return breakdown;
         }
     }
 }

@@ -35,13 +35,13 @@ namespace TORVODEX.BaggageReconciliation.PresentationLayer
         /// </summary>
         public async void ExitApplication()
         {
-            var logoutText = await L("Exit");
-            var logoutConfirmation = logoutText + "?";
-            var logoutMessage = await L("Are you sure you want to exit the application?");
-            var logoutYesText = await L("Yes");
-            var logoutNoText = await L("No");
-            string[] options = { logoutYesText, logoutNoText };
-            int result = await _view.ShowDialog(logoutConfirmation, logoutMessage, options);
+            var exitText = await L("Exit");
+            var exitConfirmation = exitText + "?";
+            var exitMessage = await L("Are you sure you want to exit the application?");
+            var exitYesText = await L("Yes");
+            var exitNoText = await L("No");
+            string[] options = { exitYesText, exitNoText };
+            int result = await _view.ShowDialog(exitConfirmation, exitMessage, options);
             // Index 1 is compared against a two-option array of Yes then No; the meaning of the
             // returned index comes from the view's ShowDialog.
             if (result == 1)

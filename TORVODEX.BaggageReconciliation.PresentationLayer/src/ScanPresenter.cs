@@ -207,11 +207,11 @@ namespace TORVODEX.BaggageReconciliation.PresentationLayer
         public void UnlockButtonTouched()
         {
             // The value is in milliseconds: 2000 ms gives a two-second window between presses.
-            int secondsToPressForUnlock = 2000;
+            int millisecondsToPressForUnlock = 2000;
 
             // Two presses within the window unlock; for example a first press at t=10000 and a
             // second at t=11500 unlock, while a second at t=12500 only restarts the window.
-            if (_timeAtLastUnlockPress + secondsToPressForUnlock > DateTimeOffset.UtcNow.ToUnixTimeMilliseconds())
+            if (_timeAtLastUnlockPress + millisecondsToPressForUnlock > DateTimeOffset.UtcNow.ToUnixTimeMilliseconds())
             {
                 // Resetting to 0 means the next press always starts a new window.
                 _timeAtLastUnlockPress = 0;

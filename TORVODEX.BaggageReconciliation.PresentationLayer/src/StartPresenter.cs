@@ -149,11 +149,11 @@ namespace TORVODEX.BaggageReconciliation.PresentationLayer
             if (Storage.LocalScanHistory != null)
             {
                 var list = Storage.LocalScanHistory;
-                var scanSaveDuration = DateTime.UtcNow.AddHours(-24);
+                var scanSaveCutoff = DateTime.UtcNow.AddHours(-24);
 
                 // Keeps only scans newer than the cutoff; a scan exactly 24 hours old is dropped.
                 // If it is now 10:00 UTC, one taken at 09:59 the day before is removed.
-                Storage.LocalScanHistory = list.Where(s => s.TimestampUTC > scanSaveDuration).ToList();
+                Storage.LocalScanHistory = list.Where(s => s.TimestampUTC > scanSaveCutoff).ToList();
             }
         }
 
