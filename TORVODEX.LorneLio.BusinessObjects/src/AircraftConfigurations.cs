@@ -73,8 +73,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// </summary>
         public AircraftConfiguration GetDefaultConfigByAircraftTailID(Guid aircraftTailID)
         {
-            AircraftConfiguration config = this.SingleOrNull(x => x.AircraftTailID.Equals(aircraftTailID) && x.IsDefault);
-            return config;
+            return this.SingleOrNull(x => x.AircraftTailID.Equals(aircraftTailID) && x.IsDefault);
         }
 
         /// <summary>

@@ -126,7 +126,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         }
         public bool IsValidActivity()
         {
-            return (_activity != 0);
+            return (_activity != BagTrackingActivity.NotSet);
         }
         /// <summary>
         /// These two checks are not registered in CreateValidationRules, so Airport and Location

@@ -76,11 +76,11 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// </summary>
         public Bag GetBag(BagFilter filter)
         {
-            var bag = GetBags(filter);
+            var bags = GetBags(filter);
 
-            if (bag != null && bag.Count == 1)
+            if (bags != null && bags.Count == 1)
             {
-                return bag.First();
+                return bags.First();
             }
 
             return null;
@@ -660,7 +660,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                     bags = this.Where(x => x.HasTrackingDetails && x.IsLastTrackingForActivity(new BagFilter { TrackingActivity = BagTrackingActivity.Sorted, SubLocation = bagContainer.Number })).ToObjectList<Bag, Bags>();
                 }
             }
-            else if (bagContainer.Number.Equals("*** NOT SORTED ***"))
+            else if (bagContainer.Number.Equals(BagTracking.UNASSIGNED_SORTATION_LOCATION))
             {
                 // This is the "not sorted" placeholder container. It excludes deleted bags, and
                 // excludes gate-check bags unless includeGateCheckBags is set.
@@ -682,7 +682,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             }
             else
             {
-                if (aircraftLoad.Hold.Equals("*** LOADED ***"))
+                if (aircraftLoad.Hold.Equals(BagTracking.LOADED_LOADING_LOCATION))
                 {
                     filteredBags = GetBagsWithTrackingStatus(new BagFilter { TrackingStatus = BagTrackingStatus.Loaded });
                 }
@@ -690,11 +690,11 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 // This is a separate if rather than an else-if, but the hold strings are distinct,
                 // so at most one of the branches can assign a result. Any other placeholder
                 // returns null.
-                if (aircraftLoad.Hold.Equals("*** NOT LOADED ***"))
+                if (aircraftLoad.Hold.Equals(BagTracking.UNASSIGNED_LOADING_LOCATION))
                 {
                     filteredBags = this.Where(x => x.IsDeleted == false && x.HasTrackingDetails && x.HasTrackingStatus(new BagFilter { TrackingStatus = BagTrackingStatus.NotLoaded })).ToObjectList<Bag, Bags>();
                 }
-                else if (aircraftLoad.Hold.Equals("*** OFFLOADED ***"))
+                else if (aircraftLoad.Hold.Equals(BagTracking.OFFLOADED_LOADING_LOCATION))
                 {
                     filteredBags = GetBagsWithTrackingStatus(new BagFilter { TrackingStatus = BagTrackingStatus.Offloaded }).ToObjectList<Bag, Bags>();
                 }

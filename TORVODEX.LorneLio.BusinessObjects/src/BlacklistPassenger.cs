@@ -97,7 +97,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
         {
             // The date must fall strictly before today and strictly after the same day 120 years
             // ago. A missing date of birth is invalid.
-            return _dob.HasValue && _dob.Value < DateTime.Today && _dob.Value > DateTime.Today.AddYears(-120);
+            return _dob.HasValue && _dob.Value < DateTime.Today && _dob.Value > DateTime.Today.AddYears(Shared.Constants.DateOfBirthOffset);
         }
 
         public bool IsValidGender()

@@ -59,7 +59,6 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		private Int32 _endBagTagNo;
 		private Int32 _nextBagTagNo;
 		private String _bcbpEncryptionCertificate;
-		//special case: AIRLINE-3099
 		private Notifications _notifications; //for storing notifications settings
 		private Settings _settings; //for storing other settings
 
@@ -104,7 +103,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			_nextBagTagNo = 1;
 			_bcbpEncryptionCertificate = String.Empty;
 
-			//special case AIRLINE-3099: initialize to null so it will populate
+			//initialize to null so it will populate
 			_notifications = null;
 
 			//default settings (will be overwritten by persisted settings)
@@ -308,7 +307,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		}
 
 		/// <summary>
-		/// Iitial startup logic (AIRLINE-1215) will automatically set Code to IATA and set related settings
+		/// Iitial startup logic will automatically set Code to IATA and set related settings
 		/// </summary>
 		public Boolean IsActiveIATA
 		{
@@ -1452,7 +1451,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		}
 
 		/// <summary>
-		/// Determines if we should print the DOCSOK symbol when a passenger is verified. (AIRLINE-2784)
+		/// Determines if we should print the DOCSOK symbol when a passenger is verified.
 		/// </summary>
 		[AuditTrailAttribute]
 		public Boolean PrintDocsOkForVerifiedPassengersOnBP
@@ -1463,7 +1462,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
 		/// <summary>
 		/// Determines if we should print the return connecting flight number, times and seat on the boarding pass.
-		/// The flight will only be printed if a series of conditions are met.  See AIRLINE-2084 for details.
+		/// The flight will only be printed if a series of conditions are met.
 		/// </summary>
 		[AuditTrailAttribute]
 		public Boolean PrintReturnConnectingFlightBP
@@ -1485,7 +1484,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		/// <summary>
 		/// Determines if we should be able to allow the printing of a bag tag 
 		/// before a passenger checks in. The flight will only be printed if a series 
-		/// of conditions are met. See AIRLINE-2084 for details.
+		/// of conditions are met.
 		/// </summary>
         [AuditTrailAttribute]
 		public Boolean IsPrintingBagTagWithoutCheckInAllowed
@@ -1557,7 +1556,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
 		/// <summary>
 		/// Determines if we should print the return US-Cuba flight number, times and seat on the boarding pass.
-		/// The flight will only be printed if a series of conditions are met.  See AIRLINE-2084 for details.
+		/// The flight will only be printed if a series of conditions are met.
 		/// </summary>
 		[AuditTrailAttribute]
 		public Boolean PrintReturnUsaCubaFlightBP
@@ -2998,7 +2997,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		}
 		#endregion
 
-		#region Backend Services (AIRLINE-3132)
+		#region Backend Services
 		/// <summary>
 		/// Comma delimitted list of IDs specified by a table that defines what outbound backend services
 		/// we are connecting to (first item).
@@ -3097,10 +3096,10 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			if (gender.Equals("F", StringComparison.OrdinalIgnoreCase))
 			{
 				// Only Kgs selects the kilogram figure; every other WeightUnit value gets pounds.
-				return (weightUnits == WeightUnit.Kgs ? DefaultAverageAdultFemaleWeightKgs : (Int16)DefaultAverageAdultFemaleWeightLbs);
+				return (weightUnits == WeightUnit.Kgs ? DefaultAverageAdultFemaleWeightKgs : DefaultAverageAdultFemaleWeightLbs);
 			}
 
-			return (weightUnits == WeightUnit.Kgs ? DefaultAverageAdultMaleWeightKgs : (Int16)DefaultAverageAdultMaleWeightLbs);
+			return (weightUnits == WeightUnit.Kgs ? DefaultAverageAdultMaleWeightKgs : DefaultAverageAdultMaleWeightLbs);
 		}
 
 		/// <summary>

@@ -96,7 +96,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 				(filter.MiddleName == null || filter.MiddleName.Equals(x.MiddleName, StringComparison.OrdinalIgnoreCase)) &&
 				(!filter.DOB.HasValue || !x.DOB.HasValue || filter.DOB.Value.Date.Equals(x.DOB)) &&
 				(filter.Gender == null || filter.Gender.Equals(x.Gender, StringComparison.OrdinalIgnoreCase)) &&
-				(!filter.GenderType.HasValue || (!String.IsNullOrEmpty(x.Gender) && ((filter.GenderType.Equals(GenderType.Female) && "F".Contains(x.Gender, StringComparison.OrdinalIgnoreCase)) || (!filter.GenderType.Equals(GenderType.Female) && "M,U,X".Contains(x.Gender, StringComparison.OrdinalIgnoreCase))))) &&
+				(!filter.GenderType.HasValue || (!String.IsNullOrEmpty(x.Gender) && ((filter.GenderType.Equals(GenderType.Female) && Constants.FemaleGenderDesignators.Contains(x.Gender, StringComparison.OrdinalIgnoreCase)) || (!filter.GenderType.Equals(GenderType.Female) && Constants.MaleGenderDesignators.Contains(x.Gender, StringComparison.OrdinalIgnoreCase))))) &&
 				(filter.CrewMemberOrigin == null || filter.CrewMemberOrigin.Equals(x.Origin, StringComparison.OrdinalIgnoreCase)) &&
 				(filter.CrewMemberDestination == null || filter.CrewMemberDestination.Equals(x.Destination, StringComparison.OrdinalIgnoreCase)) &&
 				(!filter.ApisComplete.HasValue || filter.ApisComplete.Equals(x.ApisComplete)) &&

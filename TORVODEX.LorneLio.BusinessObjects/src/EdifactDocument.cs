@@ -261,7 +261,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             var regMatch = regPaxlstFlightItinerary.Match(edifact);
             if (regMatch.Success)
             {
-                string ffCarrierCode = string.Empty;
+                string strCarrierCode = string.Empty;
                 string strFlightNo = string.Empty;
                 string strSTDDate = string.Empty;
                 string strSTDTime = string.Empty;
@@ -270,7 +270,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 string strOriginIATA = string.Empty;
                 string strDestinationIATA = string.Empty;
 
-                ffCarrierCode = regMatch.Groups["CarrierCode"].ToString();
+                strCarrierCode = regMatch.Groups["CarrierCode"].ToString();
                 strFlightNo = regMatch.Groups["FlightNo"].ToString();
                 strSTDDate = regMatch.Groups["STDDate"].ToString();
                 strSTDTime = regMatch.Groups["STDTime"].ToString();
@@ -282,18 +282,18 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 flightItinerary = new FlightItinerary();
 
                 // The DCS flight number may not always have a CarrierCode separated by '+' character, so must be determined via RegEx
-                if (string.IsNullOrEmpty(ffCarrierCode))
+                if (string.IsNullOrEmpty(strCarrierCode))
                 {
                     // Item1 of ParseFullFlightNo is taken as the carrier when the TDT segment has
                     // no "+++" carrier element.
-                    ffCarrierCode = FlightSegment.ParseFullFlightNo(strFlightNo).Item1;
+                    strCarrierCode = FlightSegment.ParseFullFlightNo(strFlightNo).Item1;
                 }
 
-                flightItinerary.CarrierCode = ffCarrierCode;
+                flightItinerary.CarrierCode = strCarrierCode;
                 // Every occurrence of the carrier text is removed from the flight number. "BA123"
                 // with carrier "BA" leaves "123". A flight number that does not contain the
                 // carrier is kept whole.
-                flightItinerary.FlightNo = strFlightNo.Replace(ffCarrierCode, string.Empty);
+                flightItinerary.FlightNo = strFlightNo.Replace(strCarrierCode, string.Empty);
                 // Each date and time pair is combined from its six-digit and four-digit groups,
                 // for example "240315" and "1430".
                 flightItinerary.ScheduledDepartureTime = Formatting.ParseEdifactDateTime(strSTDDate, strSTDTime);

@@ -651,14 +651,14 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
                 if (!this.IsOnTimeDeparture)
                 {
-                    departureStatusColor = ColorTranslator.FromHtml("#f57d00");
+                    departureStatusColor = ColorTranslator.FromHtml(Constants.WarningColor);
                 }
 
                 // Applied after the delay colour so cancellation takes precedence, matching
                 // DepartureStatus.
                 if (this.IsCancelled)
                 {
-                    departureStatusColor = ColorTranslator.FromHtml("#cd4141");
+                    departureStatusColor = ColorTranslator.FromHtml(Constants.ErrorColor);
                 }
 
                 return departureStatusColor;
@@ -697,14 +697,13 @@ namespace TORVODEX.LorneLio.BusinessObjects
                     {
                         try
                         {
-                            var takeoffTimeUtc = this.DestinationAirport.ConvertLocalTimeToUtc(this.TouchDownTime.Value);
-                            var touchdownUtc = this.OriginAirport.ConvertLocalTimeToUtc(this.TakeOffTime.Value);
+                            var touchdownTimeUtc = this.DestinationAirport.ConvertLocalTimeToUtc(this.TouchDownTime.Value);
+                            var takeoffTimeUtc = this.OriginAirport.ConvertLocalTimeToUtc(this.TakeOffTime.Value);
 
                             // Touchdown is converted with the destination zone and takeoff with
                             // the origin zone, so the difference is true elapsed time across
-                            // zones. The local variable names are swapped relative to what they
-                            // hold: the first is touchdown in UTC, the second is takeoff in UTC.
-                            calculatedFlightTime = takeoffTimeUtc.Value.Subtract(touchdownUtc.Value);
+                            // zones.
+                            calculatedFlightTime = touchdownTimeUtc.Value.Subtract(takeoffTimeUtc.Value);
                         }
                         catch (ArgumentException)
                         {
@@ -714,13 +713,13 @@ namespace TORVODEX.LorneLio.BusinessObjects
                     else
                     {
                         // Calculate estimated flight time when no time zone information is available
-                        var takeoffTimeUtc = this.TouchDownTime.Value;
+                        var touchdownTime = this.TouchDownTime.Value;
                         // Without zone data both times are subtracted as wall-clock values, so a
                         // flight crossing zones yields local difference, e.g. takeoff 10:00 and
                         // touchdown 12:00 give 2:00 regardless of offset.
-                        var touchdownUtc = this.TakeOffTime.Value;
+                        var takeoffTime = this.TakeOffTime.Value;
 
-                        calculatedFlightTime = takeoffTimeUtc.Subtract(touchdownUtc);
+                        calculatedFlightTime = touchdownTime.Subtract(takeoffTime);
                     }
                 }
 

@@ -203,7 +203,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		/// </summary>
 		public FlightConnectionType GetConnectionType(FlightSegment connectingFlight)
 		{
-			if((object)connectingFlight == null)
+			if(connectingFlight == null)
 			{
 				return FlightConnectionType.None;
 			}

@@ -213,18 +213,18 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		}
 		public int GetBoardingTimeDefaultMinutes()
 		{
-			short val = 30;
+			short boardingTimeMinutes = 30;
 			if (_carrier != null && IsDomesticFlightRouting.HasValue)
 			{
 				// The carrier's setting replaces the 30-minute default only when both the carrier
 				// and the routing type are known. A false routing value selects the international
 				// setting.
-				val = ((!IsDomesticFlightRouting.Value) ? _carrier.DefaultInternationalBoardingTime : _carrier.DefaultDomesticBoardingTime);
+				boardingTimeMinutes = ((!IsDomesticFlightRouting.Value) ? _carrier.DefaultInternationalBoardingTime : _carrier.DefaultDomesticBoardingTime);
 			}
 			// The minutes are returned negated so callers can add them to a departure time as an
 			// offset. With no carrier or unknown routing the default of 30 gives -30, so a 10:00
 			// departure yields 09:30.
-			return val * -1;
+			return boardingTimeMinutes * -1;
 		}
 		/// <summary>
 		/// Signing the exceptions report overwrites any earlier signer and time with the current
@@ -275,9 +275,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
 					// status, and an empty manifest gives false without reading the rules.
 					if (Passengers.GetPassengersCount(PassengerManifestFilter.AllPassengers) > 0)
 					{
-						foreach (PassengerSecurityRule item in PassengerSecurityRules.CombinedSecurityRule)
+						foreach (PassengerSecurityRule passengerSecurityRule in PassengerSecurityRules.CombinedSecurityRule)
 						{
-							if (item.IsBatchSubmissionRequired && Passengers.HasNotInteractiveVetPassengersByCountry(item.CountryEntity))
+							if (passengerSecurityRule.IsBatchSubmissionRequired && Passengers.HasNotInteractiveVetPassengersByCountry(passengerSecurityRule.CountryEntity))
 							{
 								result = true;
 								break;
@@ -290,9 +290,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			{
 				if (Crew.HasCrewMembers(CrewManifestFilter.AllCrew))
 				{
-					foreach (CrewMemberSecurityRule item2 in CrewMemberSecurityRules.CombinedSecurityRule)
+					foreach (CrewMemberSecurityRule crewMemberSecurityRule in CrewMemberSecurityRules.CombinedSecurityRule)
 					{
-						if (item2.IsBatchSubmissionRequired && Crew.HasNotInteractiveVetCrewMembersForCountry(item2.CountryEntity))
+						if (crewMemberSecurityRule.IsBatchSubmissionRequired && Crew.HasNotInteractiveVetCrewMembersForCountry(crewMemberSecurityRule.CountryEntity))
 						{
 							result = true;
 							break;
@@ -363,10 +363,10 @@ namespace TORVODEX.LorneLio.BusinessObjects
 				}
 				else
 				{
-					WatchlistVetMode watchlistVetModeRequirement2 = CrewMemberSecurityRules.CombinedSecurityRule.WatchlistVetModeRequirement;
+					WatchlistVetMode watchlistVetModeRequirement = CrewMemberSecurityRules.CombinedSecurityRule.WatchlistVetModeRequirement;
 					// Auto-switch mode counts as interactive only while some crew rule country is
 					// in an interactive comms outage.
-					result = watchlistVetModeRequirement2 == WatchlistVetMode.Interactive || (watchlistVetModeRequirement2 == WatchlistVetMode.Outage && HasSecurityRulesInInteractiveOutageMode(FlightPersonnelType.Crew));
+					result = watchlistVetModeRequirement == WatchlistVetMode.Interactive || (watchlistVetModeRequirement == WatchlistVetMode.Outage && HasSecurityRulesInInteractiveOutageMode(FlightPersonnelType.Crew));
 				}
 			}
 			return result;
@@ -385,10 +385,10 @@ namespace TORVODEX.LorneLio.BusinessObjects
 					// The vet mode is read from the rule for one country, and the outage is
 					// checked for that same country rather than across all rule countries. An
 					// unknown country gives false.
-					PassengerSecurityRule securityRuleByCountryEntity = PassengerSecurityRules.GetSecurityRuleByCountryEntity(countryEntity);
-					if (securityRuleByCountryEntity != null)
+					PassengerSecurityRule passengerSecurityRule = PassengerSecurityRules.GetSecurityRuleByCountryEntity(countryEntity);
+					if (passengerSecurityRule != null)
 					{
-						result = (securityRuleByCountryEntity.WatchlistVetMode == WatchlistVetMode.Interactive || (securityRuleByCountryEntity.WatchlistVetMode == WatchlistVetMode.Outage && ContextHelper.DatabaseSettings.HasInteractiveCommsOutageForCountry(countryEntity)));
+						result = (passengerSecurityRule.WatchlistVetMode == WatchlistVetMode.Interactive || (passengerSecurityRule.WatchlistVetMode == WatchlistVetMode.Outage && ContextHelper.DatabaseSettings.HasInteractiveCommsOutageForCountry(countryEntity)));
 					}
 					else
 					{
@@ -407,10 +407,10 @@ namespace TORVODEX.LorneLio.BusinessObjects
 					// Crew rules follow the same lookup as passenger rules: a missing rule for the
 					// country gives false, and auto-switch counts only during that country's
 					// outage.
-					CrewMemberSecurityRule securityRuleByCountryEntity2 = CrewMemberSecurityRules.GetSecurityRuleByCountryEntity(countryEntity);
-					if (securityRuleByCountryEntity2 != null)
+					CrewMemberSecurityRule crewMemberSecurityRule = CrewMemberSecurityRules.GetSecurityRuleByCountryEntity(countryEntity);
+					if (crewMemberSecurityRule != null)
 					{
-						result = (securityRuleByCountryEntity2.WatchlistVetMode == WatchlistVetMode.Interactive || (securityRuleByCountryEntity2.WatchlistVetMode == WatchlistVetMode.Outage && ContextHelper.DatabaseSettings.HasInteractiveCommsOutageForCountry(countryEntity)));
+						result = (crewMemberSecurityRule.WatchlistVetMode == WatchlistVetMode.Interactive || (crewMemberSecurityRule.WatchlistVetMode == WatchlistVetMode.Outage && ContextHelper.DatabaseSettings.HasInteractiveCommsOutageForCountry(countryEntity)));
 					}
 					else
 					{

@@ -818,7 +818,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                 return FlightType.Cargo;
             }
-            else if ("O".Contains(serviceType))
+            else if (ICE_FLIGHT_SERVICE_TYPES.Contains(serviceType))
             {
                 return FlightType.Other;
             }

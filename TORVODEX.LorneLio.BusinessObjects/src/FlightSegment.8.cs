@@ -65,7 +65,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             // gives 3 days, so i runs 0..2. If endDate is before startDate, Days is zero or
             // negative and the schedule is empty. Days truncates, so time-of-day parts can drop
             // the last day.
-            intervalDifference = (TimeSpan)(endDate.AddDays(1) - startDate);
+            intervalDifference = endDate.AddDays(1) - startDate;
 
             for (int i = 0; i < intervalDifference.Days; i++)
             {

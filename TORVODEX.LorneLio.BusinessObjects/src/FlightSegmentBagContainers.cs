@@ -65,7 +65,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		/// </summary>
 		public void SetFlightSegment(FlightSegment flightSegment)
 		{
-			foreach (var bag in this) { bag.FlightSegment = flightSegment; }
+			foreach (var bagContainer in this) { bagContainer.FlightSegment = flightSegment; }
 		}
 	}
 }

@@ -29,9 +29,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             _id = Guid.Empty;
             _localizationID = Guid.Empty;
             _localization = null;
-            // Zero is the enum's default value; nothing here checks that it names a defined
-            // member.
-            _applicationType = 0;
+            _applicationType = ApplicationType.NotSet;
             _carrier = String.Empty;
             _localeID = Guid.Empty;
             _locale = null;

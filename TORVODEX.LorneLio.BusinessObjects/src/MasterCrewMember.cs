@@ -69,7 +69,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             _carrierCode        = String.Empty;
             _externalID         = String.Empty;
             _badgeNo            = String.Empty;
-            _statusOnBoard      = 0;
+            _statusOnBoard      = CrewStatusOnBoard.NotSet;
             _lastName           = String.Empty;
             _firstName          = String.Empty;
             _middleName         = String.Empty;
@@ -89,7 +89,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             _email              = String.Empty;
             _notes              = String.Empty;
             _isActive           = true;
-            _fileStatus         = 0;
+            _fileStatus         = MasterCrewMemberSyncStatus.NotSet;
             _fileTimestamp      = null;
             _hasApiInfoChanged  = false;
 
@@ -201,7 +201,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                 // Zero means no status is set, so the code is blank instead of the enum's name for
                 // zero.
-                if (this.StatusOnBoard == 0)
+                if (this.StatusOnBoard == CrewStatusOnBoard.NotSet)
                 {
                     return String.Empty;
                 }

@@ -1486,8 +1486,8 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			{
 				// The first and middle names are joined first so an empty middle name leaves no
 				// double space. For example "JOHN", "", "SMITH" gives "JOHN / SMITH".
-				var s = string.Format("{0} {1}", FirstName, MiddleName).Trim();
-				return string.Format("{0} / {1}", s, LastName).Trim();
+				var firstAndMiddleName = string.Format("{0} {1}", FirstName, MiddleName).Trim();
+				return string.Format("{0} / {1}", firstAndMiddleName, LastName).Trim();
 			}
 		}
 
@@ -6028,11 +6028,11 @@ namespace TORVODEX.LorneLio.BusinessObjects
 		public bool IsFlightVoucherVoid(FlightSegmentVoucher flightVoucher)
 		{
 			bool isFlightVoucherVoid = false;
-			PassengerVoucher parPassengerVoucher = flightVoucher.PassengerVouchers.FirstOrDefault(x => x.PassengerID == this._id);
+			PassengerVoucher passengerVoucher = flightVoucher.PassengerVouchers.FirstOrDefault(x => x.PassengerID == this._id);
 
-			if (parPassengerVoucher != null)
+			if (passengerVoucher != null)
 			{
-				isFlightVoucherVoid = parPassengerVoucher.IsVoid;
+				isFlightVoucherVoid = passengerVoucher.IsVoid;
 			}
 
 			return isFlightVoucherVoid;

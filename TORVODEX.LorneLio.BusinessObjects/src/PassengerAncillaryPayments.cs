@@ -57,9 +57,9 @@ namespace TORVODEX.LorneLio.BusinessObjects
         public PassengerAncillaryTaxes GetPassengerAncillaryTaxes()
         {
             PassengerAncillaryTaxes tmpList = new PassengerAncillaryTaxes();
-            foreach (PassengerAncillaryPayment inv in this)
+            foreach (PassengerAncillaryPayment payment in this)
             {
-                tmpList.AddRange(inv.PassengerAncillaryTaxes);
+                tmpList.AddRange(payment.PassengerAncillaryTaxes);
             }
             return tmpList;
         }

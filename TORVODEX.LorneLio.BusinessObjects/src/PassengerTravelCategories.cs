@@ -51,11 +51,11 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// <returns></returns>
         public Guid GetPassengerTravelCategoryIDByCode(string code)
         {
-            PassengerTravelCategory selectedJob = this.GetPassengerTravelCategoryByCode(code);
+            PassengerTravelCategory travelCategory = this.GetPassengerTravelCategoryByCode(code);
 
             // Guid.Empty stands for "not found", which is the same value a new, unsaved category
             // has as its ID.
-            return selectedJob == null ? Guid.Empty : selectedJob.ID;
+            return travelCategory == null ? Guid.Empty : travelCategory.ID;
         }
 
         /// <summary>

@@ -846,14 +846,14 @@ namespace TORVODEX.LorneLio.BusinessObjects
             // Covers bags of on-board passengers that are still awaiting loading or were
             // offloaded. Deleted bags are dropped first. Union removes bags that appear in both
             // sets.
-            var t = this.Where(x => x.IsOnBoard && x.HasBags).SelectMany(x => x.Bags).ToObjectList<Bag, Bags>().Where(x => x.IsDeleted == false).ToObjectList<Bag, Bags>();
+            var onBoardBags = this.Where(x => x.IsOnBoard && x.HasBags).SelectMany(x => x.Bags).ToObjectList<Bag, Bags>().Where(x => x.IsDeleted == false).ToObjectList<Bag, Bags>();
 
-            prepBags = t.GetBagsWithTrackingStatus(new BagFilter
+            prepBags = onBoardBags.GetBagsWithTrackingStatus(new BagFilter
             {
                 TrackingStatus = BagTrackingStatus.AwaitingLoading
             });
 
-            lastLoadedBags = t.GetBagsWithTrackingStatus(new BagFilter
+            lastLoadedBags = onBoardBags.GetBagsWithTrackingStatus(new BagFilter
             {
                 TrackingStatus = BagTrackingStatus.Offloaded
             });

@@ -26,10 +26,10 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 foreach (var watchlist in this)
                 {
                     bool addWatchlist = false;
-                    foreach (var County in WatchlistFilter.Countries)
+                    foreach (var countryCode in WatchlistFilter.Countries)
                     {
                         // The country comparison is exact and case-sensitive.
-                        if(County == watchlist.CountryCode)
+                        if(countryCode == watchlist.CountryCode)
                         {
                             addWatchlist = true;
                         }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using TORVODEX.LorneLio.Enums;
+using TORVODEX.Shared;
 using TORVODEX.Shared.BOs;
 using TORVODEX.Shared.Enums;
 using TORVODEX.Shared.Helpers;
@@ -171,7 +172,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
             if (this._dob.HasValue)
             {
-                isValid = this._dob.HasValue && this._dob.Value < DateTime.Today && this._dob.Value > DateTime.Today.AddYears(-120);
+                isValid = this._dob.HasValue && this._dob.Value < DateTime.Today && this._dob.Value > DateTime.Today.AddYears(Constants.DateOfBirthOffset);
             }
 
             return isValid;

@@ -39,36 +39,36 @@ namespace TORVODEX.LorneLio.BusinessObjects.BriroRel
         public XmlSerializer GetOutboundSerializer()
         {
             XmlElementAttribute xmlElementAttribute = null;
-            XmlAttributes xmbAttribute = null;
+            XmlAttributes xmlAttributes = null;
             // One override set collects all renames. Each XmlAttributes instance is bound to a
             // single type and member pair, so a new one is made for every rename.
             XmlAttributeOverrides xmlOverride = new XmlAttributeOverrides();
 
             xmlElementAttribute = new XmlElementAttribute();
             xmlElementAttribute.ElementName = "OutboundItinerary";
-            xmbAttribute = new XmlAttributes();
-            xmbAttribute.XmlElements.Add(xmlElementAttribute);
+            xmlAttributes = new XmlAttributes();
+            xmlAttributes.XmlElements.Add(xmlElementAttribute);
             // The member name strings must match the property names on Itinerary and FlightDetail
             // exactly. A renamed property makes its override stop applying.
-            xmlOverride.Add(typeof(Itinerary), "FlightInfo", xmbAttribute);
+            xmlOverride.Add(typeof(Itinerary), "FlightInfo", xmlAttributes);
 
             xmlElementAttribute = new XmlElementAttribute();
             xmlElementAttribute.ElementName = "OutboundDepartureLocation";
-            xmbAttribute = new XmlAttributes();
-            xmbAttribute.XmlElements.Add(xmlElementAttribute);
-            xmlOverride.Add(typeof(FlightDetail), "OriginAirport", xmbAttribute);
+            xmlAttributes = new XmlAttributes();
+            xmlAttributes.XmlElements.Add(xmlElementAttribute);
+            xmlOverride.Add(typeof(FlightDetail), "OriginAirport", xmlAttributes);
 
             xmlElementAttribute = new XmlElementAttribute();
             xmlElementAttribute.ElementName = "OutboundCompleteItinerary";
-            xmbAttribute = new XmlAttributes();
-            xmbAttribute.XmlElements.Add(xmlElementAttribute);
-            xmlOverride.Add(typeof(FlightDetail), "CompleteItinerary", xmbAttribute);
+            xmlAttributes = new XmlAttributes();
+            xmlAttributes.XmlElements.Add(xmlElementAttribute);
+            xmlOverride.Add(typeof(FlightDetail), "CompleteItinerary", xmlAttributes);
 
             xmlElementAttribute = new XmlElementAttribute();
             xmlElementAttribute.ElementName = "OutboundArrivalLocation";
-            xmbAttribute = new XmlAttributes();
-            xmbAttribute.XmlElements.Add(xmlElementAttribute);
-            xmlOverride.Add(typeof(FlightDetail), "DestinationAirport", xmbAttribute);
+            xmlAttributes = new XmlAttributes();
+            xmlAttributes.XmlElements.Add(xmlElementAttribute);
+            xmlOverride.Add(typeof(FlightDetail), "DestinationAirport", xmlAttributes);
 
             // A serializer built with overrides is not cached by XmlSerializer, so it is built
             // once here and kept for reuse.

@@ -21,9 +21,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT
         /// </summary>
         public virtual bool IsValid()
         {
-            bool result = true;
-
-            return result;
+            return true;
         }
 
         [NotMapped()]

@@ -84,9 +84,9 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
 
         public bool IsValidPaxlstGatePassRecord(PaxlstRequest paxlstRequest)
         {
-            // Despite its name, true means the record passed. Every check runs even after one
-            // fails, so all problems are reported together.
-            bool inValidated = true;
+            // True means the record passed. Every check runs even after one fails, so all
+            // problems are reported together.
+            bool isValid = true;
 
             // Errors from an earlier run are dropped, so the list reflects only the latest
             // validation.
@@ -95,13 +95,13 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
             if (!Regex.IsMatch(Type, REGEX_Type))
             {
                 _validationErrors.Add("Invalid Passenger Type format");
-                inValidated = false;
+                isValid = false;
             }
 
             if (!Regex.IsMatch(UID, REGEX_UID))
             {
                 _validationErrors.Add("Invalid Unique Identifier format");
-                inValidated = false;
+                isValid = false;
             }
 
             if (paxlstRequest.PassengerSecurityRule != null)
@@ -111,12 +111,12 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
                 if ((paxlstRequest.IsPreVet ? paxlstRequest.PassengerSecurityRule.IsBatchPnrRequired.IsTrueNullableBool() : paxlstRequest.PassengerSecurityRule.IsCheckInPnrRequired.IsTrueNullableBool()) && string.IsNullOrEmpty(PNR))
                 {
                     _validationErrors.Add("Missing Record Locator / PNR");
-                    inValidated = false;
+                    isValid = false;
                 }
                 else if (!Regex.IsMatch(PNR, REGEX_PNR))
                 {
                     _validationErrors.Add("Invalid Record Locator / PNR format");
-                    inValidated = false;
+                    isValid = false;
                 }
             }
             else
@@ -124,26 +124,26 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
                 if (!Regex.IsMatch(PNR, REGEX_PNR))
                 {
                     _validationErrors.Add("Invalid Record Locator / PNR format");
-                    inValidated = false;
+                    isValid = false;
                 }
             }
             
             if (!Regex.IsMatch(LastName, REGEX_LastName))
             {
                 _validationErrors.Add("Invalid Last Name format");
-                inValidated = false;
+                isValid = false;
             }
 
             if (!Regex.IsMatch(FirstName, REGEX_FirstName))
             {
                 _validationErrors.Add("Invalid First Name format");
-                inValidated = false;
+                isValid = false;
             }
 
             if (!Regex.IsMatch(MiddleName, REGEX_MiddleName))
             {
                 _validationErrors.Add("Invalid Middle Name format");
-                inValidated = false;
+                isValid = false;
             }
 
             if (paxlstRequest.PassengerSecurityRule != null)
@@ -155,7 +155,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
                     if (Formatting.ParseDate(DOB, DateTimeline.date_any, DateType.any).HasValue == false)
                     {
                         _validationErrors.Add("Invalid Date of Birth format");
-                        inValidated = false;
+                        isValid = false;
                     }
                 }
             }
@@ -167,7 +167,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
                 if ((paxlstRequest.IsPreVet ? paxlstRequest.PassengerSecurityRule.IsBatchGenderRequired.IsTrueNullableBool() : paxlstRequest.PassengerSecurityRule.IsCheckInGenderRequired.IsTrueNullableBool()) && !Regex.IsMatch(Gender, REGEX_Gender))
                 {
                     _validationErrors.Add("Invalid Gender");
-                    inValidated = false;
+                    isValid = false;
                 }
             }
 
@@ -186,19 +186,19 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
                             if (!td.IsValidPaxlstTravelDocRecord(true))
                             {
                                 _validationErrors.AddRange(td.GetValidationErrorsList());
-                                inValidated = false;
+                                isValid = false;
                             }
                         }
                     }
                     else
                     {
                         _validationErrors.Add("Missing Travel Document Details");
-                        inValidated = false;
+                        isValid = false;
                     }
                 }
             }
 
-            return inValidated;
+            return isValid;
         }
 
         [XmlElement(ElementName = "Type")]

@@ -210,9 +210,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PNR
                 // in practice only spaces split the stored value.
                 char[] delimiterChars = { ' ', ',', ';', ':' };
 
-                string[] FormOfPaymentTypeArray = _paymentType.Split(delimiterChars);
-
-                return FormOfPaymentTypeArray;
+                return _paymentType.Split(delimiterChars);
             }
         }
 
