@@ -3,8 +3,7 @@ using System.Runtime.Serialization;
 
 namespace TORVODEX.LorneLio.Filters {
 	/// <summary>
-	/// The file is named LogFilter, but the class and its contract name are AppLogFilter. Clients
-	/// see the contract name.
+	/// The class and its contract name are both AppLogFilter. Clients see the contract name.
 	/// </summary>
 	[DataContract(Name = "AppLogFilter")]
 	public class AppLogFilter {

@@ -146,8 +146,8 @@ namespace TORVODEX.LorneLio.InternalServiceClients.SOAP
             LuggageLogisticsServiceReply luggageLogisticsResponse = null;
             int verificationState = 0;
 
-            // Cleared and NotCleared both map to state 1, meaning a verdict has been given.
-            // SentForScreening maps to 2. Any other status is sent as 0 (unknown), not rejected.
+            // Denied and Regular both map to state 1, meaning a verdict has been given.
+            // Secondary maps to 2. Any other status is sent as 0 (unknown), not rejected.
             if ((request.Passenger.ScreeningStatus == PassengerScreenStatus.Denied) ||
                 (request.Passenger.ScreeningStatus == PassengerScreenStatus.Regular))
             {
@@ -184,9 +184,10 @@ namespace TORVODEX.LorneLio.InternalServiceClients.SOAP
 
             Logger.Log(LoggerLevel.Debug, string.Format("Translating a response (code: {0}) from Luggage Luggage Logistics messaging interface.", response.ResponseCode));
 
-            // A missing or non-numeric code falls through ToNullSafeInt to the default branch,
-            // giving Failed with no fixed message. Codes 5 and 6 both map to DataNotFound and
-            // differ only in the message text.
+            // A missing or non-numeric code becomes 0 through ToNullSafeInt and so reads as
+            // Success. Any other unlisted code falls to the default branch, giving GenericError
+            // with no fixed message. Codes 5 and 6 both map to ObjectNotFoundError and differ only
+            // in the message text.
             switch (response.ResponseCode.ToNullSafeInt())
             {
                 case 0:           // Success

@@ -55,7 +55,7 @@ namespace TORVODEX.LorneLio.Mobile.Shared.Helpers
                 else if (dataSource.GetType().GetProperty(dataMember).PropertyType == typeof(FlightStatus) ||
                          dataSource.GetType().GetProperty(dataMember).PropertyType == typeof(FlightStatus?))
                 {
-                    FlightStatus status = (FlightStatus)(-1);
+                    FlightStatus status = FlightStatus.NotSet;
                     Enum.TryParse(value, out status);
 
                     // A nullable target still receives a non-null value, never null.
