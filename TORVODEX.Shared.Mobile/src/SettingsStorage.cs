@@ -28,7 +28,7 @@ namespace TORVODEX.Shared.Mobile
         static readonly bool GRABBA_ENABLED_DEFAULT = false;
 
         const string BOARDING_PASS_BT_KEY = "boardingpassbp_key";
-        static readonly bool BoardingPassBluetoothValue = false;
+        static readonly bool BOARDING_PASS_BT_DEFAULT = false;
 
         const string BOARDING_PASS_IP_KEY = "boardingpassip_key";
         static readonly string BOARDING_PASS_IP_DEFAULT = string.Empty;
@@ -114,7 +114,7 @@ namespace TORVODEX.Shared.Mobile
 
         public static bool BoardingPassBluetooth
         {
-            get => AppSettings.GetValueOrDefault(BOARDING_PASS_BT_KEY, BoardingPassBluetoothValue);
+            get => AppSettings.GetValueOrDefault(BOARDING_PASS_BT_KEY, BOARDING_PASS_BT_DEFAULT);
             set => AppSettings.AddOrUpdateValue(BOARDING_PASS_BT_KEY, value);
         }
 
@@ -168,7 +168,7 @@ namespace TORVODEX.Shared.Mobile
 
         public static string BrsAirportIATA
         {
-            get => AppSettings.GetValueOrDefault(BRS_AIRPORT_IATA_KEY, QUICK_ACTION_DEFAULT);
+            get => AppSettings.GetValueOrDefault(BRS_AIRPORT_IATA_KEY, BRS_AIRPORT_IATA_DEFAULT);
             set => AppSettings.AddOrUpdateValue(BRS_AIRPORT_IATA_KEY, value);
         }
 

@@ -44,7 +44,7 @@ namespace Android.Views
 
         public Context Context { get; }
 
-        internal int Id { get; set; } = -1;
+        internal int Id { get; set; } = AppResources.View_NoId;
 
         public ViewStates Visibility
         {

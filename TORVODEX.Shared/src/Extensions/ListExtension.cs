@@ -177,7 +177,7 @@ namespace TORVODEX.Shared.Extensions
         /// </summary>
         public static T ToList<T>(this string input, char[] separators = null)
         {
-            T result = (T)Activator.CreateInstance<T>();
+            T result = Activator.CreateInstance<T>();
             Type innerType = typeof(T).GetGenericArguments().FirstOrDefault();
             MethodInfo addMethod = typeof(T).GetMethod("Add");
             if (!string.IsNullOrEmpty(input))

@@ -172,7 +172,7 @@ namespace AndroidHost
 
         string Describe(View view)
         {
-            string idName = view.Id != -1 ? Res.IdName(view.Id) : null;
+            string idName = view.Id != AppResources.View_NoId ? Res.IdName(view.Id) : null;
             var parts = new List<string>();
             switch (view)
             {
