@@ -338,6 +338,14 @@ namespace TORVODEX.LorneLio.InternalServiceClients.REST
             return clients[httpKey];
         }
 
+        /// <summary>
+        /// A value for a query string: escaped, and null sent as empty.
+        /// </summary>
+        protected static string EscapeQueryValue(string value)
+        {
+            return Uri.EscapeDataString(value ?? string.Empty);
+        }
+
         private static Uri InitUri(string uriSuffix)
         {
             // The suffix is appended directly, so the base URL must end with "/" and suffixes must

@@ -615,7 +615,7 @@ namespace TORVODEX.LorneLio.InternalServiceClients.REST
 
         public async Task<bool> IsCompanyFound(string code, string name)
         {
-            var response = await GetDataAsync<bool>("dataservice/iscompanyfound?code=" + code + "&name=" + Uri.EscapeDataString(name ?? string.Empty));
+            var response = await GetDataAsync<bool>("dataservice/iscompanyfound?code=" + code + "&name=" + EscapeQueryValue(name));
             return response;
         }
 
@@ -713,7 +713,7 @@ namespace TORVODEX.LorneLio.InternalServiceClients.REST
 
         public async Task<bool> IsDatabaseConnectionFound(string connectionName)
         {
-            var response = await GetDataAsync<bool>("dataservice/IsDatabaseConnectionFound?connectionName=" + Uri.EscapeDataString(connectionName ?? string.Empty));
+            var response = await GetDataAsync<bool>("dataservice/IsDatabaseConnectionFound?connectionName=" + EscapeQueryValue(connectionName));
             return response;
         }
 
@@ -1168,7 +1168,7 @@ namespace TORVODEX.LorneLio.InternalServiceClients.REST
             // Query keys are bound by name, so sending deviceName before version, unlike the
             // parameter order, does not change the meaning. The service answers with the kiosk's
             // configuration.
-            var response = await GetDataAsync<KioskConfig>("dataservice/registerkiosk?airport=" + airport + "&carrier=" + carrier + "&deviceName=" + Uri.EscapeDataString(deviceName ?? string.Empty) + "&version=" + version);
+            var response = await GetDataAsync<KioskConfig>("dataservice/registerkiosk?airport=" + airport + "&carrier=" + carrier + "&deviceName=" + EscapeQueryValue(deviceName) + "&version=" + version);
             return response;
         }
 
@@ -1192,14 +1192,14 @@ namespace TORVODEX.LorneLio.InternalServiceClients.REST
         {
             // statusInfo travels in the query string and the POST body is empty. The service
             // answers with the updated kiosk.
-            var response = await PostDataAsync<DTOs.Kiosk>($"dataservice/updatekioskstatus?kioskID={kioskID}&statusInfo={Uri.EscapeDataString(statusInfo ?? string.Empty)}", string.Empty);
+            var response = await PostDataAsync<DTOs.Kiosk>($"dataservice/updatekioskstatus?kioskID={kioskID}&statusInfo={EscapeQueryValue(statusInfo)}", string.Empty);
             return response;
         }
 
         public async Task<bool> SaveKioskLog(Guid kioskID, string log)
         {
             // The log text is placed in the query string, not the body, which is empty.
-            var response = await PostDataAsync<bool>($"dataservice/savekiosklog?kioskID={kioskID}&log={Uri.EscapeDataString(log ?? string.Empty)}", string.Empty);
+            var response = await PostDataAsync<bool>($"dataservice/savekiosklog?kioskID={kioskID}&log={EscapeQueryValue(log)}", string.Empty);
             return response;
         }
 
@@ -1371,7 +1371,7 @@ namespace TORVODEX.LorneLio.InternalServiceClients.REST
 
         public async Task<bool> IsLogoFound(string description, string logoIndex)
         {
-            var response = await GetDataAsync<bool>("dataservice/islogofound?description=" + Uri.EscapeDataString(description ?? string.Empty) + "&logoIndex=" + logoIndex);
+            var response = await GetDataAsync<bool>("dataservice/islogofound?description=" + EscapeQueryValue(description) + "&logoIndex=" + logoIndex);
             return response;
         }
 
@@ -1686,7 +1686,7 @@ namespace TORVODEX.LorneLio.InternalServiceClients.REST
 
         public async Task<bool> IsSelfServiceBagDropFound(string name, string airport)
         {
-            var response = await GetDataAsync<bool>("dataservice/isselfservicebagdropfound?name=" + Uri.EscapeDataString(name ?? string.Empty) + "&airport=" + airport);
+            var response = await GetDataAsync<bool>("dataservice/isselfservicebagdropfound?name=" + EscapeQueryValue(name) + "&airport=" + airport);
             return response;
         }
 

@@ -66,7 +66,7 @@ namespace TORVODEX.LorneLio.InternalServiceClients.REST
         /// </summary>
         public static async Task<bool> EmailGatePassReport(Guid gatePassID, string emails)
         {
-            var success = await GetDataAsync<bool>($"GatePasses/EmailGatePassReport?gatePassID={gatePassID}&emailRecipients={Uri.EscapeDataString(emails ?? string.Empty)}");
+            var success = await GetDataAsync<bool>($"GatePasses/EmailGatePassReport?gatePassID={gatePassID}&emailRecipients={EscapeQueryValue(emails)}");
             return success;
         }
 

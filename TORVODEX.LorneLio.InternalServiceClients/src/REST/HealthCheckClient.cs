@@ -27,7 +27,7 @@ namespace TORVODEX.LorneLio.InternalServiceClients.REST
         /// same route, different query parameters.
         /// </summary>
         public static async Task<PassengerHealthCheckAttestation> GetPassengerHealthCheckAttestation(string attestationCountryCode, string lastName, DateTime dob, string flightNo, DateTime flightDate) =>
-            await GetDataAsync<PassengerHealthCheckAttestation>($"healthcheck/GetPassengerHealthCheckAttestation?attestationCountryCode={attestationCountryCode}&flightNo={flightNo}&flightDate={Uri.EscapeDataString(flightDate.ToString(CultureInfo.InvariantCulture))}&lastName={Uri.EscapeDataString(lastName ?? string.Empty)}&dob={Uri.EscapeDataString(dob.ToString(CultureInfo.InvariantCulture))}");
+            await GetDataAsync<PassengerHealthCheckAttestation>($"healthcheck/GetPassengerHealthCheckAttestation?attestationCountryCode={attestationCountryCode}&flightNo={flightNo}&flightDate={Uri.EscapeDataString(flightDate.ToString(CultureInfo.InvariantCulture))}&lastName={EscapeQueryValue(lastName)}&dob={Uri.EscapeDataString(dob.ToString(CultureInfo.InvariantCulture))}");
 
         public static async Task<PassengerHealthCheckAttestation> SavePassengerHealthCheckAttestation(PassengerHealthCheckAttestation passengerHealthCheckAttestation) =>
             await PostDataAsync<PassengerHealthCheckAttestation>("healthcheck/SavePassengerHealthCheckAttestation", passengerHealthCheckAttestation);

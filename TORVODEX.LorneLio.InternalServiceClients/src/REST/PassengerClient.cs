@@ -294,7 +294,7 @@ namespace TORVODEX.LorneLio.InternalServiceClients.REST
         {
             // Sent as a GET, with the recipients string escaped into the query.
             return await GetDataAsync<bool>(string.Format("passengers/EmailPassengerPdfReceipt?passengerID={0}&passengerAncillaryTransactionID={1}" +
-                "&emailRecipients={2}", passengerID, passengerAncillaryTransactionID, Uri.EscapeDataString(emailRecipients ?? string.Empty)));
+                "&emailRecipients={2}", passengerID, passengerAncillaryTransactionID, EscapeQueryValue(emailRecipients)));
         }
 
         /// <summary>
@@ -402,7 +402,7 @@ namespace TORVODEX.LorneLio.InternalServiceClients.REST
         {
             // screeningStatus is an int, so it goes into the query as a number and not as an enum
             // name.
-            return await PostDataAsync<bool>(string.Format("passengers/assignscreening?passengerID={0}&screeningStatus={1}&screeningRemarks={2}", passengerID, screeningStatus, Uri.EscapeDataString(screeningRemarks ?? string.Empty)));
+            return await PostDataAsync<bool>(string.Format("passengers/assignscreening?passengerID={0}&screeningStatus={1}&screeningRemarks={2}", passengerID, screeningStatus, EscapeQueryValue(screeningRemarks)));
         }
 
         /// <summary>

@@ -18,6 +18,6 @@ namespace TORVODEX.LorneLio.InternalServiceClients.REST
         /// query.
         /// </summary>
         public static async Task<bool> EmailReport(Guid flightID, byte flightSegmentNo, string emailRecipients, ReportType reportType) =>
-            await GetDataAsync<bool>($"reports/EmailReport?flightID={flightID}&flightSegmentNo={flightSegmentNo}&emailRecipients={Uri.EscapeDataString(emailRecipients ?? string.Empty)}&reportType={reportType}");
+            await GetDataAsync<bool>($"reports/EmailReport?flightID={flightID}&flightSegmentNo={flightSegmentNo}&emailRecipients={EscapeQueryValue(emailRecipients)}&reportType={reportType}");
     }
 }

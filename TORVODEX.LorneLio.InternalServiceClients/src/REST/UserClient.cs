@@ -55,10 +55,5 @@ namespace TORVODEX.LorneLio.InternalServiceClients.REST
         }
 
        #endregion
-
-        private static string EscapeQueryValue(string value)
-        {
-            return Uri.EscapeDataString(value ?? string.Empty);
-        }
     }
 }

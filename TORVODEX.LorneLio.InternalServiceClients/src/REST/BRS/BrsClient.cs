@@ -120,10 +120,5 @@ namespace TORVODEX.LorneLio.InternalServiceClients.REST.BRS
         }
         #endregion
         #endregion
-
-        private static string EscapeQueryValue(string value)
-        {
-            return Uri.EscapeDataString(value ?? string.Empty);
-        }
     }
 }

@@ -35,10 +35,5 @@ namespace TORVODEX.LorneLio.InternalServiceClients.REST.MQ
             return updatedCarrierNotificationSetting;
         }
         #endregion
-
-        private static string EscapeQueryValue(string value)
-        {
-            return Uri.EscapeDataString(value ?? string.Empty);
-        }
     }
 }
