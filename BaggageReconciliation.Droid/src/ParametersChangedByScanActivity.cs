@@ -78,9 +78,9 @@ namespace BaggageReconciliation.Droid.Activities
             }
             catch (Exception ex)
             {
-                // The flight is fetched after the cart, so a null flight is checked first; this
-                // covers a failure on either lookup before the flight arrived.
-                if(updatedFlight == null)
+                // The flight is fetched after the cart, so a null flight with a cart in hand means
+                // the flight lookup failed; a null cart means the cart lookup failed first.
+                if(updatedFlight == null && updatedCart != null)
                 {
                     throw new InvalidScanException("Scanned flight is invalid");
                 }

@@ -63,6 +63,20 @@ namespace App.Tests
         }
 
         [Fact]
+        public void ScanCartLabel_OfAnUnknownCart_SaysTheCartIsInvalid()
+        {
+            using (var app = new AppOnDevice())
+            {
+                app.LogInAtAirport("YYZ");
+
+                // XA 101 of YYZ, with a cart that no flight holds.
+                app.Do("scan $SP$|f0000000-0000-4000-8000-000000000101|c0000000-0000-4000-8000-000000000999|YYZ");
+
+                Assert.Contains("Scanned cart is invalid", app.Screen);
+            }
+        }
+
+        [Fact]
         public void ScanCartLabel_Unreadable_IsRejectedOnTheScanScreen()
         {
             using (var app = new AppOnDevice())
