@@ -98,6 +98,17 @@ namespace Clients.Tests
         }
 
         [Fact]
+        public async Task DeletePassengerMessageConfig_GoesToTheDeleteRoute()
+        {
+            var server = Answer(200, "{\"Success\":true,\"Data\":true}");
+
+            Assert.True(await new DataServiceClient().DeleteIataMessagePassengerConfig(Guid.Empty));
+            var request = await server;
+
+            Assert.Equal("DELETE /rest/dataservice/deleteiatamessagepassengerconfig", request.HttpMethod + " " + request.Url.AbsolutePath);
+        }
+
+        [Fact]
         public void WithoutEnvironmentUrl_DatabaseCodeSelectsTheServer()
         {
             Environment.SetEnvironmentVariable("LORNELIO_WEBAPI_URL", null);

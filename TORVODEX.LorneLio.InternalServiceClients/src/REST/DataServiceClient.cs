@@ -1090,7 +1090,7 @@ namespace TORVODEX.LorneLio.InternalServiceClients.REST
 
         public async Task<bool> DeleteIataMessagePassengerConfig(Guid configID)
         {
-            var response = await DeleteDataAsync<bool>("dataservice/saveiatamessagepassengerconfigs?configID=" + configID);
+            var response = await DeleteDataAsync<bool>("dataservice/deleteiatamessagepassengerconfig?configID=" + configID);
             return response;
         }
 
