@@ -44,8 +44,8 @@ namespace TORVODEX.LorneLio.BusinessObjects
       /// <summary>
       /// Picks one template by trying ever looser criteria in a fixed order: airports, then
       /// countries with route group in between, then routing or flight type alone, then a
-      /// catch-all. Within a tier the first match in list order wins. Every tier searches this
-      /// whole list as it stands, so IsActive, the date range and CarrierCode play no part in which
+      /// catch-all. Within a tier the first match in list order wins. Every tier searches only the
+      /// active templates of the carrier, and of no carrier; the date range plays no part in which
       /// template matches. Returns null when nothing matches.
       /// </summary>
       public AncillaryTemplate GetAutoPresetTemplate(string carrierCode,
@@ -62,10 +62,11 @@ namespace TORVODEX.LorneLio.BusinessObjects
          TravelRouting flightRouting = TravelRouting.NotSet;
 
          AncillaryTemplate result = null;
+         AncillaryTemplates activeTemplates = GetActiveTemplatesByCarrier(carrierCode);
          #endregion
 
          #region Method Logic
-         if (GetActiveTemplatesByCarrier(carrierCode) != null)
+         if (activeTemplates != null)
          {
             if (!string.IsNullOrEmpty(originCountry) && !string.IsNullOrEmpty(destinationCountry))
             {
@@ -80,19 +81,19 @@ namespace TORVODEX.LorneLio.BusinessObjects
                // Airport comparisons are exact strings. An empty trip airport matches templates
                // whose airport is empty, so with no airports supplied these tiers can pick up
                // templates that set no airport at all.
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetOriginAirport == originAirport && x.AutoPresetDestinationAirport == destinationAirport);
+               result = activeTemplates.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetOriginAirport == originAirport && x.AutoPresetDestinationAirport == destinationAirport);
             }
 
             // Attempt to find a preset based off of flight type, flight routing and departure airport.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetOriginAirport == originAirport);
+               result = activeTemplates.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetOriginAirport == originAirport);
             }
 
             // Attempt to find a preset based off of flight type, flight routing and arrival airport.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetDestinationAirport == destinationAirport);
+               result = activeTemplates.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetDestinationAirport == destinationAirport);
             }
 
             // Attempt to find a preset based off of flight routing and airport locations.
@@ -100,19 +101,19 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                // Templates with FlightType.None are tried only after every template naming the
                // trip's flight type has failed for the same airports.
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetOriginAirport == originAirport && x.AutoPresetDestinationAirport == destinationAirport);
+               result = activeTemplates.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetOriginAirport == originAirport && x.AutoPresetDestinationAirport == destinationAirport);
             }
 
             // Attempt to find a preset based off of flight routing and departure airport.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetOriginAirport == originAirport);
+               result = activeTemplates.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetOriginAirport == originAirport);
             }
 
             // Attempt to find a preset based off of flight routing and arrival airport.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetDestinationAirport == destinationAirport);
+               result = activeTemplates.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetDestinationAirport == destinationAirport);
             }
 
             // Attempt to find a preset based off of flight type and airport locations.
@@ -120,31 +121,31 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                // Routing None is tried after the matching routing, so a template that names the
                // routing beats a template that leaves it open.
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetOriginAirport == originAirport && x.AutoPresetDestinationAirport == destinationAirport);
+               result = activeTemplates.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetOriginAirport == originAirport && x.AutoPresetDestinationAirport == destinationAirport);
             }
 
             // Attempt to find a preset based off of flight type and departure airport.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetOriginAirport == originAirport);
+               result = activeTemplates.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetOriginAirport == originAirport);
             }
 
             // Attempt to find a preset based off of flight type and arrival airport.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetDestinationAirport == destinationAirport);
+               result = activeTemplates.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetDestinationAirport == destinationAirport);
             }
 
             // Attempt to find a preset based off of departure airport.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetOriginAirport == originAirport);
+               result = activeTemplates.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetOriginAirport == originAirport);
             }
 
             // Attempt to find a preset based off of arrival airport.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetDestinationAirport == destinationAirport);
+               result = activeTemplates.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetDestinationAirport == destinationAirport);
             }
 
             // Attempt to find a preset based off of flight type, flight routing and countries.
@@ -152,43 +153,43 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                // Country tiers start only after every airport tier has failed, so an airport-based
                // template always outranks a country-based one.
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetOriginCountry == originCountry && x.AutoPresetDestinationCountry == destinationCountry);
+               result = activeTemplates.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetOriginCountry == originCountry && x.AutoPresetDestinationCountry == destinationCountry);
             }
 
             // Attempt to find a preset based off of flight type, flight routing and origin country.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetOriginCountry == originCountry);
+               result = activeTemplates.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetOriginCountry == originCountry);
             }
 
             // Attempt to find a preset based off of flight type, flight routing and destination country.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetDestinationCountry == destinationCountry);
+               result = activeTemplates.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetDestinationCountry == destinationCountry);
             }
 
             // Attempt to find a preset based off of flight routing and countries.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetOriginCountry == originCountry && x.AutoPresetDestinationCountry == destinationCountry);
+               result = activeTemplates.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetOriginCountry == originCountry && x.AutoPresetDestinationCountry == destinationCountry);
             }
 
             // Attempt to find a preset based off of flight routing and origin country.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetOriginCountry == originCountry);
+               result = activeTemplates.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetOriginCountry == originCountry);
             }
 
             // Attempt to find a preset based off of flight routing and destination country.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetDestinationCountry == destinationCountry);
+               result = activeTemplates.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetDestinationCountry == destinationCountry);
             }
 
             // Attempt to find a preset based off of flight type and countries.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetOriginCountry == originCountry && x.AutoPresetDestinationCountry == destinationCountry);
+               result = activeTemplates.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetOriginCountry == originCountry && x.AutoPresetDestinationCountry == destinationCountry);
             }
 
             // Attempt to find a preset based off of route group.
@@ -197,31 +198,31 @@ namespace TORVODEX.LorneLio.BusinessObjects
                // Route group sits between the countries-with-flight-type tier and the
                // single-country tiers. Moving it changes which template wins when both kinds
                // exist. It is skipped when no route group is given.
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetRouteGroupID == routeGroup.ID);
+               result = activeTemplates.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetRouteGroupID == routeGroup.ID);
             }
 
             // Attempt to find a preset based off of flight type and origin country.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetOriginCountry == originCountry);
+               result = activeTemplates.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetOriginCountry == originCountry);
             }
 
             // Attempt to find a preset based off of flight type and destination country.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetDestinationCountry == destinationCountry);
+               result = activeTemplates.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetDestinationCountry == destinationCountry);
             }
 
             // Attempt to find a preset based off of origin country.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetOriginCountry == originCountry);
+               result = activeTemplates.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetOriginCountry == originCountry);
             }
 
             // Attempt to find a preset based off of destination country.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetDestinationCountry == destinationCountry);
+               result = activeTemplates.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetDestinationCountry == destinationCountry);
             }
 
             // Attempt to find a preset based off of flight type and route.
@@ -230,19 +231,19 @@ namespace TORVODEX.LorneLio.BusinessObjects
                // These last tiers require an origin airport of exactly "". A template whose origin
                // airport is null never reaches them, and destination-only templates can still
                // qualify here.
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetOriginAirport == "");
+               result = activeTemplates.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetOriginAirport == "");
             }
 
             // Attempt to find a preset based off of route.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetOriginAirport == "");
+               result = activeTemplates.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == flightRouting && x.AutoPresetOriginAirport == "");
             }
 
             // Attempt to find a preset based off of flight type.
             if (result == null)
             {
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetOriginAirport == "");
+               result = activeTemplates.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == flightType && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetOriginAirport == "");
             }
 
             // If a preset cannot be found, attempt to default to an overarching preset.
@@ -250,7 +251,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                // Catch-all: the first enabled template with no flight type, no routing and an
                // empty origin airport.
-               result = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetOriginAirport == "");
+               result = activeTemplates.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType == FlightType.NotSet && x.AutoPresetFlightRouting == TravelRouting.NotSet && x.AutoPresetOriginAirport == "");
             }
          }
 

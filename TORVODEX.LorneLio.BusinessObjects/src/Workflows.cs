@@ -53,8 +53,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             // only steps that ignore the customer can match.
             Func<Guid, bool> isValidCustomerID = cID => !cID.Equals(Guid.Empty);
             var activeWorkflows = this.GetActiveWorkflowsByCarrier(carrierCode);
-            // Every step below runs only when this value is non-null. The steps themselves search
-            // this collection directly, not activeWorkflows.
+            // Every step below runs only when this value is non-null, and searches it.
             if (activeWorkflows != null)
             {
                 if (!string.IsNullOrEmpty(originCountry) && !string.IsNullOrEmpty(destinationCountry))
@@ -76,7 +75,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                         // Airports and countries are compared with ==, which is ordinal and
                         // case-sensitive. Two nulls compare equal, so a null airport argument
                         // matches workflows whose airport is also null.
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginAirport == originAirport && x.AutoPresetDestinationAirport == destinationAirport);
+                        workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginAirport == originAirport && x.AutoPresetDestinationAirport == destinationAirport);
                     }
                 }
                 //FlightType + TravelRouting + OriginAirport + DestinationAirport
@@ -85,33 +84,33 @@ namespace TORVODEX.LorneLio.BusinessObjects
                     // This step and every other step without a CustomerID check ignore
                     // AutoPresetCustomerID. A workflow set up for a different customer can still
                     // match here.
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginAirport == originAirport && x.AutoPresetDestinationAirport == destinationAirport);
+                    workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginAirport == originAirport && x.AutoPresetDestinationAirport == destinationAirport);
                 }
                 //FlightType + TravelRouting + OriginAirport + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginAirport == originAirport);
+                        workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginAirport == originAirport);
                     }
                 }
                 //FlightType + TravelRouting + OriginAirport
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginAirport == originAirport);
+                    workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginAirport == originAirport);
                 }
                 //FlightType + TravelRouting + DestinationAirport + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetDestinationAirport == destinationAirport);
+                        workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetDestinationAirport == destinationAirport);
                     }
                 }
                 //FlightType + TravelRouting + DestinationAirport
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetDestinationAirport == destinationAirport);
+                    workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetDestinationAirport == destinationAirport);
                 }
                 //TravelRouting + OriginAirport + DestinationAirport + CustomerID
                 if (workFlow == null)
@@ -122,104 +121,104 @@ namespace TORVODEX.LorneLio.BusinessObjects
                         // None. A workflow with a specific flight type never matches a step that
                         // relaxes flight type. The same rule holds for routing at the steps that
                         // require TravelRouting.None.
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginAirport == originAirport && x.AutoPresetDestinationAirport == destinationAirport);
+                        workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginAirport == originAirport && x.AutoPresetDestinationAirport == destinationAirport);
                     }
                 }
                 //TravelRouting + OriginAirport + DestinationAirport
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginAirport == originAirport && x.AutoPresetDestinationAirport == destinationAirport);
+                    workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginAirport == originAirport && x.AutoPresetDestinationAirport == destinationAirport);
                 }
                 //TravelRouting + OriginAirport + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginAirport == originAirport);
+                        workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginAirport == originAirport);
                     }
                 }
                 //TravelRouting + OriginAirport
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginAirport == originAirport);
+                    workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginAirport == originAirport);
                 }
                 //TravelRouting + DestinationAirport + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetDestinationAirport == destinationAirport);
+                        workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetDestinationAirport == destinationAirport);
                     }
                 }
                 //TravelRouting + DestinationAirport
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetDestinationAirport == destinationAirport);
+                    workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetDestinationAirport == destinationAirport);
                 }
                 //FlightType + OriginAirport + DestinationAirport + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginAirport == originAirport && x.AutoPresetDestinationAirport == destinationAirport);
+                        workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginAirport == originAirport && x.AutoPresetDestinationAirport == destinationAirport);
                     }
                 }
                 //FlightType + OriginAirport + DestinationAirport
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetOriginAirport == originAirport && x.AutoPresetDestinationAirport == destinationAirport);
+                    workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetOriginAirport == originAirport && x.AutoPresetDestinationAirport == destinationAirport);
                 }
                 //FlightType + OriginAirport + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginAirport == originAirport);
+                        workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginAirport == originAirport);
                     }
                 }
                 //FlightType + OriginAirport
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetOriginAirport == originAirport);
+                    workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetOriginAirport == originAirport);
                 }
                 //FlightType + DestinationAirport + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetDestinationAirport == destinationAirport);
+                        workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetDestinationAirport == destinationAirport);
                     }
                 }
                 //FlightType + DestinationAirport
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetDestinationAirport == destinationAirport);
+                    workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetDestinationAirport == destinationAirport);
                 }
                 //OriginAirport + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginAirport == originAirport);
+                        workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginAirport == originAirport);
                     }
                 }
                 //OriginAirport
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetOriginAirport == originAirport);
+                    workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetOriginAirport == originAirport);
                 }
                 //DestinationAirport + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetDestinationAirport == destinationAirport);
+                        workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetDestinationAirport == destinationAirport);
                     }
                 }
                 //DestinationAirport
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetDestinationAirport == destinationAirport);
+                    workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetDestinationAirport == destinationAirport);
                 }
                 //FlightType + TravelRouting + OriginCountry + DestinationCountry + CustomerID
                 if (workFlow == null)
@@ -229,143 +228,143 @@ namespace TORVODEX.LorneLio.BusinessObjects
                         // Airport steps are all tried before any country step. So a workflow
                         // matching only the destination airport wins over one matching both
                         // countries, flight type and routing.
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginCountry == originCountry && x.AutoPresetDestinationCountry == destinationCountry);
+                        workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginCountry == originCountry && x.AutoPresetDestinationCountry == destinationCountry);
                     }
                 }
                 //FlightType + TravelRouting + OriginCountry + DestinationCountry
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginCountry == originCountry && x.AutoPresetDestinationCountry == destinationCountry);
+                    workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginCountry == originCountry && x.AutoPresetDestinationCountry == destinationCountry);
                 }
                 //FlightType + TravelRouting + OriginCountry + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginCountry == originCountry);
+                        workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginCountry == originCountry);
                     }
                 }
                 //FlightType + TravelRouting + OriginCountry
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginCountry == originCountry);
+                    workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginCountry == originCountry);
                 }
                 //FlightType + TravelRouting + DestinationCountry + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetDestinationCountry == destinationCountry);
+                        workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetDestinationCountry == destinationCountry);
                     }
                 }
                 //FlightType + TravelRouting + DestinationCountry
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetDestinationCountry == destinationCountry);
+                    workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetDestinationCountry == destinationCountry);
                 }
                 //TravelRouting + OriginCountry + DestinationCountry + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginCountry == originCountry && x.AutoPresetDestinationCountry == destinationCountry);
+                        workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginCountry == originCountry && x.AutoPresetDestinationCountry == destinationCountry);
                     }
                 }
                 //TravelRouting + OriginCountry + DestinationCountry
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginCountry == originCountry && x.AutoPresetDestinationCountry == destinationCountry);
+                    workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginCountry == originCountry && x.AutoPresetDestinationCountry == destinationCountry);
                 }
                 //TravelRouting + OriginCountry + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginCountry == originCountry);
+                        workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginCountry == originCountry);
                     }
                 }
                 //TravelRouting + OriginCountry
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginCountry == originCountry);
+                    workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginCountry == originCountry);
                 }
                 //TravelRouting + DestinationCountry + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetDestinationCountry == destinationCountry);
+                        workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetDestinationCountry == destinationCountry);
                     }
                 }
                 //TravelRouting + DestinationCountry
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetDestinationCountry == destinationCountry);
+                    workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetDestinationCountry == destinationCountry);
                 }
                 //FlightType + OriginCountry + DestinationCountry + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginCountry == originCountry && x.AutoPresetDestinationCountry == destinationCountry);
+                        workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginCountry == originCountry && x.AutoPresetDestinationCountry == destinationCountry);
                     }
                 }
                 //FlightType + OriginCountry + DestinationCountry
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetOriginCountry == originCountry && x.AutoPresetDestinationCountry == destinationCountry);
+                    workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetOriginCountry == originCountry && x.AutoPresetDestinationCountry == destinationCountry);
                 }
                 //FlightType + OriginCountry + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginCountry == originCountry);
+                        workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginCountry == originCountry);
                     }
                 }
                 //FlightType + OriginCountry
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetOriginCountry == originCountry);
+                    workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetOriginCountry == originCountry);
                 }
                 //FlightType + DestinationCountry + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetDestinationCountry == destinationCountry);
+                        workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetDestinationCountry == destinationCountry);
                     }
                 }
                 //FlightType + DestinationCountry
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetDestinationCountry == destinationCountry);
+                    workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetDestinationCountry == destinationCountry);
                 }
                 //OriginCountry + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginCountry == originCountry);
+                        workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetOriginCountry == originCountry);
                     }
                 }
                 //OriginCountry
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetOriginCountry == originCountry);
+                    workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetOriginCountry == originCountry);
                 }
                 //DestinationCountry + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetDestinationCountry == destinationCountry);
+                        workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetCustomerID.Equals(customerID) && x.AutoPresetDestinationCountry == destinationCountry);
                     }
                 }
                 //DestinationCountry
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetDestinationCountry == destinationCountry);
+                    workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetDestinationCountry == destinationCountry);
                 }
                 //FlightType + TravelRouting + CustomerID
                 if (workFlow == null)
@@ -375,39 +374,39 @@ namespace TORVODEX.LorneLio.BusinessObjects
                         // From here on the steps need the workflow's origin airport to equal
                         // string.Empty, and a null origin does not match. The destination airport
                         // and the countries are not checked in these steps.
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginAirport == string.Empty && x.AutoPresetCustomerID.Equals(customerID));
+                        workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginAirport == string.Empty && x.AutoPresetCustomerID.Equals(customerID));
                     }
                 }
                 //FlightType + TravelRouting
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginAirport == string.Empty);
+                    workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginAirport == string.Empty);
                 }
                 //TravelRouting + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginAirport == string.Empty && x.AutoPresetCustomerID.Equals(customerID));
+                        workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginAirport == string.Empty && x.AutoPresetCustomerID.Equals(customerID));
                     }
                 }
                 //TravelRouting
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginAirport == string.Empty);
+                    workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(flightRouting) && x.AutoPresetOriginAirport == string.Empty);
                 }
                 //FlightType + CustomerID
                 if (workFlow == null)
                 {
                     if (isValidCustomerID(customerID))
                     {
-                        workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetOriginAirport == string.Empty && x.AutoPresetCustomerID.Equals(customerID));
+                        workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetOriginAirport == string.Empty && x.AutoPresetCustomerID.Equals(customerID));
                     }
                 }
                 //FlightType
                 if (workFlow == null)
                 {
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetOriginAirport == string.Empty);
+                    workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(flightType) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetOriginAirport == string.Empty);
                 }
                 //CustomerID
                 if (isValidCustomerID(customerID) && workFlow == null)
@@ -415,14 +414,14 @@ namespace TORVODEX.LorneLio.BusinessObjects
                     // This step checks only the customer and auto-preset flag. Flight type,
                     // routing, airports and countries may hold any value, so this step can return
                     // a workflow set up for different routes.
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetCustomerID.Equals(customerID));
+                    workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetCustomerID.Equals(customerID));
                 }
                 //None
                 if (workFlow == null)
                 {
                     // This is the last fallback, a workflow with no flight type, no routing and an
                     // empty origin airport. Destination airport and countries are not checked.
-                    workFlow = this.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetOriginAirport == string.Empty);
+                    workFlow = activeWorkflows.FirstOrDefault(x => x.IsAutoPresetEnabled && x.AutoPresetFlightType.Equals(FlightType.NotSet) && x.AutoPresetFlightRouting.Equals(TravelRouting.NotSet) && x.AutoPresetOriginAirport == string.Empty);
                 }
             }
             // Null means no step matched, or activeWorkflows was null.
