@@ -122,7 +122,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                 return HasActionResponse
                         && ((Status != ApiInterfaceResponseStatus.Success)
-                            || (Status != ApiInterfaceResponseStatus.GenericError));
+                            && (Status != ApiInterfaceResponseStatus.GenericError));
             }
         }
 
@@ -156,9 +156,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 
                 foreach (var response in this)
                 {
-                    // Reads ApiInterface.Actions directly, without the null checks that
-                    // HasActionResponse uses.
-                    if (response.ApiInterface.Actions.HasActionResponse(response.ActionType)
+                    if (response.HasActionResponse
                         && !String.IsNullOrEmpty(response.Message))
                     {
                         // Each block is headed by the interface type and separated by a blank
