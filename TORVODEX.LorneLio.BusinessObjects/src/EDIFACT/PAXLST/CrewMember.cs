@@ -434,9 +434,9 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
             //Validation for destination address
             if (paxlstRequest.Routing == FlightRouting.International)
             {
-                if (paxlstRequest.PassengerSecurityRule != null)
+                if (paxlstRequest.CrewMemberSecurityRule != null)
                 {
-                    if (paxlstRequest.IsPreVet ? paxlstRequest.PassengerSecurityRule.IsBatchDestinationAddressRequired.IsTrueNullableBool() : paxlstRequest.PassengerSecurityRule.IsCheckInDestinationAddressRequired.IsTrueNullableBool())
+                    if (paxlstRequest.IsPreVet ? paxlstRequest.CrewMemberSecurityRule.IsBatchDestinationAddressRequired.IsTrueNullableBool() : paxlstRequest.CrewMemberSecurityRule.IsCheckInDestinationAddressRequired.IsTrueNullableBool())
                     {
                         // Crew of type DDT are never asked for a destination address. The
                         // comparison is exact and case-sensitive, so "ddt" is treated as a flying
