@@ -313,9 +313,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
             {
                 if (string.IsNullOrEmpty(dateMask))
                 {
-                    // Uses .Value, so this throws if there is no scheduled departure. The branch
-                    // with a date mask and the catch block do not use .Value.
-                    mask = mask.Replace("%STDDate%", Formatting.FormatDate(Formatting.ParseDate(ScheduledDepartureTime, DateTimeline.date_any, DateType.any).Value, DateFormat.ddMMMyyyy, "dd-MMM-yyyy").ToUpper());
+                    mask = mask.Replace("%STDDate%", Formatting.FormatDate(Formatting.ParseDate(ScheduledDepartureTime, DateTimeline.date_any, DateType.any), DateFormat.ddMMMyyyy, "dd-MMM-yyyy").ToUpper());
                 }
                 else
                 {

@@ -337,9 +337,7 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PAXLST
                 }
                 else
                 {
-                    // Unlike the catch branch, this calls .Value. An STDDate that will not parse
-                    // throws here instead of being passed on as null.
-                    mask = mask.Replace("%STDDate%", Formatting.FormatDate(Formatting.ParseDate(STDDate, DateTimeline.ForceFuture, DateType.any).Value, DateFormat.AbbrieviatedMonthWithSeparators, "dd-MMM-yyyy").ToUpper());
+                    mask = mask.Replace("%STDDate%", Formatting.FormatDate(Formatting.ParseDate(STDDate, DateTimeline.ForceFuture, DateType.any), DateFormat.AbbrieviatedMonthWithSeparators, "dd-MMM-yyyy").ToUpper());
                 }
             }
 
