@@ -31,7 +31,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
                 // segments with the same description merge into one group.
                 FlightMilestone gm = result.FirstOrDefault(x => x.MilestoneDescription == 
                     milestone.MilestoneDescription);
-                // Non-'Other' milestones are skipped entirely and do not appear in the result.
+                // Non-'Other' milestones are kept as they are.
                 if (milestone.MilestoneType == FlightMilestoneType.Other)
                 {
                     if (gm == null)
@@ -51,6 +51,10 @@ namespace TORVODEX.LorneLio.BusinessObjects
                         if (gm.MilestoneEndTimestamp < milestone.MilestoneEndTimestamp)
                             gm.MilestoneEndTimestamp = milestone.MilestoneEndTimestamp;
                     }
+                }
+                else
+                {
+                    result.Add(milestone);
                 }
             }
             return result;
