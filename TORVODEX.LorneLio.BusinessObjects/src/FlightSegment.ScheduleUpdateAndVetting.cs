@@ -286,7 +286,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 					}
 				}
 			}
-			else if (!result && (personnelType == FlightPersonnelType.NotSet || personnelType == FlightPersonnelType.Crew) && HasCrewMemberSecurityRules)
+			if (!result && (personnelType == FlightPersonnelType.NotSet || personnelType == FlightPersonnelType.Crew) && HasCrewMemberSecurityRules)
 			{
 				if (Crew.HasCrewMembers(CrewManifestFilter.AllCrew))
 				{
@@ -355,7 +355,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 					result = watchlistVetModeRequirement == WatchlistVetMode.Interactive || (watchlistVetModeRequirement == WatchlistVetMode.Outage && HasSecurityRulesInInteractiveOutageMode(FlightPersonnelType.Passengers));
 				}
 			}
-			else if (!result && (personnelType == FlightPersonnelType.NotSet || personnelType == FlightPersonnelType.Crew))
+			if (!result && (personnelType == FlightPersonnelType.NotSet || personnelType == FlightPersonnelType.Crew))
 			{
 				if (!LicenseInfo.WatchlistVetting || !IsCrewApisEnabled || !HasCrewMemberSecurityRules)
 				{
@@ -396,7 +396,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 					}
 				}
 			}
-			else if (!result && (personnelType == FlightPersonnelType.NotSet || personnelType == FlightPersonnelType.Crew))
+			if (!result && (personnelType == FlightPersonnelType.NotSet || personnelType == FlightPersonnelType.Crew))
 			{
 				if (!LicenseInfo.WatchlistVetting || !IsCrewApisEnabled || !HasCrewMemberSecurityRules)
 				{
@@ -429,7 +429,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 				// APIS is enabled and rules are loaded.
 				result = (IsPassengerApisEnabled && HasPassengerSecurityRules && PassengerSecurityRules.CombinedSecurityRule.HasSecurityClearanceRequirement);
 			}
-			else if (!result && (personnelType == FlightPersonnelType.NotSet || personnelType == FlightPersonnelType.Crew))
+			if (!result && (personnelType == FlightPersonnelType.NotSet || personnelType == FlightPersonnelType.Crew))
 			{
 				result = (IsCrewApisEnabled && HasCrewMemberSecurityRules && CrewMemberSecurityRules.CombinedSecurityRule.HasSecurityClearanceRequirement);
 			}
