@@ -5980,7 +5980,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			{
 				NotificationOption = AlertNotificationOption.None;
 			}
-			else if (this.IsValidTelephone() && this.IsValidEmail())
+			else if (!string.IsNullOrEmpty(this.Telephone) && this.IsValidTelephone() && this.IsValidEmail())
 			{
 				NotificationOption = AlertNotificationOption.Both;
 			}
@@ -5988,7 +5988,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 			{
 				NotificationOption = AlertNotificationOption.Email;
 			}
-			else if (this.IsValidTelephone())
+			else if (!string.IsNullOrEmpty(this.Telephone) && this.IsValidTelephone())
 			{
 				NotificationOption = AlertNotificationOption.SMS;
 			}
