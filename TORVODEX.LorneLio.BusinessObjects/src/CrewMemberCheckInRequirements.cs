@@ -73,8 +73,7 @@ namespace TORVODEX.LorneLio.BusinessObjects
 				// The destination condition is read separately from the
 				// IsDestinationAddressRequired flag above, so each can be set independently.
 				_destinationAddressCondition = securityRules.GetDestinationAddressRequirementCondition(false);
-				// Contact details are not set from the rules here, so they stay false unless set
-				// later through the property.
+				_isContactDetailsRequired = securityRules.GetCrewMemberDataRequirement(x => x.IsCheckInContactDetailsRequired).IsTrueNullableBool();
 				_isBirthPlaceRequired = securityRules.GetCrewMemberDataRequirement(x => x.IsCheckInBirthPlaceRequired).IsTrueNullableBool();
 			}
 		}

@@ -57,6 +57,7 @@ namespace TORVODEX.LorneLio.BusinessObjects {
                 _isClearanceAirportRequired = securityRules.GetPassengerDataRequirement(x => x.IsCheckInClearanceRequired).IsTrueNullableBool();
                 _isTravelDocumentRequired = securityRules.GetPassengerDataRequirement(x => x.IsCheckInTravelDocumentRequired).IsTrueNullableBool();
                 _isDestinationAddressRequired = securityRules.GetPassengerDataRequirement(x => x.IsCheckInDestinationAddressRequired).IsTrueNullableBool();
+                _isContactDetailsRequired = securityRules.GetPassengerDataRequirement(x => x.IsCheckInContactDetailsRequired).IsTrueNullableBool();
 
                 // The condition is read separately from the flag, so a maintainer must keep the
                 // two consistent when changing either.
