@@ -15,10 +15,10 @@ namespace TORVODEX.LorneLio.BusinessObjects.EDIFACT.PNR.OLD
 	{
 		# region Regular Expressions
 		/// <summary>
-		/// Two or three ASCII letters or digits, anchored at both ends. "AB" and "X1Z" pass; "A",
-		/// "ABCD" and "Jo-" fail.
+		/// ASCII letters, in words joined by one apostrophe, hyphen or space. "JOHN" and "MARY-ANN"
+		/// pass; "J0HN" and "Jo-" fail.
 		/// </summary>
-		private const string REGEX_FirstName = "^([a-zA-Z0-9]{2,3})$";
+		private const string REGEX_FirstName = @"^[a-zA-Z]+([\'\-\x20][a-zA-Z]+)*$";
 		# endregion
 
 		#region "Protected Variables"
