@@ -18,8 +18,7 @@ namespace TORVODEX.Shared.Managers
     public sealed class SettingManager
     {
         /// <summary>
-        /// Guards changes to the shared cache list. Lookups through SingleOrNull run outside this
-        /// lock.
+        /// Guards the shared cache list, for lookups as well as changes.
         /// </summary>
         private static readonly object cacheLock = new object();
 
@@ -561,47 +560,50 @@ namespace TORVODEX.Shared.Managers
                 return null;
             }
 
-            //Get setting Object based on input parameters
-            setting = cache.SingleOrNull(s =>
-                s.Name.Equals(settingName, StringComparison.OrdinalIgnoreCase) &&
-                (entityType == Enums.EntityType.NotSet || s.EntityType == Enums.EntityType.NotSet || s.EntityType.Equals(entityType)) &&
-                (string.IsNullOrEmpty(itemKey) || (s.SettingValues != null && s.SettingValues.SingleOrNull(sv => sv.ItemKey.Equals(itemKey, StringComparison.OrdinalIgnoreCase)) != null))
-            );
-
-            // SingleOrNull is used, so more than one matching cached setting, for example the same
-            // name under several entity types with a None request, makes the lookup fail rather
-            // than pick one.
-            if (setting == null)
+            lock (cacheLock)
             {
-                //If a setting wasn't found try to find a setting for which all item keys have been fetched from the database
-                setting = cache.SingleOrNull(s => s.Name.Equals(settingName, StringComparison.OrdinalIgnoreCase) &&
-                            (entityType == Enums.EntityType.NotSet || s.EntityType == Enums.EntityType.NotSet || s.EntityType.Equals(entityType)) &&
-                            HasAllItemKeysFlag(s)
+                //Get setting Object based on input parameters
+                setting = cache.SingleOrNull(s =>
+                    s.Name.Equals(settingName, StringComparison.OrdinalIgnoreCase) &&
+                    (entityType == Enums.EntityType.NotSet || s.EntityType == Enums.EntityType.NotSet || s.EntityType.Equals(entityType)) &&
+                    (string.IsNullOrEmpty(itemKey) || (s.SettingValues != null && s.SettingValues.SingleOrNull(sv => sv.ItemKey.Equals(itemKey, StringComparison.OrdinalIgnoreCase)) != null))
                 );
-            }
 
-            if (setting != null)
-            {
-                //Get setting setting value by using itemKey input parameter
-                if (setting.SettingValues != null)
+                // SingleOrNull is used, so more than one matching cached setting, for example the same
+                // name under several entity types with a None request, makes the lookup fail rather
+                // than pick one.
+                if (setting == null)
                 {
-                    settingValue = setting.SettingValues.SingleOrNull(sv => sv.ItemKey.Equals(itemKey, StringComparison.OrdinalIgnoreCase));
+                    //If a setting wasn't found try to find a setting for which all item keys have been fetched from the database
+                    setting = cache.SingleOrNull(s => s.Name.Equals(settingName, StringComparison.OrdinalIgnoreCase) &&
+                                (entityType == Enums.EntityType.NotSet || s.EntityType == Enums.EntityType.NotSet || s.EntityType.Equals(entityType)) &&
+                                HasAllItemKeysFlag(s)
+                    );
                 }
 
-                // When the flag is set and no value is stored for the item key, the missing value
-                // means "use DefaultValue". It does not mean "unknown", so the service is not
-                // called. The built value is not added to the cache.
-                if (settingValue == null && HasAllItemKeysFlag(setting)) //Means that setting value isn't present in the cache and all item keys have been fetched from the database
+                if (setting != null)
                 {
-                    settingValue = new SettingValue
+                    //Get setting setting value by using itemKey input parameter
+                    if (setting.SettingValues != null)
                     {
-                        ApplicationType = setting.ApplicationType,
-                        EntityType = setting.EntityType,
-                        SettingID = setting.ID,
-                        SettingName = setting.Name,
-                        ItemKey = itemKey,
-                        Value = setting.DefaultValue
-                    };
+                        settingValue = setting.SettingValues.SingleOrNull(sv => sv.ItemKey.Equals(itemKey, StringComparison.OrdinalIgnoreCase));
+                    }
+
+                    // When the flag is set and no value is stored for the item key, the missing value
+                    // means "use DefaultValue". It does not mean "unknown", so the service is not
+                    // called. The built value is not added to the cache.
+                    if (settingValue == null && HasAllItemKeysFlag(setting)) //Means that setting value isn't present in the cache and all item keys have been fetched from the database
+                    {
+                        settingValue = new SettingValue
+                        {
+                            ApplicationType = setting.ApplicationType,
+                            EntityType = setting.EntityType,
+                            SettingID = setting.ID,
+                            SettingName = setting.Name,
+                            ItemKey = itemKey,
+                            Value = setting.DefaultValue
+                        };
+                    }
                 }
             }
 
@@ -644,18 +646,18 @@ namespace TORVODEX.Shared.Managers
                 return;
             }
 
-            try
-            {
-                //Try to fetch a setting from cache with passed setting Name and EntityType (so that we don't get complete setting collection but single setting DTO);
-                cacheSetting = cache.SingleOrNull(s => s != null && s.Name.Equals(setting.Name, StringComparison.OrdinalIgnoreCase) && (setting.EntityType == Enums.EntityType.NotSet || s.EntityType == Enums.EntityType.NotSet || s.EntityType.Equals(setting.EntityType)));
-            }
-            catch (Exception ex)
-            {
-                Logger.Log(Enums.LoggerLevel.Error, $"Error retrieving a setting with Name: '{setting.Name}', Entity Type: '{setting.EntityType.ToString()}' from cache", ex);
-            }
-
             lock (cacheLock)
             {
+                try
+                {
+                    //Try to fetch a setting from cache with passed setting Name and EntityType (so that we don't get complete setting collection but single setting DTO);
+                    cacheSetting = cache.SingleOrNull(s => s != null && s.Name.Equals(setting.Name, StringComparison.OrdinalIgnoreCase) && (setting.EntityType == Enums.EntityType.NotSet || s.EntityType == Enums.EntityType.NotSet || s.EntityType.Equals(setting.EntityType)));
+                }
+                catch (Exception ex)
+                {
+                    Logger.Log(Enums.LoggerLevel.Error, $"Error retrieving a setting with Name: '{setting.Name}', Entity Type: '{setting.EntityType.ToString()}' from cache", ex);
+                }
+
                 // A new entry is stored by reference, so later changes to this object are visible
                 // in the cache.
                 if (cacheSetting == null)
