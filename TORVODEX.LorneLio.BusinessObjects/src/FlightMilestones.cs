@@ -22,21 +22,21 @@ namespace TORVODEX.LorneLio.BusinessObjects
         /// <returns>FlightMilestones object with a logical grouping.</returns>
         public FlightMilestones GetGroupedFlightMilestones()
         {
-            // Builds new milestones instead of reusing the originals, so widening a group's time
-            // span never alters this collection.
+            // Each group is a new milestone, so widening a group's time span never alters this
+            // collection; standard milestones are kept as they are and never widened.
             FlightMilestones result = new FlightMilestones();
             foreach (FlightMilestone milestone in this)
             {
-                // Matched on description only, so 'Other' milestones from different flights or
-                // segments with the same description merge into one group.
-                FlightMilestone gm = result.FirstOrDefault(x => x.MilestoneDescription == 
+                // Groups are matched on description only, so 'Other' milestones from different
+                // flights or segments with the same description merge into one group.
+                FlightMilestone gm = result.FirstOrDefault(x => x.MilestoneType == FlightMilestoneType.Other && x.MilestoneDescription == 
                     milestone.MilestoneDescription);
-                // Non-'Other' milestones are kept as they are.
                 if (milestone.MilestoneType == FlightMilestoneType.Other)
                 {
                     if (gm == null)
                     {
                         FlightMilestone fmNew = new FlightMilestone();
+                        fmNew.MilestoneType = milestone.MilestoneType;
                         fmNew.MilestoneDescription = milestone.MilestoneDescription;
                         fmNew.MilestoneStartTimestamp = milestone.MilestoneStartTimestamp;
                         fmNew.MilestoneEndTimestamp = milestone.MilestoneEndTimestamp;

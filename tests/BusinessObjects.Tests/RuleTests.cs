@@ -57,9 +57,10 @@ namespace BusinessObjects.Tests
                 new FlightMilestone(Guid.Empty, 1, FlightMilestoneType.FlightCreated),
                 new FlightMilestone(Guid.Empty, 1, FlightMilestoneType.Other, "Catering"),
                 new FlightMilestone(Guid.Empty, 1, FlightMilestoneType.Other, "Catering"),
+                new FlightMilestone(Guid.Empty, 1, FlightMilestoneType.Other, ""),
             };
 
-            Assert.Equal(2, milestones.GetGroupedFlightMilestones().Count);
+            Assert.Equal(3, milestones.GetGroupedFlightMilestones().Count);
         }
 
         [Fact]
