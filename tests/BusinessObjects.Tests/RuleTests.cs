@@ -112,6 +112,10 @@ namespace BusinessObjects.Tests
             segment.InitializeCrewMemberSecurityRules(new FlightCrewMemberSecurityRules { OutboundSecurityRule = new CrewMemberSecurityRule { CountryEntity = "USA", IsBatchSubmissionRequired = true } });
 
             Assert.True(segment.HasRecordsWithoutInteractiveVettingStatus(FlightPersonnelType.NotSet));
+
+            var clearanceSegment = new FlightSegment { IsCrewApisEnabled = true };
+            clearanceSegment.InitializeCrewMemberSecurityRules(new FlightCrewMemberSecurityRules { OutboundSecurityRule = new CrewMemberSecurityRule { CountryEntity = "USA", IsSecurityClearanceForCloseOutRequired = true } });
+            Assert.True(clearanceSegment.HasVettingStatusRequirement());
         }
     }
 }

@@ -3,6 +3,8 @@ using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Primitives;
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
 using System.Threading.Tasks;
 using LorneLioServer;
 using TORVODEX.LorneLio.DTOs;
@@ -76,17 +78,38 @@ namespace Shared.Tests
                 ContextHelper.DeploymentEnvironment = DeploymentEnvironment.Production;
                 ContextHelper.Token = new Token { Username = "agent", Password = "agent123" };
                 ContextHelper.DatabaseCode = "BRSDEMO";
+                SettingManager.GetSettings(EntityType.Carrier);
 
                 Assert.Equal("from-configuration", SettingManager.GetValue<string>("Greeting"));
                 Assert.Equal(35, SettingManager.GetValue<int>("MaxBagsPerCart", EntityType.Carrier, "XA"));
                 Assert.Equal(40, SettingManager.GetValue<int>("MaxBagsPerCart", EntityType.Carrier, "ZZ"));
 
+                // after the bulk load, a value saved for a key that had none is read back
+                SettingManager.SetValue("MaxBagsPerCart", EntityType.Carrier, "50", "ZZ");
+                Assert.Equal(50, SettingManager.GetValue<int>("MaxBagsPerCart", EntityType.Carrier, "ZZ"));
                 SettingManager.SetValue("MaxBagsPerCart", EntityType.Carrier, "45", "NX");
                 Assert.Equal(45, SettingManager.GetValue<int>("MaxBagsPerCart", EntityType.Carrier, "NX"));
 
                 int value;
                 Assert.False(SettingManager.TryGetValue(out value, "NoSuchSetting"));
             }
+        }
+
+        [Fact]
+        public void ItemsAddedOrRemovedWhileSortedOrFilteredStaySoWhenTheSortOrFilterIsRemoved()
+        {
+            var list = new SettingValueList { new SettingValue { Value = "b" }, new SettingValue { Value = "a" } };
+            list.Sort("Value", ListSortDirection.Ascending);
+            list.Add(new SettingValue { Value = "c" });
+            list.RemoveAt(0);
+            ((IBindingList)list).RemoveSort();
+            Assert.Equal(new[] { "b", "c" }, list.Select(v => v.Value));
+
+            list.Filter = "Value = 'b'";
+            list.Add(new SettingValue { Value = "d" });
+            list.RemoveAt(0);
+            list.RemoveFilter();
+            Assert.Equal(new[] { "c", "d" }, list.Select(v => v.Value));
         }
 
         [Fact]
@@ -133,6 +156,8 @@ namespace Shared.Tests
         }
 
         #region Fakes
+
+        private class SettingValueList : TORVODEX.Shared.BOs.BaseObjectList<SettingValue> { }
 
         private class FakeConfiguration : Dictionary<string, string>, IConfiguration
         {

@@ -100,6 +100,19 @@ namespace TORVODEX.Shared.BOs
             _isSorted = false;
             OnListChanged(new System.ComponentModel.ListChangedEventArgs(System.ComponentModel.ListChangedType.ItemMoved, -1));
         }
+        protected override void InsertItem(int index, T item)
+        {
+            // While sorted or filtered, the unsorted, unfiltered list that RemoveSort and RemoveFilter rebuild from gets the item too
+            if ((_isSorted || _isFiltered) && !_originalList.Contains(item))
+                _originalList.Add(item);
+            base.InsertItem(index, item);
+        }
+        protected override void RemoveItem(int index)
+        {
+            if (_isSorted || _isFiltered)
+                _originalList.Remove(this[index]);
+            base.RemoveItem(index);
+        }
         protected bool AllowNew
         {
             get { return !_isSorted; }

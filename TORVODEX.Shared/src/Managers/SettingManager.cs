@@ -513,8 +513,8 @@ namespace TORVODEX.Shared.Managers
 
             if (IsCacheEnabled)
             {
-                // Drops the cached entry holding this item key and reloads it, so the next read
-                // sees the saved value.
+                // Drops the cached entry holding this item key, or holding all item keys, and
+                // reloads it, so the next read sees the saved value.
                 RefreshCachedSettingValue(settingName, entityType, itemKeys);
             }
 
@@ -698,10 +698,10 @@ namespace TORVODEX.Shared.Managers
             {
                 lock (cacheLock)
                 {
-                    //Remove object from cache list
+                    //Remove object from cache list: the one holding this item key, or one flagged as holding all item keys, which would answer with its DefaultValue
                     cache.RemoveAll(s => s.Name.Equals(settingName, StringComparison.OrdinalIgnoreCase) &&
                         (entityType == Enums.EntityType.NotSet || s.EntityType == Enums.EntityType.NotSet || s.EntityType.Equals(entityType)) &&
-                        (s.SettingValues != null && s.SettingValues.SingleOrNull(sv => sv.ItemKey.Equals(itemKey, StringComparison.OrdinalIgnoreCase)) != null)
+                        (HasAllItemKeysFlag(s) || (s.SettingValues != null && s.SettingValues.SingleOrNull(sv => sv.ItemKey.Equals(itemKey, StringComparison.OrdinalIgnoreCase)) != null))
                     );
                 }
 
